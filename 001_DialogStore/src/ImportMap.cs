@@ -1,0 +1,54 @@
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+
+namespace DialogStore
+{
+	/// <summary>
+	/// Each stage of the map import is a separate host callback, and its int return reports how
+	/// that stage went.
+	/// </summary>
+	[UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl),ComVisible(false)]
+	public delegate int ProcessChopper([MarshalAs(UnmanagedType.LPWStr)]string srcFilename,[MarshalAs(UnmanagedType.LPWStr)]string dstDir,
+		int width,int height);
+	/// <summary>
+	/// The mipmap stage works on srcDir in place and takes no destination directory.
+	/// </summary>
+	[UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl),ComVisible(false)]
+	public delegate int ProcessMipMap([MarshalAs(UnmanagedType.LPWStr)]string srcDir,
+		int width,int height);
+	[UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl),ComVisible(false)]
+	public delegate int ProcessCompression([MarshalAs(UnmanagedType.LPWStr)]string srcDir,[MarshalAs(UnmanagedType.LPWStr)]string dstDir,
+		[MarshalAs(UnmanagedType.LPWStr)]string firstLevelExtension,[MarshalAs(UnmanagedType.LPWStr)]string otherLevelsExtension);
+	/// <summary>
+	/// The packaging stage takes the same tile size and level extensions as the earlier stages,
+	/// plus a packagingType selector.
+	/// </summary>
+	[UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl),ComVisible(false)]
+	public delegate int ProcessPackaging([MarshalAs(UnmanagedType.LPWStr)]string srcDir,[MarshalAs(UnmanagedType.LPWStr)]string dstDir,
+		int width,int height,[MarshalAs(UnmanagedType.LPWStr)]string firstLevelExtension,
+		[MarshalAs(UnmanagedType.LPWStr)]string otherLevelsExtension,int packagingType);
+	/// <summary>
+	/// Cleaning gets the original, compressed and parent directories.
+	/// </summary>
+	[UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl),ComVisible(false)]
+	public delegate int ProcessCleaning([MarshalAs(UnmanagedType.LPWStr)]string origDir,[MarshalAs(UnmanagedType.LPWStr)]string compressedDir,
+		[MarshalAs(UnmanagedType.LPWStr)]string parentDir);
+
+	[Guid("A48805B8-BC0E-4747-BD31-50343A62B4D7"),ComVisible(true)]
+	public interface IImportMap
+	{
+		/// <summary>
+		/// Init needs all five stage callbacks and the temporary directory before the dialog is
+		/// shown.
+		/// </summary>
+		[PreserveSig]
+		int Init([MarshalAs(UnmanagedType.FunctionPtr)] ProcessChopper process_chopper_fce,
+		[MarshalAs(UnmanagedType.FunctionPtr)] ProcessMipMap process_mipmap_fce,
+		[MarshalAs(UnmanagedType.FunctionPtr)] ProcessCompression process_compression_fce,
+		[MarshalAs(UnmanagedType.FunctionPtr)] ProcessPackaging process_packaging_fce,
+		[MarshalAs(UnmanagedType.FunctionPtr)] ProcessCleaning process_cleaning_fce,
+		[MarshalAs(UnmanagedType.LPWStr)]string temporary_dir);
+		[PreserveSig]
+		int ShowImportMapDialog(System.IntPtr hwnd);
+	}
+}
