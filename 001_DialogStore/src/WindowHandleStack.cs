@@ -21,3 +21,44 @@ namespace DialogStore
 			[MarshalAs(UnmanagedType.FunctionPtr)] RemoveTopMostWindow remove_top_most_window_fun);
 	}
 }
+
+namespace DialogStore
+{
+	/// <summary>
+	/// Forwards to the host's window handle stack; the dialogs reach it through
+	/// Tools.windowHandleStack.
+	/// </summary>
+	[Guid("8E05CF0B-2876-4641-AE01-CB3C38AEA787"),ComVisible(true),ClassInterface(ClassInterfaceType.None)]
+	public class WindowHandleStack : IWindowHandleStack
+	{
+		// Kept in fields so that the delegates the host hands in stay alive.
+		private GetTopWindowHandleFce get_top_window_handle_fun;
+		private AddTopMostWindowFce add_top_most_window_fun;
+		private RemoveTopMostWindow remove_top_most_window_fun;
+
+		public int Init(GetTopWindowHandleFce get_top_window_handle_fun,
+			AddTopMostWindowFce add_top_most_window_fun,
+			RemoveTopMostWindow remove_top_most_window_fun)
+		{
+			this.get_top_window_handle_fun = get_top_window_handle_fun;
+			this.add_top_most_window_fun = add_top_most_window_fun;
+			this.remove_top_most_window_fun = remove_top_most_window_fun;
+			return 0;
+		}
+
+		public IntPtr GetTopWindowHandle()
+		{
+			return get_top_window_handle_fun();
+		}
+
+		public void AddTopMostWindow(IntPtr top_most_window)
+		{
+			add_top_most_window_fun(top_most_window);
+		}
+
+		public void RemoveTopMostWindow(IntPtr top_most_window)
+		{
+			remove_top_most_window_fun(top_most_window);
+		}
+	}
+}

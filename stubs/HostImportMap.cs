@@ -1,0 +1,10 @@
+namespace Host
+{
+	public partial class MainForm
+	{
+		private void ImportMaps()
+		{
+			Print("ImportMaps: not in the host yet");
+		}
+	}
+}

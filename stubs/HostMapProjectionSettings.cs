@@ -1,0 +1,10 @@
+namespace Host
+{
+	public partial class MainForm
+	{
+		private void ProjectionSettings()
+		{
+			Print("ProjectionSettings: not in the host yet");
+		}
+	}
+}
