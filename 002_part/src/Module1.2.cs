@@ -24,8 +24,8 @@ internal unsafe partial class Module1
              Math.Pow((1d - r) / (r + 1d), q)) * 
              Math.Pow(Math.Tan(x * 0.5 + 0.785398163375), d) * 
              Math.Pow((1d - p) / (p + 1d), q)) - 0.785398163375) * 2d;
-        // hlh() is added to the longitude before scaling; SJTSK_XYToLatLon subtracts it back.
-        m = 0.7422081354112703 - (hlh() + *(double*)((IntPtr)src_coord + 8)) * 3.1415926535 / 180d * d;
+        // ReferenceMeridian() is added to the longitude before scaling; SJTSK_XYToLatLon subtracts it back.
+        m = 0.7422081354112703 - (ReferenceMeridian() + *(double*)((IntPtr)src_coord + 8)) * 3.1415926535 / 180d * d;
         l = Math.Cos(n);
         i = Math.Acos(Math.Cos(1.0421685637749558) * l * Math.Cos(m) + Math.Sin(n) * Math.Sin(1.0421685637749558));
         c = Math.Cos(0.20071286397361113);
@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// hlh() is subtracted from the longitude here and added to it in SJTSK_LatLonToXY. Both
+    /// ReferenceMeridian() is subtracted from the longitude here and added to it in SJTSK_LatLonToXY. Both
     /// directions must see the same value, or a round trip shifts the longitude.
     /// </summary>
     internal static unsafe std.ee* SJTSK_XYToLatLon(SJTSK_Projection* projection, std.ee* result, ed* src_coord)
@@ -83,7 +83,7 @@ internal unsafe partial class Module1
         m = Math.Sin(Math.Atan(Math.Pow(e / Math.Pow((1d - n) / (n + 1d), h) * f, d)) * 2d - 1.57079632675) * c;
 
         *(double*)result = (Math.Atan(Math.Pow(e / Math.Pow((1d - m) / (m + 1d), h) * f, d)) * 2d - 1.57079632675) * 180d / 3.1415926535;
-        *(double*)((IntPtr)result + 8) = (0.7422081354112703 - Math.Asin(Math.Sin(bb) * ar / Math.Cos(y))) / i * 180d / 3.1415926535 - hlh();
+        *(double*)((IntPtr)result + 8) = (0.7422081354112703 - Math.Asin(Math.Sin(bb) * ar / Math.Cos(y))) / i * 180d / 3.1415926535 - ReferenceMeridian();
         return result;
     }
 

@@ -12,7 +12,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
 
-    [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true, EntryPoint = "")]
+    [DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 
     public static extern unsafe void rdm(std.cx* p0);
 
@@ -20,7 +20,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "")]
+    [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "_invalid_parameter_noinfo")]
 
     public static extern void _invalid_parameter_noinfo();
 
@@ -28,7 +28,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged)]
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "")]
+    [DllImport("__Internal", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 
     [return: MarshalAs(UnmanagedType.U1)]
 

@@ -413,7 +413,7 @@ internal partial class Module1
 		// An error is raised only when there was something to copy and allocation returned null.
 		if ((byte)(*(int*)src == 0 ? 1 : 0) == 0 && (byte)(ptr == null ? 1 : 0) != 0)
 		{
-			hka(-2147024882);
+			ThrowHResult(-2147024882);
 		}
 		return a;
 	}
@@ -446,7 +446,7 @@ internal partial class Module1
 		{
 			*(short*)a = 10;
 			*(int*)((nint)a + 8) = num;
-			hka(num);
+			ThrowHResult(num);
 		}
 		return a;
 	}
@@ -467,7 +467,7 @@ internal partial class Module1
 		{
 			*(short*)a = 10;
 			*(int*)((nint)a + 8) = num;
-			hka(num);
+			ThrowHResult(num);
 		}
 	}
 

@@ -5,28 +5,28 @@ using System.Security;
 
 internal partial class Module1
 {
-	[DllImport("", EntryPoint ="", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("__Internal", CallingConvention=CallingConvention.ThisCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void DestructMember(std.dm* p0);
 
-	[DllImport("", EntryPoint ="", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt.dll", EntryPoint ="??3@YAXPAX@Z", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void delete(void* p0);
 
-	[DllImport("", EntryPoint ="", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("kernel32.dll", EntryPoint ="GetLastError", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static uint GetLastError();
 
-	[DllImport("", EntryPoint ="", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt.dll", EntryPoint ="calloc", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void* calloc(uint p0, uint p1);
 
-	[DllImport("", EntryPoint ="", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt.dll", EntryPoint ="_recalloc", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void* _recalloc(void* p0, uint p1, uint p2);
 
-	[DllImport("", EntryPoint ="", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc90u.dll", EntryPoint ="?AfxThrowMemoryException@@YGXXZ", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static void AfxThrowMemoryException();
 
-	[DllImport("", EntryPoint ="", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc90u.dll", EntryPoint ="?AfxThrowOleException@@YGXJ@Z", CallingConvention=CallingConvention.StdCall, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static void AfxThrowOleException(int p0);
 
-	[DllImport("", EntryPoint ="", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcrt.dll", EntryPoint ="free", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void free(void* p0);
 
 	/* integer power by repeated squaring */
@@ -477,7 +477,7 @@ internal partial class Module1
 		double	a3 = PowInt(a, 3);
 		double	a5 = PowInt(a, 5);
 		double	t2 = t * t;
-		double	easting = ((5 - t * 18 + t2 + c * 72 - ep2 * 85) * a5 / 120 + ((1 - t + c) * a3 / 6 + a)) * nu;
+		double	easting = ((5 - t * 18 + t2 + c * 72 - ep2 * 58) * a5 / 120 + ((1 - t + c) * a3 / 6 + a)) * nu;
 		double	a4 = PowInt(a, 4);
 		double	a6 = PowInt(a, 6);
 		*(double*)result = easting + falseEasting;
