@@ -30,4 +30,48 @@ namespace DialogStore
 		[PreserveSig]
 		int InsertError([MarshalAs(UnmanagedType.LPWStr)]string error);
 	}
+
+	[Guid("DDB975A6-3843-430C-B327-FE9ACA00904C"),ComVisible(true),ClassInterface(ClassInterfaceType.None)]
+	public class CheckIntegrity : ICheckIntegrity
+	{
+		// Kept in a field so that the delegate the host hands in stays alive.
+		internal ProcessIntegrityCheck process_integrity_check_fce;
+		// Made at once, so that maps and report lines can be inserted before or while it is shown.
+		private CheckIntegrityDlg dlg;
+
+		public CheckIntegrity()
+		{
+			dlg = new CheckIntegrityDlg(this);
+		}
+
+		public int Init(ProcessIntegrityCheck process_integrity_check_fce)
+		{
+			this.process_integrity_check_fce = process_integrity_check_fce;
+			return 0;
+		}
+
+		public int InsertMapInfo(string path,string name,int id)
+		{
+			dlg.AddMap(path, name, id);
+			return 0;
+		}
+
+		public int ShowCheckIntegrityDialog(IntPtr hwnd)
+		{
+			dlg.ShowDialog(Control.FromHandle(hwnd));
+			return 0;
+		}
+
+		public int InsertInfo(string info)
+		{
+			dlg.AddLine(info, false);
+			return 0;
+		}
+
+		public int InsertError(string error)
+		{
+			dlg.AddLine(error, true);
+			return 0;
+		}
+	}
 }

@@ -51,4 +51,39 @@ namespace DialogStore
 		[PreserveSig]
 		int ShowImportMapDialog(System.IntPtr hwnd);
 	}
+
+	[Guid("14F5B663-C92A-4737-BD03-5CFC176D4FBE"),ComVisible(true),ClassInterface(ClassInterfaceType.None)]
+	public class ImportMap : IImportMap
+	{
+		// Kept in fields so that the delegates the host hands in stay alive; ImportMapDlg calls
+		// them and joins temporaryDir to the map names.
+		internal ProcessChopper process_chopper_fce;
+		internal ProcessMipMap process_mipmap_fce;
+		internal ProcessCompression process_compression_fce;
+		internal ProcessPackaging process_packaging_fce;
+		internal ProcessCleaning process_cleaning_fce;
+		internal string temporaryDir;
+
+		public int Init(ProcessChopper process_chopper_fce,ProcessMipMap process_mipmap_fce,
+			ProcessCompression process_compression_fce,ProcessPackaging process_packaging_fce,
+			ProcessCleaning process_cleaning_fce,string temporary_dir)
+		{
+			this.process_chopper_fce = process_chopper_fce;
+			this.process_mipmap_fce = process_mipmap_fce;
+			this.process_compression_fce = process_compression_fce;
+			this.process_packaging_fce = process_packaging_fce;
+			this.process_cleaning_fce = process_cleaning_fce;
+			temporaryDir = temporary_dir;
+			return 0;
+		}
+
+		public int ShowImportMapDialog(System.IntPtr hwnd)
+		{
+			using (ImportMapDlg dlg = new ImportMapDlg(this))
+			{
+				dlg.ShowDialog(Control.FromHandle(hwnd));
+			}
+			return 0;
+		}
+	}
 }
