@@ -16,7 +16,7 @@ namespace Tests
 		private IImportMap Map(Action stage)
 		{
 			File.WriteAllText(image, "");
-			IImportMap map = new ImportMap();
+			IImportMap map = new DialogStore.ImportMap();
 			Assert.Equal(0, map.Init(
 				(src, dst, w, h) => Call("chopper " + src + " " + dst + " " + w + " " + h, stage),
 				(src, w, h) => Call("mipmap " + src + " " + w + " " + h, stage),
