@@ -76,6 +76,9 @@ namespace DialogStore
 
             if(POITree.SelectedNode != null)
             {
+                // Expanding reloads the folder from the database, so it is done before the new
+                // node is added: BeginEdit expands the parent and would drop the node.
+                POITree.SelectedNode.Expand();
                 int id = poi_database.CreateNewFolder((int)POITree.SelectedNode.Tag, out str);
                 TreeNode new_node = new TreeNode();
                 new_node.NodeFont = BoldFont;
@@ -271,7 +274,7 @@ namespace DialogStore
             {
                 // Rename folder
 
-                string new_name = e.Label == null ? e.Node.Text : e.Label;
+                string new_name = string.IsNullOrEmpty(e.Label) ? e.Node.Text : e.Label;
 
                 // Brackets are removed from either end so a name typed with them, or text left
                 // from the old label, is not stored or shown double-bracketed.
@@ -281,10 +284,12 @@ namespace DialogStore
                 if (new_name[new_name.Length - 1] == ']')
                     new_name = new_name.Substring(0, new_name.Length - 1);
 
-                // A null label means the edit ended with no change, so nothing is written to the
-                // database and only the bracket display is restored.
-                if (e.Label == null)
+                // A null label means the edit ended with no change, and an empty one is taken the
+                // same way, so nothing is written to the database and only the bracket display is
+                // restored. The edit is cancelled so that an empty label does not replace it.
+                if (string.IsNullOrEmpty(e.Label))
                 {
+                    e.CancelEdit = true;
                     e.Node.Text = "[" + new_name + "]";
                 }
                 else

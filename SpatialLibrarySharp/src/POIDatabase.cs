@@ -66,21 +66,22 @@ namespace SpatialLibrarySharp
 
 		private Folder AddFolder(int parent_id, string name)
 		{
-			Folder folder = new Folder { id = ++content.last_folder_id, parent_id = parent_id, name = name };
+			// Siblings are listed sorted by name, so a new or copied folder's name is kept unique
+			// among them.
+			string unique_name = name;
+			for (int i = 2; content.folders.Exists(f => f.parent_id == parent_id && f.name == unique_name); i++)
+				unique_name = name + " " + i;
+			Folder folder = new Folder { id = ++content.last_folder_id, parent_id = parent_id, name = unique_name };
 			content.folders.Add(folder);
 			return folder;
 		}
 
 		public int CreateNewFolder(int parent_id, out string name)
 		{
-			// Siblings are listed sorted by name, so the default name is kept unique among them.
-			string new_name = "New folder";
-			for (int i = 2; content.folders.Exists(f => f.parent_id == parent_id && f.name == new_name); i++)
-				new_name = "New folder " + i;
-			name = new_name;
-			int id = AddFolder(parent_id, name).id;
+			Folder folder = AddFolder(parent_id, "New folder");
+			name = folder.name;
 			Save();
-			return id;
+			return folder.id;
 		}
 
 		public int DeleteFolder(int folder_id)
