@@ -101,16 +101,15 @@ namespace Tests
 			Menu(dlg, trips, "Rename folder");
 			EndLabelEdit(dlg, trips, "");
 			Assert.Equal("[Day trips]", trips.Text);
-			int trips_id = (int)trips.Tag;
-			Assert.Equal("Day trips", db.getTreeNodeName(trips_id));
+			Assert.Equal("Day trips", db.getTreeNodeName((int)trips.Tag));
 			Assert.Equal("New folder", db.getTreeNodeName((int)sub.Tag));
 
 			FormDriver.Expect("Question???", box => FormDriver.Click(box, "No"));
 			Menu(dlg, trips, "Delete folder");
-			Assert.Equal(1, dlg.POITree.Nodes.Count);
+			Assert.Single(dlg.POITree.Nodes);
 			FormDriver.Expect("Question???", box => FormDriver.Click(box, "Yes"));
 			Menu(dlg, trips, "Delete folder");
-			Assert.Equal(0, dlg.POITree.Nodes.Count);
+			Assert.Empty(dlg.POITree.Nodes);
 			Assert.Empty(new POIDatabase(file).getTreeSiblingsEnumerator(0).Cast<int>());
 
 			dlg.Close();

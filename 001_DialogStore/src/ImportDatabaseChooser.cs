@@ -13,6 +13,7 @@ namespace DialogStore
     {
         internal int selected_tree_id;
 
+        private System.Windows.Forms.Label fileLabel;
         internal System.Windows.Forms.TextBox databaseName;
         internal System.Windows.Forms.Button browseButton;
         internal System.Windows.Forms.TreeView folderTree;
@@ -76,6 +77,7 @@ namespace DialogStore
 
         private void InitializeComponent()
         {
+            this.fileLabel = new System.Windows.Forms.Label();
             this.databaseName = new System.Windows.Forms.TextBox();
             this.browseButton = new System.Windows.Forms.Button();
             this.folderTree = new System.Windows.Forms.TreeView();
@@ -83,18 +85,25 @@ namespace DialogStore
             this.cancelButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
+            // fileLabel
+            // 
+            this.fileLabel.AutoSize = true;
+            this.fileLabel.Location = new System.Drawing.Point(12, 15);
+            this.fileLabel.TabIndex = 0;
+            this.fileLabel.Text = "&File:";
+            // 
             // databaseName
             // 
-            this.databaseName.Location = new System.Drawing.Point(12, 12);
-            this.databaseName.Size = new System.Drawing.Size(329, 20);
-            this.databaseName.TabIndex = 0;
+            this.databaseName.Location = new System.Drawing.Point(50, 12);
+            this.databaseName.Size = new System.Drawing.Size(291, 20);
+            this.databaseName.TabIndex = 1;
             this.databaseName.TextChanged += new System.EventHandler(this.databaseName_TextChanged);
             // 
             // browseButton
             // 
             this.browseButton.Location = new System.Drawing.Point(347, 10);
             this.browseButton.Size = new System.Drawing.Size(25, 23);
-            this.browseButton.TabIndex = 1;
+            this.browseButton.TabIndex = 2;
             this.browseButton.Text = "...";
             this.browseButton.Click += new System.EventHandler(this.browseButton_Click);
             // 
@@ -103,7 +112,7 @@ namespace DialogStore
             this.folderTree.HideSelection = false;
             this.folderTree.Location = new System.Drawing.Point(12, 38);
             this.folderTree.Size = new System.Drawing.Size(360, 200);
-            this.folderTree.TabIndex = 2;
+            this.folderTree.TabIndex = 3;
             this.folderTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.folderTree_AfterSelect);
             // 
             // okButton
@@ -112,7 +121,7 @@ namespace DialogStore
             this.okButton.Enabled = false;
             this.okButton.Location = new System.Drawing.Point(216, 244);
             this.okButton.Size = new System.Drawing.Size(75, 23);
-            this.okButton.TabIndex = 3;
+            this.okButton.TabIndex = 4;
             this.okButton.Text = "OK";
             // 
             // cancelButton
@@ -120,7 +129,7 @@ namespace DialogStore
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelButton.Location = new System.Drawing.Point(297, 244);
             this.cancelButton.Size = new System.Drawing.Size(75, 23);
-            this.cancelButton.TabIndex = 4;
+            this.cancelButton.TabIndex = 5;
             this.cancelButton.Text = "Cancel";
             // 
             // ImportDatabaseChooser
@@ -130,6 +139,7 @@ namespace DialogStore
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(384, 279);
+            this.Controls.Add(this.fileLabel);
             this.Controls.Add(this.databaseName);
             this.Controls.Add(this.browseButton);
             this.Controls.Add(this.folderTree);
