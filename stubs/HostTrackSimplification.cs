@@ -8,13 +8,13 @@ namespace Host
 	public partial class MainForm
 	{
 		// Kept in a field so that the delegate handed to the dialog stays alive.
-		private Tools.GetDistance distance_fun;
+		private Tools.GetDistance simplify_distance_fun;
 
 		private void SimplifyTrack()
 		{
-			distance_fun = Distance;
+			simplify_distance_fun = GreatCircleDistance;
 			ITrackSimplification simplification = new TrackSimplification();
-			simplification.Init(distance_fun);
+			simplification.Init(simplify_distance_fun);
 			simplification.InitializeTrackData(last_track.Count);
 			for (int i = 0; i < last_track.Count; i++)
 			{
@@ -22,14 +22,14 @@ namespace Host
 				item.coord = last_track[i].coord;
 				item.height = last_track[i].height;
 				item.date = last_track[i].date;
-				item.distance_to_prev = i > 0 ? Distance(last_track[i - 1].coord, item.coord) : 0;
+				item.distance_to_prev = i > 0 ? GreatCircleDistance(last_track[i - 1].coord, item.coord) : 0;
 				simplification.SetTrackData(item);
 			}
 			Print("simplify track of " + last_track.Count + " points -> " + simplification.ManageTrackSimplification(Handle));
 		}
 
 		// Haversine on a sphere of the Earth's mean radius, in metres.
-		private static double Distance(GeoCoord from, GeoCoord to)
+		private static double GreatCircleDistance(GeoCoord from, GeoCoord to)
 		{
 			double radians = Math.PI / 180;
 			double a = Math.Pow(Math.Sin((to.lat - from.lat) * radians / 2), 2)

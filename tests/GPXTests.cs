@@ -236,31 +236,29 @@ namespace Tests
 				simplification.SetTrackData(item);
 			}
 			string file = Path.Combine(dir, "simplified.gpx");
-			Func<Form, string, string> text = (form, name) => FormDriver.Find(form, c => c.Name == name).Text;
+			// What the dialog shows is noted here and checked once it is closed: a failed assertion
+			// inside the dialog would leave it open.
+			List<string> shown = new List<string>();
 			Action<Form, string> simplify = (form, tolerance) =>
 			{
 				FormDriver.Find(form, c => c is TextBox).Text = tolerance;
 				FormDriver.Click(form, "Simplify");
+				shown.Add(FormDriver.Find(form, c => c.Name == "resultLabel").Text);
 			};
 			FormDriver.Expect<TrackSimplificationDlg>(form =>
 			{
-				Assert.Equal("Track: 10 points, " + 1719.8.ToString("0.0") + " m", text(form, "trackLabel"));
-				simplify(form, "ten");
-			});
-			FormDriver.Expect("Error", form => FormDriver.Click(form, "OK"));
-			FormDriver.Expect<TrackSimplificationDlg>(form =>
-			{
-				Assert.Equal("", text(form, "resultLabel"));
+				shown.Add(FormDriver.Find(form, c => c.Name == "trackLabel").Text);
 				simplify(form, "0.5");
-				Assert.Equal("8 points remain", text(form, "resultLabel"));
 				simplify(form, "10");
-				Assert.Equal("5 points remain", text(form, "resultLabel"));
 				FormDriver.Click(form, "Save as GPX...");
+				simplify(form, "ten");
+				FormDriver.Click(form, "Close");
 			});
 			ExpectFileDialog("Save As", "Save", file);
-			FormDriver.Expect<TrackSimplificationDlg>(form => FormDriver.Click(form, "Close"));
+			FormDriver.Expect("Error", form => FormDriver.Click(form, "OK"));
 			Assert.Equal(0, simplification.ManageTrackSimplification(IntPtr.Zero));
 			FormDriver.Done();
+			Assert.Equal(new[] { "Track: 10 points, " + 1719.8.ToString("0.0") + " m", "8 points remain", "5 points remain", "5 points remain" }, shown);
 
 			GPXReader reader = new GPXReader(file);
 			reader.Load();
