@@ -14,6 +14,8 @@ namespace Tests
 	{
 		private static readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> steps = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
 		private static Timer timer;
+		private static DateTime waiting_since;
+		private static string failure;
 
 		/// <summary>The next visible form of type T gets the action.</summary>
 		public static void Expect<T>(Action<T> action) where T : Form
@@ -29,6 +31,7 @@ namespace Tests
 
 		public static void Expect(Func<Form, bool> match, Action<Form> action)
 		{
+			if (steps.Count == 0) waiting_since = DateTime.Now;
 			steps.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(match, action));
 			if (timer != null) return;
 			timer = new Timer { Interval = 50 };
@@ -39,11 +42,39 @@ namespace Tests
 		private static void Step()
 		{
 			if (steps.Count == 0) return;
+			if (DateTime.Now > waiting_since.AddSeconds(10))
+			{
+				Fail("no form came for step " + (steps.Count) + " from the end");
+				return;
+			}
 			Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && steps.Peek().Key(f));
 			if (form == null) return;
 			Action<Form> action = steps.Dequeue().Value;
+			waiting_since = DateTime.Now;
 			// Posted, not run in Tick: a modal form opened from a Tick handler stops the timer.
-			form.BeginInvoke(action, form);
+			form.BeginInvoke((Action)(() =>
+			{
+				try
+				{
+					action(form);
+				}
+				catch (Exception e)
+				{
+					Fail(e.ToString());
+				}
+			}));
+		}
+
+		/// <summary>
+		/// Keeps the first failure for Done and closes the modal forms, so that the test goes on
+		/// to fail instead of hanging.
+		/// </summary>
+		private static void Fail(string message)
+		{
+			if (failure == null) failure = message;
+			steps.Clear();
+			foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList())
+				form.Close();
 		}
 
 		/// <summary>Runs the message loop until the condition holds; fails after a few seconds.</summary>
@@ -58,13 +89,16 @@ namespace Tests
 			}
 		}
 
-		/// <summary>Fails when an expected step did not run, and forgets the rest.</summary>
+		/// <summary>Fails when a step failed or did not run, and forgets the rest.</summary>
 		public static void Done()
 		{
 			int left = steps.Count;
+			string failed = failure;
 			steps.Clear();
+			failure = null;
 			if (timer != null) timer.Dispose();
 			timer = null;
+			Assert.Null(failed);
 			Assert.Equal(0, left);
 		}
 
