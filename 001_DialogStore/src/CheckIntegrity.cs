@@ -58,7 +58,7 @@ namespace DialogStore
 
 		public int ShowCheckIntegrityDialog(IntPtr hwnd)
 		{
-			dlg.ShowDialog(Control.FromHandle(hwnd));
+			dlg.ShowDialog(Tools.Owner(hwnd));
 			return 0;
 		}
 

@@ -29,7 +29,7 @@ namespace DialogStore
 
 		public int ManageImportGPX(IntPtr hwnd)
 		{
-			dialog.Show(Control.FromHandle(hwnd));
+			dialog.Show(Tools.Owner(hwnd));
 			return 0;
 		}
 

@@ -81,7 +81,7 @@ namespace DialogStore
 		{
 			using (ImportMapDlg dlg = new ImportMapDlg(this))
 			{
-				dlg.ShowDialog(Control.FromHandle(hwnd));
+				dlg.ShowDialog(Tools.Owner(hwnd));
 			}
 			return 0;
 		}

@@ -51,7 +51,7 @@ namespace DialogStore
 		{
 			using (MapProjectionSettingsDlg dlg = new MapProjectionSettingsDlg(settings))
 			{
-				if (dlg.ShowDialog(Control.FromHandle(hwnd)) == DialogResult.OK)
+				if (dlg.ShowDialog(Tools.Owner(hwnd)) == DialogResult.OK)
 				{
 					for (int i = 0; i < settings.Count; i++)
 					{

@@ -39,7 +39,7 @@ namespace DialogStore
 		{
 			using (MapsLocationsDlg dlg = new MapsLocationsDlg(locations))
 			{
-				if (dlg.ShowDialog(Control.FromHandle(hwnd)) != DialogResult.OK) return 0;
+				if (dlg.ShowDialog(Tools.Owner(hwnd)) != DialogResult.OK) return 0;
 				locations = dlg.locations;
 			}
 			List<string> lines = new List<string>();

@@ -20,7 +20,7 @@ namespace DialogStore
 		{
 			using (MoveToLocationDlg dlg = new MoveToLocationDlg())
 			{
-				if (dlg.ShowDialog(Control.FromHandle(hwnd)) == DialogResult.OK)
+				if (dlg.ShowDialog(Tools.Owner(hwnd)) == DialogResult.OK)
 					move_to_coord_fun(dlg.lat, dlg.lon);
 			}
 			return 0;

@@ -38,7 +38,7 @@ namespace DialogStore
 		public int ShowDialog(System.IntPtr hwnd)
 		{
 			dialog = new NearestTrackSelectionDlg(cancel_request_fun);
-			dialog.Show(Control.FromHandle(hwnd));
+			dialog.Show(Tools.Owner(hwnd));
 			return 0;
 		}
 

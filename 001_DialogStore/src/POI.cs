@@ -8,24 +8,6 @@ namespace DialogStore
 	[Guid("4A96F32E-EEEB-451B-9840-FD131F10EE95"),ComVisible(true),ClassInterface(ClassInterfaceType.None)]
 	public class POI : IPOI
 	{
-		/// <summary>
-		/// The viewer's window, given by its handle, as the owner of a dialog.
-		/// </summary>
-		private class OwnerWindow : IWin32Window
-		{
-			private readonly IntPtr handle;
-
-			public OwnerWindow(IntPtr handle)
-			{
-				this.handle = handle;
-			}
-
-			public IntPtr Handle
-			{
-				get { return handle; }
-			}
-		}
-
 		private IPOIDatabase poi_database;
 		// Kept in a field so that the delegate the host hands in stays alive.
 		private DrawCoordCross draw_fun;
@@ -42,7 +24,7 @@ namespace DialogStore
 			POIDialog dlg = new POIDialog(poi_database, hwnd, map_fun, moveto_fun);
 			// The dialog takes itself off the stack when it closes.
 			Tools.windowHandleStack.AddTopMostWindow(dlg.Handle);
-			dlg.Show(new OwnerWindow(hwnd));
+			dlg.Show(Tools.Owner(hwnd));
 			return 0;
 		}
 
@@ -51,7 +33,7 @@ namespace DialogStore
 			using (POIDialog dlg = new POIDialog(poi_database, hwnd))
 			{
 				Tools.windowHandleStack.AddTopMostWindow(dlg.Handle);
-				dlg.ShowDialog(new OwnerWindow(hwnd));
+				dlg.ShowDialog(Tools.Owner(hwnd));
 				return dlg.GetSelectedFolderID;
 			}
 		}

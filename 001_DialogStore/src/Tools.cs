@@ -20,6 +20,29 @@ namespace DialogStore
 		internal static GetNumeral numeral_fce;
 		internal static WindowHandleStack windowHandleStack;
 
+		/// <summary>
+		/// The viewer's window, given by its handle, as the owner of a dialog.
+		/// </summary>
+		private class OwnerWindow : IWin32Window
+		{
+			private readonly IntPtr handle;
+
+			public OwnerWindow(IntPtr handle)
+			{
+				this.handle = handle;
+			}
+
+			public IntPtr Handle
+			{
+				get { return handle; }
+			}
+		}
+
+		internal static IWin32Window Owner(IntPtr hwnd)
+		{
+			return new OwnerWindow(hwnd);
+		}
+
 		internal static void EnableWindow(IntPtr hwnd,bool enable)
 		{
 			Control window = Control.FromHandle(hwnd);

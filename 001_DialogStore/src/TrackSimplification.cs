@@ -39,7 +39,7 @@ namespace DialogStore
 		{
 			using (TrackSimplificationDlg dialog = new TrackSimplificationDlg(track, distance_fun))
 			{
-				dialog.ShowDialog(Control.FromHandle(hwnd));
+				dialog.ShowDialog(Tools.Owner(hwnd));
 			}
 			return 0;
 		}
