@@ -17,6 +17,19 @@ namespace Tests
 		private static DateTime waiting_since;
 		private static string failure;
 
+		/// <summary>
+		/// Mono's file dialogs open in the folder last used, kept per user; when that folder is
+		/// gone (an earlier checkout), they stop on a message box. They open here then.
+		/// </summary>
+		static FormDriver()
+		{
+			Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+			if (config == null) return;
+			string folder = config.GetMethod("GetValue").Invoke(null, new object[] { "FileDialog", "LastFolder" }) as string;
+			if (folder != null && !System.IO.Directory.Exists(folder))
+				config.GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Environment.CurrentDirectory });
+		}
+
 		/// <summary>The next visible form of type T gets the action.</summary>
 		public static void Expect<T>(Action<T> action) where T : Form
 		{
