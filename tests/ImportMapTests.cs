@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DialogStore;
 using Xunit;
@@ -113,6 +114,51 @@ namespace Tests
 			Assert.Equal(2, calls.Count);
 			Assert.StartsWith("mipmap", calls[1]);
 			Assert.True(enabled);
+		}
+
+		[DllImport("libX11")]
+		private static extern IntPtr XOpenDisplay(IntPtr name);
+		[DllImport("libX11")]
+		private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revert_to, IntPtr time);
+		[DllImport("libX11")]
+		private static extern int XCloseDisplay(IntPtr display);
+
+		/// <summary>
+		/// A window manager keeps the focus on the modal import dialog while the progress window is
+		/// up (here the test gives it the X focus): Cancel still gives the dialog back, and the run
+		/// to the end still closes both windows.
+		/// </summary>
+		[Fact]
+		public void WithTheFocusOnTheImportDialogCancelAndTheEndOfTheRunStillCloseTheProgress()
+		{
+			IImportMap map = Map(() => { if (calls.Count == 1) Progress().BeginInvoke((Action)(() => FormDriver.Click(Progress(), "Cancel"))); });
+			bool canceledOpen = true, enabled = false, endedOpen = true, visible = true;
+			AddImage();
+			FormDriver.Expect<ImportMapDlg>(dlg =>
+			{
+				IntPtr display = XOpenDisplay(IntPtr.Zero);
+				XSetInputFocus(display, dlg.Handle, 2, IntPtr.Zero);
+				XCloseDisplay(display);
+				Assert.Same(dlg, Form.ActiveForm);
+				FormDriver.Click(dlg, "Process images");
+				canceledOpen = Progress() != null;
+				enabled = dlg.Enabled;
+				FormDriver.Click(dlg, "Process images");
+				endedOpen = Progress() != null;
+				visible = dlg.Visible;
+				// Without the mend neither window would close, and the test would hang.
+				if (Progress() != null) Progress().Dispose();
+				dlg.Enabled = true;
+				dlg.Close();
+			});
+			Assert.Equal(0, map.ShowImportMapDialog(IntPtr.Zero));
+			FormDriver.Done();
+
+			Assert.Equal(6, calls.Count);
+			Assert.False(canceledOpen);
+			Assert.True(enabled);
+			Assert.False(endedOpen);
+			Assert.False(visible);
 		}
 	}
 }

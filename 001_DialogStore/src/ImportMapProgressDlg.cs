@@ -72,6 +72,23 @@ namespace DialogStore {
 			Owner.Enabled = true;
 		}
 
+		/// <summary>
+		/// Mono drops a WM_CLOSE that comes while another form is active and modal, and a window
+		/// manager keeps ImportMapDlg the active form during the run; this window then closes here.
+		/// </summary>
+		protected override void WndProc(ref Message m) {
+			if (m.Msg != 0x10 || ActiveForm == null || ActiveForm == this || !ActiveForm.Modal) {
+				base.WndProc(ref m);
+				return;
+			}
+			FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+			OnFormClosing(closing);
+			if (!closing.Cancel) {
+				OnFormClosed(new FormClosedEventArgs(CloseReason.UserClosing));
+				Dispose();
+			}
+		}
+
 		private void InitializeComponent() {
 			this.imageLabel = new System.Windows.Forms.Label();
 			this.actionLabel = new System.Windows.Forms.Label();
