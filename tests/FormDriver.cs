@@ -19,15 +19,14 @@ namespace Tests
 
 		/// <summary>
 		/// Mono's file dialogs open in the folder last used, kept per user; when that folder is
-		/// gone (an earlier checkout), they stop on a message box. They open here then.
+		/// gone (an earlier checkout), they stop on a message box, and when it is the temp folder
+		/// that holds the test images, the first one does not open. They open here.
 		/// </summary>
 		static FormDriver()
 		{
 			Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
 			if (config == null) return;
-			string folder = config.GetMethod("GetValue").Invoke(null, new object[] { "FileDialog", "LastFolder" }) as string;
-			if (folder != null && !System.IO.Directory.Exists(folder))
-				config.GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Environment.CurrentDirectory });
+			config.GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Environment.CurrentDirectory });
 		}
 
 		/// <summary>The next visible form of type T gets the action.</summary>

@@ -46,12 +46,12 @@ namespace Tests
 		}
 
 		/// <summary>The user adds the image through the file dialog.</summary>
-		private void AddImage()
+		private void AddImage(string file = null)
 		{
 			FormDriver.Expect<ImportMapDlg>(dlg => FormDriver.Click(dlg, "Add raster images"));
 			FormDriver.Expect("Open", open =>
 			{
-				FormDriver.Find(open, c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = image;
+				FormDriver.Find(open, c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = file ?? image;
 				FormDriver.Click(open, "Open");
 			});
 		}
@@ -113,6 +113,51 @@ namespace Tests
 
 			Assert.Equal(2, calls.Count);
 			Assert.StartsWith("mipmap", calls[1]);
+			Assert.True(enabled);
+		}
+
+		[Fact]
+		public void AnImageAddedWithNoRowSelectedTakesThePreselectedFormatsAndASizeThatIsNoNumberStopsTheRunBeforeAnyStage()
+		{
+			IImportMap map = Map(() => { });
+			string other = Path.Combine(Path.GetTempPath(), "importmap-test-2.jpg");
+			File.WriteAllText(other, "");
+			string[] first = null, added = null;
+			bool ran = true, enabled = false;
+			AddImage();
+			FormDriver.Expect<ImportMapDlg>(dlg =>
+			{
+				// Clicking the list's empty space leaves no row selected.
+				Get<ListView>(dlg, "imagesListView").Items[0].Selected = true;
+				Get<ListView>(dlg, "imagesListView").Items[0].Selected = false;
+			});
+			AddImage(other);
+			FormDriver.Expect<ImportMapDlg>(dlg =>
+			{
+				ListView list = Get<ListView>(dlg, "imagesListView");
+				first = list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(4).Select(i => i.Text).ToArray();
+				added = list.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(i => i.Text).ToArray();
+				// Without the check the run would stop in a stage with the progress window open.
+				try
+				{
+					FormDriver.Click(dlg, "Process images");
+					ran = calls.Count > 0 || Progress() != null;
+				}
+				finally
+				{
+					enabled = dlg.Enabled;
+					if (Progress() != null) Progress().Dispose();
+					dlg.Enabled = true;
+				}
+				FormDriver.Click(dlg, "Cancel");
+			});
+			FormDriver.Expect("Error", box => FormDriver.Click(box, "OK"));
+			Assert.Equal(0, map.ShowImportMapDialog(IntPtr.Zero));
+			FormDriver.Done();
+			File.Delete(other);
+
+			Assert.Equal(new[] { "", "" }.Concat(first), added);
+			Assert.False(ran);
 			Assert.True(enabled);
 		}
 

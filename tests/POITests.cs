@@ -93,6 +93,13 @@ namespace Tests
 			TreeNode sub = trips.Nodes[0];
 			EndLabelEdit(dlg, sub, null);
 			Assert.Equal("[New folder]", sub.Text);
+			// A sibling renamed to the same name is listed beside it when the folder is read again.
+			Menu(dlg, trips, "Create new folder");
+			EndLabelEdit(dlg, trips.Nodes[1], "New folder");
+			trips.Collapse();
+			trips.Expand();
+			Assert.Equal(new[] { "[New folder]", "[New folder]" }, trips.Nodes.Cast<TreeNode>().Select(n => n.Text));
+			sub = trips.Nodes.Cast<TreeNode>().Single(n => (int)n.Tag == (int)sub.Tag);
 
 			Menu(dlg, trips, "Rename folder");
 			EndLabelEdit(dlg, trips, "[Day trips]");
@@ -103,6 +110,10 @@ namespace Tests
 			Assert.Equal("[Day trips]", trips.Text);
 			Assert.Equal("Day trips", db.getTreeNodeName((int)trips.Tag));
 			Assert.Equal("New folder", db.getTreeNodeName((int)sub.Tag));
+			// A single bracket is stripped to an empty name.
+			Menu(dlg, sub, "Rename folder");
+			EndLabelEdit(dlg, sub, "[");
+			Assert.Equal("[]", sub.Text);
 
 			FormDriver.Expect("Question???", box => FormDriver.Click(box, "No"));
 			Menu(dlg, trips, "Delete folder");
@@ -138,6 +149,8 @@ namespace Tests
 			Assert.True(editor.Visible);
 			Assert.Empty(db.listAllItems(folder).Cast<object>());
 			editor.altitudeBox.Text = "250";
+			// The item goes to the folder it was inserted in, whatever is selected meanwhile.
+			dlg.POITree.SelectedNode = other_node;
 			FormDriver.Click(editor, "OK");
 			Assert.False(editor.Visible);
 			TreeNode item_node = folder_node.Nodes.Cast<TreeNode>().Single();

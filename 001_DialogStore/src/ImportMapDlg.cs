@@ -99,11 +99,11 @@ namespace DialogStore {
 						item.SubItems.Add(fileName);
 						item.SubItems.Add(imageWidth.Text);
 						item.SubItems.Add(imageHeight.Text);
-						// SelectedItem.ToString() needs a selection in each combo, which
-						// ImportMapDlg_Load provides.
-						item.SubItems.Add(firstLevelExtensionCombo.SelectedItem.ToString());
-						item.SubItems.Add(otherLevelsCombo.SelectedItem.ToString());
-						item.SubItems.Add(packagingCombo.SelectedItem.ToString());
+						// A combo with no selection (no row or rows with mixed values selected)
+						// gives the entry that ImportMapDlg_Load preselects.
+						item.SubItems.Add((firstLevelExtensionCombo.SelectedItem ?? firstLevelExtensionCombo.Items[0]).ToString());
+						item.SubItems.Add((otherLevelsCombo.SelectedItem ?? otherLevelsCombo.Items[0]).ToString());
+						item.SubItems.Add((packagingCombo.SelectedItem ?? packagingCombo.Items[1]).ToString());
 					}
 				}
 			}
@@ -349,6 +349,15 @@ namespace DialogStore {
 		/// that depend on each other's folders.
 		/// </summary>
 		private void processButton_Click(object sender, System.EventArgs e) {
+			// Each stage reads the tile size as a number, so a row whose size isn't one stops the
+			// run before any image is processed.
+			foreach (ListViewItem item in imagesListView.Items) {
+				int size;
+				if (!Int32.TryParse(item.SubItems[IMAGE_WIDTH_COLUMN].Text, out size) || !Int32.TryParse(item.SubItems[IMAGE_HEIGHT_COLUMN].Text, out size)) {
+					MessageBox.Show("The sub-image size of " + item.Text + " is not a number.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+			}
 			ImportMapProgressDlg progressDlg = new ImportMapProgressDlg(imagesListView.Items.Count, this);
 
 			// Drops one trailing backslash because a separator is added again when building each
@@ -362,8 +371,7 @@ namespace DialogStore {
 				progressDlg.SetAction(ImportMapProgressDlg.ImportMapActions.Chopper, item.SubItems[MAP_NAME_COLUMN].Text);
 				System.Diagnostics.Debug.WriteLine("Calling process_chopper " + item.SubItems[MAP_FILENAME_COLUMN].Text);
 				// Cuts the image into tiles under temporaryDir + name + "_orig\1". temporaryDir is
-				// joined to names directly, so it has to end with a separator. Int32.Parse throws
-				// on non-numeric width or height text.
+				// joined to names directly, so it has to end with a separator.
 				map.process_chopper_fce(item.SubItems[MAP_FILENAME_COLUMN].Text, map.temporaryDir + item.SubItems[MAP_NAME_COLUMN].Text + "_orig\\1", Int32.Parse(item.SubItems[IMAGE_WIDTH_COLUMN].Text), Int32.Parse(item.SubItems[IMAGE_HEIGHT_COLUMN].Text));
 				// Cancel is only checked between steps, so the running step always finishes.
 				// Cancelling closes the progress window and skips the remaining images but leaves

@@ -125,7 +125,7 @@ namespace DialogStore
             POITree.SelectedNode.BeginEdit();
         }
 
-        private void afterInsert(SpatialLibrarySharp.DatabaseItem item, int tree_id)
+        private void afterInsert(SpatialLibrarySharp.DatabaseItem item, int tree_id, TreeNode folder_node)
         {
 
             POITree.BeginUpdate();
@@ -133,10 +133,11 @@ namespace DialogStore
 
             TreeNode newnode = new TreeNode(item.name);
             // The node id is built after InsertPoint, from item.item_id as it is at that point.
-            // The node is added under whatever node is selected when NewPOIDialog calls back.
-            newnode.Tag = poi_database.getLongID((int)POITree.SelectedNode.Tag, item.item_id);
+            // The node is added under the folder that was selected when the insert began, since
+            // the selection can change while NewPOIDialog is open.
+            newnode.Tag = poi_database.getLongID(tree_id, item.item_id);
 
-            POITree.SelectedNode.Nodes.Add(newnode);
+            folder_node.Nodes.Add(newnode);
             POITree.EndUpdate();
         }
 
@@ -147,7 +148,8 @@ namespace DialogStore
             // example, one local day after the epoch gives 86400.
             item.date = (int)(DateTime.UtcNow.ToLocalTime() - new DateTime(1970, 1, 1)).TotalSeconds;
            
-            NewPOIDialog pd = new NewPOIDialog(item, map_fun, afterInsert, (int)POITree.SelectedNode.Tag,hwnd_mainapp);
+            TreeNode folder_node = POITree.SelectedNode;
+            NewPOIDialog pd = new NewPOIDialog(item, map_fun, (new_item, tree_id) => afterInsert(new_item, tree_id, folder_node), (int)folder_node.Tag,hwnd_mainapp);
      
             Tools.windowHandleStack.AddTopMostWindow(pd.Handle);
             pd.Show(this);
@@ -209,14 +211,14 @@ namespace DialogStore
 
         private void loadStructure(int parent, TreeNodeCollection nodes, bool one_level)
         {
-            System.Collections.Generic.SortedList<string, int> structure_list = new System.Collections.Generic.SortedList<string, int>();
+            System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, int>> structure_list = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, int>>();
 
             foreach (int tree_id in poi_database.getTreeSiblingsEnumerator(parent))
             {
-                // Folders are sorted by name. Two sibling folders with the same name make Add
-                // throw.
-                structure_list.Add(poi_database.getTreeNodeName(tree_id), tree_id);
+                structure_list.Add(new System.Collections.Generic.KeyValuePair<string, int>(poi_database.getTreeNodeName(tree_id), tree_id));
             }
+            // Folders are sorted by name. Sibling folders may share a name.
+            structure_list.Sort((a, b) => string.Compare(a.Key, b.Key));
 
             foreach (System.Collections.Generic.KeyValuePair<string, int> kl in structure_list)
             {
@@ -278,10 +280,10 @@ namespace DialogStore
 
                 // Brackets are removed from either end so a name typed with them, or text left
                 // from the old label, is not stored or shown double-bracketed.
-                if (new_name[0] == '[')
+                if (new_name.StartsWith("["))
                     new_name = new_name.Substring(1);
 
-                if (new_name[new_name.Length - 1] == ']')
+                if (new_name.EndsWith("]"))
                     new_name = new_name.Substring(0, new_name.Length - 1);
 
                 // A null label means the edit ended with no change, and an empty one is taken the
@@ -454,6 +456,7 @@ namespace DialogStore
                     POITree.SelectedNode.Expand();
                 }
             }
+            c.Dispose();
         }
 
         private void contextMenuStripSelectFolder_Opening(object sender, System.ComponentModel.CancelEventArgs e)

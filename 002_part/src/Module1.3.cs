@@ -113,7 +113,7 @@ internal partial class Module1
             if (longitude > 3.1415926535)
                 longitude -= 6.283185307;
         }
-        if (longitude > 6.283185307)
+        if (longitude > 3.1415926535)
             longitude -= 6.283185307;
         if (longitude < -3.1415926535)
             longitude += 6.283185307;

@@ -554,8 +554,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// Dispatches on the state field at offset 24. Unknown states return 1 and free nothing. State
-	/// 0 closes only its own socket and returns 0. States 1 and 2 release the buffer at offset 20,
-	/// shut the socket down and close it, then hand over to the linked control struct.
+	/// 0 first closes the data connection linked at offset 32, then its own socket, and returns 0.
+	/// States 1 and 2 release the buffer at offset 20, shut the socket down and close it, then
+	/// hand over to the linked control struct.
 	/// </summary>
 	internal unsafe static int FtpClose(NetBuf* nData)
 	{
@@ -569,7 +570,7 @@ internal partial class Module1
 			if (*(int*)((nint)nData + 32) != 0)
 			{
 				*(int*)((nint)nData + 28) = 0;
-				FtpClose(nData);
+				FtpClose((NetBuf*)(*(int*)((nint)nData + 32)));
 			}
 			closesocket((uint)(*(int*)((nint)nData + 8)));
 			free((void*)nData);

@@ -66,8 +66,7 @@ namespace SpatialLibrarySharp
 
 		private Folder AddFolder(int parent_id, string name)
 		{
-			// Siblings are listed sorted by name, so a new or copied folder's name is kept unique
-			// among them.
+			// A new or copied folder's name is kept unique among its siblings.
 			string unique_name = name;
 			for (int i = 2; content.folders.Exists(f => f.parent_id == parent_id && f.name == unique_name); i++)
 				unique_name = name + " " + i;
