@@ -108,8 +108,8 @@ namespace Tests
 			p[38] = 15.0 / 16 * a * (n * n - Math.Pow(n, 3) + 0.75 * (Math.Pow(n, 4) - Math.Pow(n, 5)));
 			p[39] = 35.0 / 48 * a * (Math.Pow(n, 3) - Math.Pow(n, 4) + 11.0 / 16 * Math.Pow(n, 5));
 			p[40] = 315.0 / 512 * a * (Math.Pow(n, 4) - Math.Pow(n, 5));
-			Map fwd = (q, r, s) => Module1.hme((TransverseMercator_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.hmd((TransverseMercator_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.TransverseMercator_LatLonToXY((TransverseMercator_Projection*)q, (ed*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.TransverseMercator_XYToLatLon((TransverseMercator_Projection*)q, (std.ee*)r, (ed*)s);
 			double[] onMeridian = RoundTrip(p, fwd, inv, 45, 15);
 			Assert.Equal(500000, onMeridian[0], 1e-3);
 			Assert.Equal(0.9996 * Arc(a, e2, 45), onMeridian[1], 1e-3);
@@ -202,8 +202,8 @@ namespace Tests
 			p[47] = a * Math.Sqrt(c - n * Q(e, 23)) / n;
 			p[48] = c;
 			p[49] = a / n;
-			Map fwd = (q, r, s) => Module1.hmk((AlbersEquaAreaConic_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.hmj((AlbersEquaAreaConic_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.Albers_LatLonToXY((AlbersEquaAreaConic_Projection*)q, (ed*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.Albers_XYToLatLon((AlbersEquaAreaConic_Projection*)q, (std.ee*)r, (ed*)s);
 			double[] origin = RoundTrip(p, fwd, inv, 23, -96);
 			Assert.Equal(0, origin[0], 1e-3);
 			Assert.Equal(0, origin[1], 1e-3);
@@ -231,8 +231,8 @@ namespace Tests
 			p[43] = Math.Cos(chi0);
 			p[44] = Math.Sin(chi0);
 			p[45] = 2 * 0.9999079 * Math.Sqrt(1 - e2) / (1 - e2 * sin0 * sin0);
-			Map fwd = (q, r, s) => Module1.hmp((ObliqueStereographic_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.hmo((ObliqueStereographic_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.ObliqueStereographic_LatLonToXY((ObliqueStereographic_Projection*)q, (ed*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.ObliqueStereographic_XYToLatLon((ObliqueStereographic_Projection*)q, (std.ee*)r, (ed*)s);
 			double[] origin = RoundTrip(p, fwd, inv, lat0, 5.387638889);
 			Assert.Equal(155000, origin[0], 1e-2);
 			Assert.Equal(463000, origin[1], 1e-2);
@@ -272,8 +272,8 @@ namespace Tests
 			eq[32] = 200;
 			eq[33] = 6371000 * Math.Cos(30 * Deg);
 			eq[34] = 6371000;
-			fwd = (q, r, s) => Module1.hmh((EquidistantCylindrical_Projection*)q, (ed*)r, (std.ee*)s);
-			inv = (q, r, s) => Module1.hmg((EquidistantCylindrical_Projection*)q, (std.ee*)r, (ed*)s);
+			fwd = (q, r, s) => Module1.EquidistantCylindrical_LatLonToXY((EquidistantCylindrical_Projection*)q, (ed*)r, (std.ee*)s);
+			inv = (q, r, s) => Module1.EquidistantCylindrical_XYToLatLon((EquidistantCylindrical_Projection*)q, (std.ee*)r, (ed*)s);
 			xy = RoundTrip(eq, fwd, inv, 45, 85);
 			Assert.Equal(200 + eq[33] * Math.PI / 2, xy[0], 1e-2);
 			Assert.Equal(100 + 6371000 * Math.PI / 4, xy[1], 1e-2);

@@ -34,7 +34,7 @@ internal partial class Module1
 
     public static extern unsafe bool rhk(std.cx* p0, std.cx* p1);
 
-    internal static unsafe std.ee* hmd(TransverseMercator_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* TransverseMercator_XYToLatLon(TransverseMercator_Projection* projection, std.ee* result, ed* src_coord)
     {
         double semiMajor = *((double*)projection + 8);
         double originLatitude = *((double*)projection + 29);
@@ -123,7 +123,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ed* hme(TransverseMercator_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe ed* TransverseMercator_LatLonToXY(TransverseMercator_Projection* projection, ed* result, std.ee* src_coord)
     {
         double semiMajor = *((double*)projection + 8);
         double originLatitude = *((double*)projection + 29);
@@ -192,7 +192,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ee* hmg(EquidistantCylindrical_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* EquidistantCylindrical_XYToLatLon(EquidistantCylindrical_Projection* projection, std.ee* result, ed* src_coord)
     {
         double centralMeridian = *((double*)projection + 30);
         double falseNorthing = *((double*)projection + 31);
@@ -211,7 +211,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ed* hmh(EquidistantCylindrical_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe ed* EquidistantCylindrical_LatLonToXY(EquidistantCylindrical_Projection* projection, ed* result, std.ee* src_coord)
     {
         double centralMeridian = *((double*)projection + 30);
         double falseNorthing = *((double*)projection + 31);
@@ -232,7 +232,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ee* hmj(AlbersEquaAreaConic_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* Albers_XYToLatLon(AlbersEquaAreaConic_Projection* projection, std.ee* result, ed* src_coord)
     {
         double centralMeridian = *((double*)projection + 32);
         double falseNorthing = *((double*)projection + 33);
@@ -332,7 +332,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ed* hmk(AlbersEquaAreaConic_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe ed* Albers_LatLonToXY(AlbersEquaAreaConic_Projection* projection, ed* result, std.ee* src_coord)
     {
         double centralMeridian = *((double*)projection + 32);
         double falseNorthing = *((double*)projection + 33);
@@ -369,20 +369,20 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe double hmm(ObliqueStereographic_Projection* projection, double esinp, double exp)
+    internal static unsafe double ObliqueStereographicEccentricityFactor(ObliqueStereographic_Projection* projection, double esinp, double exp)
     {
         // Returns ((1 - e·sinφ) / (1 + e·sinφ))^exp, where esinp holds e·sinφ.
         return Math.Pow((1 - esinp) / (esinp + 1), exp);
     }
 
-    internal static unsafe double hmn(ObliqueStereographic_Projection* projection, double x)
+    internal static unsafe double ObliqueStereographicWrapAngle(ObliqueStereographic_Projection* projection, double x)
     {
         // Wraps x to about [-π, π) by removing whole turns. For example, x = 4 gives floor(0.637 +
         // 0.5) = 1, so 4 - 6.283 = -2.283.
         return x - Math.Floor(x / 6.283185307 + 0.5) * 6.283185307;
     }
 
-    internal static unsafe std.ee* hmo(ObliqueStereographic_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* ObliqueStereographic_XYToLatLon(ObliqueStereographic_Projection* projection, std.ee* result, ed* src_coord)
     {
         double centralMeridian = *((double*)projection + 30);
         double falseNorthing = *((double*)projection + 31);
@@ -428,7 +428,7 @@ internal partial class Module1
         // next is discarded.
         int remaining = 15;
         double exponent = eccentricity * -0.5;
-        double next = Math.Atan(hmm(projection, Math.Sin(lat) * eccentricity, exponent) * isometric) * 2.0 - 1.57079632675;
+        double next = Math.Atan(ObliqueStereographicEccentricityFactor(projection, Math.Sin(lat) * eccentricity, exponent) * isometric) * 2.0 - 1.57079632675;
         if (!(Math.Abs(next - lat) < ckc))
         {
             do
@@ -437,7 +437,7 @@ internal partial class Module1
                 remaining = remaining - 1;
                 if (remaining < 0)
                     break;
-                next = Math.Atan(hmm(projection, Math.Sin(next) * eccentricity, exponent) * isometric) * 2.0 - 1.57079632675;
+                next = Math.Atan(ObliqueStereographicEccentricityFactor(projection, Math.Sin(next) * eccentricity, exponent) * isometric) * 2.0 - 1.57079632675;
             }
             while (!(Math.Abs(next - lat) < ckc));
         }
@@ -445,7 +445,7 @@ internal partial class Module1
         // Longitude is wrapped only when the central meridian is nonzero. Otherwise it is returned
         // without wrapping.
         if (centralMeridian != 0.0)
-            longitude = hmn(projection, lon + centralMeridian);
+            longitude = ObliqueStereographicWrapAngle(projection, lon + centralMeridian);
         else
             longitude = lon;
         *(double*)result = lat * 57.29577951471995;
@@ -453,7 +453,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ed* hmp(ObliqueStereographic_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe ed* ObliqueStereographic_LatLonToXY(ObliqueStereographic_Projection* projection, ed* result, std.ee* src_coord)
     {
         double centralMeridian = *((double*)projection + 30);
         double falseNorthing = *((double*)projection + 31);
@@ -470,12 +470,12 @@ internal partial class Module1
         double longitude = *((double*)src_coord + 1L) * 0.017453292519444445;
         double deltaLon;
         if (centralMeridian != 0.0)
-            deltaLon = hmn(projection, longitude - centralMeridian);
+            deltaLon = ObliqueStereographicWrapAngle(projection, longitude - centralMeridian);
         else
             deltaLon = longitude;
         // chi is the conformal latitude: 2·atan(C·tan(π/4 + φ/2)^n · ((1 - e·sinφ)/(1 +
         // e·sinφ))^exp) - π/2.
-        double chi = Math.Atan(hmm(projection, Math.Sin(latitude) * eccentricity, eccExponent) * (Math.Pow(Math.Tan(latitude * 0.5 + 0.785398163375), conformalN) * conformalC)) * 2.0 - 1.57079632675;
+        double chi = Math.Atan(ObliqueStereographicEccentricityFactor(projection, Math.Sin(latitude) * eccentricity, eccExponent) * (Math.Pow(Math.Tan(latitude * 0.5 + 0.785398163375), conformalN) * conformalC)) * 2.0 - 1.57079632675;
         double lambda = conformalN * deltaLon;
         double sinChi = Math.Sin(chi);
         double cosChi = Math.Cos(chi);
@@ -490,7 +490,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe Projection* hmt(ProjectionHolder* holder, std.cx* datum, [MarshalAs(UnmanagedType.U1)] bool is_grid)
+    internal static unsafe Projection* ProjectionHolderGetProjection(ProjectionHolder* holder, std.cx* datum, [MarshalAs(UnmanagedType.U1)] bool is_grid)
     {
         std.vg* projections;
         if (is_grid)
@@ -504,7 +504,7 @@ internal partial class Module1
         return *(Projection**)hno(projections, datum);
     }
 
-    internal static unsafe int hmy(ed* left, ed* right)
+    internal static unsafe int XYCoordinatesEqual(ed* left, ed* right)
     {
         // Items are equal only when both doubles and both tag fields match exactly. No tolerance
         // is applied.
@@ -513,7 +513,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe std.cb.iterator* hna(std.cb* tree, std.cb.iterator* result)
+    internal static unsafe std.cb.iterator* End(std.cb* tree, std.cb.iterator* result)
     {
         *((int*)result + 1) = *((int*)tree + 1);
         *(int*)result = (int)tree;
@@ -522,13 +522,13 @@ internal partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
 
-    internal static unsafe bool hnd(std.cd* container)
+    internal static unsafe bool Empty(std.cd* container)
     {
         // The container counts as empty when the count stored at its third word is 0.
         return *((int*)container + 2) == 0;
     }
 
-    internal static unsafe std.vb* hnf(std.fz* vector, std.vb* result)
+    internal static unsafe std.vb* Begin(std.fz* vector, std.vb* result)
     {
         // The check requires first ≤ last before a begin iterator is formed.
         CompCoordItem* first = (CompCoordItem*)*((int*)vector + 1);
@@ -540,7 +540,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.vb* hng(std.fz* vector, std.vb* result)
+    internal static unsafe std.vb* End(std.fz* vector, std.vb* result)
     {
         // The check requires first ≤ last before an end iterator is formed.
         CompCoordItem* last = (CompCoordItem*)*((int*)vector + 2);
@@ -552,7 +552,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint hnh(std.fz* vector)
+    internal static unsafe uint VectorSize(std.fz* vector)
     {
         uint first = *((uint*)vector + 1);
         int count;
@@ -563,7 +563,7 @@ internal partial class Module1
         return (uint)count;
     }
 
-    internal static unsafe CompCoordItem* hni(std.fz* vector, uint _Pos)
+    internal static unsafe CompCoordItem* VectorAt(std.fz* vector, uint _Pos)
     {
         uint first = *((uint*)vector + 1);
         // The position must be below the item count, and the storage must exist.
@@ -574,7 +574,7 @@ internal partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
 
-    internal static unsafe bool hnv(std.vh* _Left, std.vh* _Right)
+    internal static unsafe bool IteratorsDiffer(std.vh* _Left, std.vh* _Right)
     {
         int container = *(int*)_Left;
         // Both iterators must belong to the same non-null container. This returns true when their
@@ -586,7 +586,7 @@ internal partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
 
-    internal static unsafe bool hny(std.cb.const_iterator* _Left, std.cb.const_iterator* _Right)
+    internal static unsafe bool IteratorsEqual(std.cb.const_iterator* _Left, std.cb.const_iterator* _Right)
     {
         int container = *(int*)_Left;
         // Both iterators must belong to the same non-null container. This returns true when their
@@ -596,25 +596,25 @@ internal partial class Module1
         return *((int*)_Left + 1) == *((int*)_Right + 1);
     }
 
-    internal static unsafe void hoa(std.rl* item)
+    internal static unsafe void DestroyString(std.rl* item)
     {
         rdm((std.cx*)item);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
 
-    internal static unsafe bool hob(std.cm* comparer, std.cx* _Left, std.cx* _Right)
+    internal static unsafe bool StringKeyLess(std.cm* comparer, std.cx* _Left, std.cx* _Right)
     {
         return rhk(_Left, _Right);
     }
 
-    internal static unsafe std.cx* hoc(std.iu._Node* _Pnode)
+    internal static unsafe std.cx* GetNodeKey(std.iu._Node* _Pnode)
     {
         // A node's key is stored 16 bytes past the node's start.
         return (std.cx*)((byte*)_Pnode + 16);
     }
 
-    internal static unsafe std.cb.iterator* hoe(std.cb* _This, std.cb.iterator* result, std.cx* _Keyval)
+    internal static unsafe std.cb.iterator* LowerBound(std.cb* _This, std.cb.iterator* result, std.cx* _Keyval)
     {
         // The iterator's position is the node that hpq returns for the key. Its container is set
         // only after the null check.
