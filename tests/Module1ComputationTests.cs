@@ -64,7 +64,7 @@ namespace Tests
 		{
 			// MD5Hash: count at +0, the four state words at +8, seeded by myp.
 			byte* hash = stackalloc byte[112];
-			Module1.myp((MD5Hash*)hash, 0);
+			Module1.MD5HashInit((MD5Hash*)hash, 0);
 			uint* block = stackalloc uint[16];
 			byte* bytes = (byte*)block;
 			bytes[0] = (byte)'a';
@@ -72,15 +72,15 @@ namespace Tests
 			bytes[2] = (byte)'c';
 			bytes[3] = 0x80;
 			block[14] = 24;
-			Module1.myo((uint*)(hash + 8), block);
+			Module1.MD5Transform((uint*)(hash + 8), block);
 			StringBuilder hex = new StringBuilder();
 			for (int i = 8; i < 24; i++)
 				hex.Append(hash[i].ToString("x2"));
 			Assert.Equal("900150983cd24fb0d6963f7d28e17f72", hex.ToString());
 
 			uint crc = 12345;
-			Module1.myx(&crc);
-			Module1.myz(&crc);
+			Module1.Crc32Init(&crc);
+			Module1.Crc32Finish(&crc);
 			Assert.Equal(0u, crc);
 		}
 
@@ -96,7 +96,7 @@ namespace Tests
 			// point = i1 + 0.25 (i2 - i1) + 0.5 (i3 - i1)
 			p[6] = 1 + 0.25 * 4 + 0.5 * 1;
 			p[7] = 2 + 0.25 * 1 + 0.5 * 5;
-			Module1.mqj(null, (std.ee*)(p + 8), (std.ee*)p, (std.ee*)(p + 2), (std.ee*)(p + 4), (std.ee*)(p + 6));
+			Module1.MapHolderTriangleCoordinates(null, (std.ee*)(p + 8), (std.ee*)p, (std.ee*)(p + 2), (std.ee*)(p + 4), (std.ee*)(p + 6));
 			Assert.Equal(0.25, p[8], 1e-12);
 			Assert.Equal(0.5, p[9], 1e-12);
 		}
@@ -105,15 +105,15 @@ namespace Tests
 		public void EmptyBoundsAreNanAndThePrintPageScaleFollowsRatioAndScale()
 		{
 			double* box = stackalloc double[8];
-			Assert.False(Module1.mpu((BoundingBox*)box));
-			Assert.True(Module1.mpu(Module1.jsm((BoundingBox*)box)));
+			Assert.False(Module1.BoundingBoxIsUnset((BoundingBox*)box));
+			Assert.True(Module1.BoundingBoxIsUnset(Module1.ConstructBoundingBox((BoundingBox*)box)));
 			double* dir = stackalloc double[10];
-			Module1.mqs((MapHolder.MapDirectory*)dir);
+			Module1.MapDirectoryConstruct((MapHolder.MapDirectory*)dir);
 			Assert.True(double.IsNaN(dir[0]) && double.IsNaN(dir[3]));
 
-			Assert.Equal(4, Module1.nag(200, 800, 1, 1000), 1e-12);
+			Assert.Equal(4, Module1.PrintPixelsPerUnit(200, 800, 1, 1000), 1e-12);
 			CSize size;
-			Module1.nah(&size, 210, 297, 1, 500);
+			Module1.PrintPageExtent(&size, 210, 297, 1, 500);
 			Assert.Equal(new[] { 105, 148 }, new[] { size.cx, size.cy });
 		}
 

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     
-    internal static unsafe uint nbp(void* lpParameter)
+    internal static unsafe uint ProgressDialogAnimateThread(void* lpParameter)
     {
         while (true)
         {
@@ -26,43 +26,43 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void nbq()
+    internal static unsafe void RegisterProgressDialogExitHandler()
     {
         // Registers nbr through the managed atexit list, so it runs when the module unloads.
         _atexit_m((delegate*<void>)(&nbr));
     }
 
     
-    internal static unsafe void nbs(std.avr* queue)
+    internal static unsafe void ProgressQueueDestruct(std.avr* queue)
     {
         nco((std.avs*)queue);
     }
 
     
-    internal static unsafe void nbu(ProgressDialog.InternalState* state)
+    internal static unsafe void ProgressStateDestruct(ProgressDialog.InternalState* state)
     {
         rdq((std.dm*)((nint)state + 12));
     }
 
     
-    internal static unsafe void nbz(ProgressDialog* dialog, CDataExchange* pDX)
+    internal static unsafe void ProgressDialogDoDataExchange(ProgressDialog* dialog, CDataExchange* pDX)
     {
         DDX_Text(pDX, 1069, (ATL.qm*)((nint)dialog + 116));
         DDX_Control(pDX, 1068, (CWnd*)((nint)dialog + 120));
     }
 
     
-    internal static unsafe AFX_MSGMAP* nca(ProgressDialog* dialog)
+    internal static unsafe AFX_MSGMAP* ProgressDialogGetMessageMap(ProgressDialog* dialog)
     {
         return ncb();
     }
 
     
     /// <summary>
-    /// Zeroes the four words after the first one. Because the count at offset 16 is zero, nce
+    /// Zeroes the four words after the first one. Because the count at offset 16 is zero, ProgressQueueEmpty
     /// reports the new queue as empty.
     /// </summary>
-    internal static unsafe std.avr* ncd(std.avr* queue)
+    internal static unsafe std.avr* ProgressQueueConstruct(std.avr* queue)
     {
         *(int*)((nint)queue + 4) = 0;
         *(int*)((nint)queue + 8) = 0;
@@ -73,7 +73,7 @@ internal partial class Module1
 
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool nce(std.avr* queue)
+    internal static unsafe bool ProgressQueueEmpty(std.avr* queue)
     {
         // The queue is empty exactly when the element count at offset 16 is zero.
         return (byte)(*(int*)((nint)queue + 16) == 0 ? 1 : 0) != 0;
@@ -86,25 +86,25 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void ncg(std.avr* queue, ProgressDialog.InternalState* _Val)
+    internal static unsafe void ProgressQueuePush(std.avr* queue, ProgressDialog.InternalState* _Val)
     {
         ncm((std.avs*)queue, _Val);
     }
 
     
-    internal static unsafe void nch(std.avr* queue)
+    internal static unsafe void ProgressQueuePop(std.avr* queue)
     {
         ncn((std.avs*)queue);
     }
 
     
-    internal static unsafe void nci(std.avs* deque)
+    internal static unsafe void ProgressDequeDestruct(std.avs* deque)
     {
         nco(deque);
     }
 
     
-    internal static unsafe std.avs* ncj(std.avs* deque)
+    internal static unsafe std.avs* ProgressDequeConstruct(std.avs* deque)
     {
         *(int*)((nint)deque + 4) = 0;
         *(int*)((nint)deque + 8) = 0;
@@ -115,7 +115,7 @@ internal partial class Module1
 
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool nck(std.avs* deque)
+    internal static unsafe bool ProgressDequeEmpty(std.avs* deque)
     {
         return (byte)(*(int*)((nint)deque + 16) == 0 ? 1 : 0) != 0;
     }
@@ -125,7 +125,7 @@ internal partial class Module1
     /// Builds an end iterator at position start plus size, with start at offset 12 and size at
     /// offset 16. For example, start 3 and size 5 give 8.
     /// </summary>
-    internal static unsafe std.avw* ncp(std.avs* deque, std.avw* iterator)
+    internal static unsafe std.avw* ProgressDequeEnd(std.avs* deque, std.avw* iterator)
     {
         uint end;
         uint begin = (uint)(*(int*)((nint)deque + 12));
@@ -148,20 +148,20 @@ internal partial class Module1
     }
 
     
-    internal static unsafe std.avt* ncs(std.avt* allocator)
+    internal static unsafe std.avt* ProgressStateAllocatorSelf(std.avt* allocator)
     {
         return allocator;
     }
 
     
     [SpecialName]
-    internal static unsafe std.avt* ncs(std.avt* allocator, std.avt* other)
+    internal static unsafe std.avt* ProgressStateAllocatorSelf(std.avt* allocator, std.avt* other)
     {
         return allocator;
     }
 
     
-    internal static unsafe void nct(std.avt* allocator, ProgressDialog.InternalState* _Ptr, uint count)
+    internal static unsafe void DeallocateProgressStates(std.avt* allocator, ProgressDialog.InternalState* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
@@ -171,7 +171,7 @@ internal partial class Module1
     /// Constructs a copy in place: the three leading words are copied, then the string at offset 12
     /// is copy-constructed.
     /// </summary>
-    internal static unsafe void ncv(std.avt* allocator, ProgressDialog.InternalState* _Ptr, ProgressDialog.InternalState* _Val)
+    internal static unsafe void ConstructProgressState(std.avt* allocator, ProgressDialog.InternalState* _Ptr, ProgressDialog.InternalState* _Val)
     {
         void* memory = _Ptr;
         ProgressDialog.InternalState* target = _Ptr;
@@ -204,31 +204,31 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void ncw(std.avt* allocator, ProgressDialog.InternalState* _Ptr)
+    internal static unsafe void DestroyProgressState(std.avt* allocator, ProgressDialog.InternalState* _Ptr)
     {
         rdq((std.dm*)((nint)_Ptr + 12));
     }
 
     
-    internal static unsafe void ncx(std.avy* allocator, ProgressDialog.InternalState** _Ptr, uint count)
+    internal static unsafe void DeallocateProgressStatePointers(std.avy* allocator, ProgressDialog.InternalState** _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
     
-    internal static unsafe void ncy(std.avy* allocator, ProgressDialog.InternalState** _Ptr)
+    internal static unsafe void DestroyProgressStatePointer(std.avy* allocator, ProgressDialog.InternalState** _Ptr)
     {
     }
 
     
-    internal static unsafe ProgressDialog.InternalState* ncz(std.avw* iterator)
+    internal static unsafe ProgressDialog.InternalState* ProgressDequeIteratorDereference(std.avw* iterator)
     {
         return ndi((std.awa*)iterator);
     }
 
     
     [SpecialName]
-    internal static unsafe std.avw* ndb(std.avw* iterator, std.avw* other)
+    internal static unsafe std.avw* ProgressDequeIteratorConstruct(std.avw* iterator, std.avw* other)
     {
         *(int*)iterator = 0;
         *(int*)((nint)iterator + 4) = *(int*)((nint)other + 4);
@@ -240,7 +240,7 @@ internal partial class Module1
     /// <summary>
     /// Always returns the same limit, whatever the deque holds.
     /// </summary>
-    internal static unsafe uint ndc(std.avs* deque)
+    internal static unsafe uint ProgressDequeMaxSize(std.avs* deque)
     {
         return 107374182u;
     }
@@ -256,7 +256,7 @@ internal partial class Module1
     /// Accepts any offset from start up to start plus size inclusive, so the one-past-end position
     /// is valid. A null container is always rejected.
     /// </summary>
-    internal static unsafe std.avw* ndb(std.avw* iterator, uint _Off, std._Container_base* _Pdeque)
+    internal static unsafe std.avw* ProgressDequeIteratorConstruct(std.avw* iterator, uint _Off, std._Container_base* _Pdeque)
     {
         *(int*)iterator = 0;
         bool valid = false;
@@ -276,7 +276,7 @@ internal partial class Module1
 
     
     [SpecialName]
-    internal static unsafe std.awa* ndh(std.awa* iterator, std.awa* _Right)
+    internal static unsafe std.awa* ProgressDequeConstIteratorConstruct(std.awa* iterator, std.awa* _Right)
     {
         *(int*)iterator = 0;
         *(int*)((nint)iterator + 4) = *(int*)((nint)_Right + 4);
@@ -292,13 +292,13 @@ internal partial class Module1
     }
 
     
-    internal static unsafe uint ndk(std.avt* allocator)
+    internal static unsafe uint ProgressStateAllocatorMaxSize(std.avt* allocator)
     {
         return 107374182u;
     }
 
     
-    internal static unsafe std.awa* ndh(std.awa* iterator, uint _Off, std._Container_base* _Pdeque)
+    internal static unsafe std.awa* ProgressDequeConstIteratorConstruct(std.awa* iterator, uint _Off, std._Container_base* _Pdeque)
     {
         *(int*)iterator = 0;
         bool valid = false;
@@ -317,7 +317,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe ProgressDialog.InternalState** ndn(ProgressDialog.InternalState** _First, ProgressDialog.InternalState** _Last, ProgressDialog.InternalState** _Dest, std.avy* _Al)
+    internal static unsafe ProgressDialog.InternalState** UninitializedCopyProgressStatePointers(ProgressDialog.InternalState** _First, ProgressDialog.InternalState** _Last, ProgressDialog.InternalState** _Dest, std.avy* _Al)
     {
         int byteCount;
         // Elements are 4-byte pointers. For example, _First 0x1000 and _Last 0x1010 give count 4
@@ -338,7 +338,7 @@ internal partial class Module1
     /// <summary>
     /// Writes *_Val into _Count consecutive pointer slots. A count of zero writes nothing.
     /// </summary>
-    internal static unsafe void ndo(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val, std.avy* _Al)
+    internal static unsafe void UninitializedFillProgressStatePointers(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val, std.avy* _Al)
     {
         uint remaining = _Count;
         ProgressDialog.InternalState** current = _First;
@@ -355,15 +355,15 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void ndp(ProgressDialog.InternalState** _First, ProgressDialog.InternalState** _Last, std.avy* _Al)
+    internal static unsafe void DestroyProgressStatePointerRange(ProgressDialog.InternalState** _First, ProgressDialog.InternalState** _Last, std.avy* _Al)
     {
     }
 
     
     /// <summary>
-    /// Same as ncv: if rdp throws, the finally block releases the slot. A null _Ptr is a no-op.
+    /// Same as ConstructProgressState: if rdp throws, the finally block releases the slot. A null _Ptr is a no-op.
     /// </summary>
-    internal static unsafe void ndr(ProgressDialog.InternalState* _Ptr, ProgressDialog.InternalState* _Val)
+    internal static unsafe void ConstructProgressState(ProgressDialog.InternalState* _Ptr, ProgressDialog.InternalState* _Val)
     {
         void* memory = _Ptr;
         ProgressDialog.InternalState* target = _Ptr;
@@ -393,25 +393,25 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void nds(ProgressDialog.InternalState* _Ptr)
+    internal static unsafe void DestroyProgressState(ProgressDialog.InternalState* _Ptr)
     {
         rdq((std.dm*)((nint)_Ptr + 12));
     }
 
     
-    internal static unsafe void ndt(ProgressDialog.InternalState** _Ptr)
+    internal static unsafe void DestroyProgressStatePointer(ProgressDialog.InternalState** _Ptr)
     {
     }
 
     
-    internal static unsafe std.avy* ndu(std.avy* allocator, std.avt* other)
+    internal static unsafe std.avy* RebindProgressStateAllocator(std.avy* allocator, std.avt* other)
     {
         return allocator;
     }
 
     
     [SpecialName]
-    internal static unsafe ProgressDialog.InternalState* nbk(ProgressDialog.InternalState* state, ProgressDialog.InternalState* _Right)
+    internal static unsafe ProgressDialog.InternalState* ProgressStateCopyConstruct(ProgressDialog.InternalState* state, ProgressDialog.InternalState* _Right)
     {
         *(int*)state = *(int*)_Right;
         *(int*)((nint)state + 4) = *(int*)((nint)_Right + 4);
@@ -425,7 +425,7 @@ internal partial class Module1
     /// Destroys the string member every time. Bit 0 of flags decides whether the object's memory is
     /// also freed. The pointer is returned either way.
     /// </summary>
-    internal static unsafe void* ndw(ProgressDialog.InternalState* state, uint flags)
+    internal static unsafe void* DeleteProgressState(ProgressDialog.InternalState* state, uint flags)
     {
         rdq((std.dm*)((nint)state + 12));
         if ((flags & 1u) != 0)
@@ -436,20 +436,20 @@ internal partial class Module1
     }
 
     
-    internal static unsafe ProgressDialog.InternalState** ndx(ProgressDialog.InternalState*** _It)
+    internal static unsafe ProgressDialog.InternalState** Unwrap(ProgressDialog.InternalState*** _It)
     {
         return (ProgressDialog.InternalState**)(*(int*)_It);
     }
 
     
-    internal static unsafe std._Scalar_ptr_iterator_tag ndy(ProgressDialog.InternalState*** first, ProgressDialog.InternalState*** last)
+    internal static unsafe std._Scalar_ptr_iterator_tag GetPointerCategory(ProgressDialog.InternalState*** first, ProgressDialog.InternalState*** last)
     {
         std._Scalar_ptr_iterator_tag tag = default;
         return tag;
     }
 
     
-    internal static unsafe ProgressDialog.InternalState** ndz(ProgressDialog.InternalState** _First, ProgressDialog.InternalState** _Last, ProgressDialog.InternalState** _Dest, std.avy* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag checkedTag)
+    internal static unsafe ProgressDialog.InternalState** UninitializedCopyProgressStatePointers(ProgressDialog.InternalState** _First, ProgressDialog.InternalState** _Last, ProgressDialog.InternalState** _Dest, std.avy* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag checkedTag)
     {
         int byteCount;
         uint count = (uint)(int)(((nint)_Last - (nint)_First) >> 2);
@@ -463,7 +463,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void nea(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val, std.avy* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag checkedTag)
+    internal static unsafe void UninitializedFillProgressStatePointers(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val, std.avy* allocator, std._Scalar_ptr_iterator_tag category, std._Range_checked_iterator_tag checkedTag)
     {
         uint remaining = _Count;
         ProgressDialog.InternalState** current = _First;
@@ -480,18 +480,18 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void ndp(ProgressDialog.InternalState** _First, ProgressDialog.InternalState** _Last, std.avy* _Al, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyProgressStatePointerRange(ProgressDialog.InternalState** _First, ProgressDialog.InternalState** _Last, std.avy* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
     
-    internal static unsafe ProgressDialog.InternalState** ndx(ProgressDialog.InternalState*** _It, std._Unchanged_checked_iterator_base_type_tag baseTypeTag)
+    internal static unsafe ProgressDialog.InternalState** Unwrap(ProgressDialog.InternalState*** _It, std._Unchanged_checked_iterator_base_type_tag baseTypeTag)
     {
         return (ProgressDialog.InternalState**)(*(int*)_It);
     }
 
     
-    internal static unsafe void neb(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val)
+    internal static unsafe void FillProgressStatePointers(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val)
     {
         uint remaining = _Count;
         ProgressDialog.InternalState** current = _First;
@@ -508,13 +508,13 @@ internal partial class Module1
     }
 
     
-    internal static unsafe std.random_access_iterator_tag* nec(std.random_access_iterator_tag* tag, ProgressDialog.InternalState*** iterator)
+    internal static unsafe std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* tag, ProgressDialog.InternalState*** iterator)
     {
         return tag;
     }
 
     
-    internal static unsafe void ned(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val, std.random_access_iterator_tag category, std._Range_checked_iterator_tag checkedTag)
+    internal static unsafe void FillProgressStatePointers(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val, std.random_access_iterator_tag category, std._Range_checked_iterator_tag checkedTag)
     {
         uint remaining = _Count;
         ProgressDialog.InternalState** current = _First;
@@ -535,7 +535,7 @@ internal partial class Module1
     /// This overload changes its parameters directly instead of working on copies. The caller does
     /// not see the change.
     /// </summary>
-    internal static unsafe void ned(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val, std._Range_checked_iterator_tag checkedTag)
+    internal static unsafe void FillProgressStatePointers(ProgressDialog.InternalState** _First, uint _Count, ProgressDialog.InternalState** _Val, std._Range_checked_iterator_tag checkedTag)
     {
         if (0u < _Count)
         {
@@ -550,7 +550,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void neg(CProgressCtrl* progress, short nLower, short nUpper)
+    internal static unsafe void ProgressCtrlSetRange(CProgressCtrl* progress, short nLower, short nUpper)
     {
         // PBM_SETRANGE takes the lower bound in the low word and the upper bound in the high word.
         // For example, 0..10 gives 0x000A0000. The ushort casts keep a negative lower bound from
@@ -559,19 +559,19 @@ internal partial class Module1
     }
 
     
-    internal static unsafe int neh(CProgressCtrl* progress)
+    internal static unsafe int ProgressCtrlGetPos(CProgressCtrl* progress)
     {
         return SendMessageW(*(int*)((nint)progress + 32), 1032u, 0u, 0);
     }
 
     
-    internal static unsafe int nei(CProgressCtrl* progress, int nPos)
+    internal static unsafe int ProgressCtrlSetPos(CProgressCtrl* progress, int nPos)
     {
         return SendMessageW(*(int*)((nint)progress + 32), 1026u, (uint)nPos, 0);
     }
 
     
-    internal static unsafe int nej(sbyte* _Filename, stat* _Stat)
+    internal static unsafe int StatFile(sbyte* _Filename, stat* _Stat)
     {
         return _stat64i32(_Filename, (_stat64i32*)_Stat);
     }
@@ -595,26 +595,26 @@ internal partial class Module1
     }
 
     
-    internal static unsafe int nep(CSyncObject* syncObject, int count, int* previousCount)
+    internal static unsafe int SyncObjectUnlock(CSyncObject* syncObject, int count, int* previousCount)
     {
         // Always reports success. It never writes previousCount.
         return 1;
     }
 
     
-    internal static unsafe void* neq(CSyncObject* syncObject)
+    internal static unsafe void* SyncObjectGetHandle(CSyncObject* syncObject)
     {
         return (void*)(*(int*)((nint)syncObject + 4));
     }
 
     
-    internal static unsafe int ner(CEvent* eventObject)
+    internal static unsafe int EventSetEvent(CEvent* eventObject)
     {
         return SetEvent(*(int*)((nint)eventObject + 4));
     }
 
     
-    internal static unsafe int nes(CCriticalSection* section)
+    internal static unsafe int CriticalSectionInit(CCriticalSection* section)
     {
         int result;
         try
@@ -632,7 +632,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe int nex(CCriticalSection* section)
+    internal static unsafe int CriticalSectionLock(CCriticalSection* section)
     {
         try
         {
@@ -650,13 +650,13 @@ internal partial class Module1
     /// <summary>
     /// dwTimeout is ignored. The call blocks until the section is acquired.
     /// </summary>
-    internal static unsafe int nex(CCriticalSection* section, uint dwTimeout)
+    internal static unsafe int CriticalSectionLock(CCriticalSection* section, uint dwTimeout)
     {
-        return nex(section);
+        return CriticalSectionLock(section);
     }
 
     
-    internal static unsafe int ney(CCriticalSection* section)
+    internal static unsafe int CriticalSectionUnlock(CCriticalSection* section)
     {
         LeaveCriticalSection((_RTL_CRITICAL_SECTION*)((nint)section + 8));
         return 1;
@@ -670,7 +670,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void nfj(MyListBox* listBox)
+    internal static unsafe void MyListBoxDestruct(MyListBox* listBox)
     {
         rls((CListBox*)listBox);
     }
@@ -687,20 +687,20 @@ internal partial class Module1
     }
 
     
-    internal static unsafe boost.detail.shared_count* nfw(boost.detail.shared_count* count)
+    internal static unsafe boost.detail.shared_count* SharedCountConstruct(boost.detail.shared_count* count)
     {
         *(int*)count = 0;
         return count;
     }
 
     
-    internal static unsafe void nfz(boost.bad_weak_ptr* error)
+    internal static unsafe void BadWeakPtrDestruct(boost.bad_weak_ptr* error)
     {
         rdw((std.exception*)error);
     }
 
     
-    internal static unsafe boost.function_base* ngc(boost.function_base* function)
+    internal static unsafe boost.function_base* FunctionBaseConstruct(boost.function_base* function)
     {
         *(int*)function = 0;
         return function;
@@ -708,7 +708,7 @@ internal partial class Module1
 
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ngd(boost.function_base* function)
+    internal static unsafe bool FunctionBaseEmpty(boost.function_base* function)
     {
         // The function counts as empty when its first word is zero.
         return (byte)(*(int*)function == 0 ? 1 : 0) != 0;
@@ -716,7 +716,7 @@ internal partial class Module1
 
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool nge(boost.function_base* function)
+    internal static unsafe bool FunctionBaseHasTrivialCopyAndDestroy(boost.function_base* function)
     {
         // Tests only the low bit of the first word.
         return (byte)(*(int*)function & 1) != 0;
@@ -736,14 +736,14 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void ngv(SearchGeonameMFC* search, CDataExchange* pDX)
+    internal static unsafe void SearchGeonameMFCDoDataExchange(SearchGeonameMFC* search, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1001, (CWnd*)((nint)search + 212));
         DDX_Control(pDX, 1002, (CWnd*)((nint)search + 296));
     }
 
     
-    internal static unsafe AFX_MSGMAP* ngw(SearchGeonameMFC* search)
+    internal static unsafe AFX_MSGMAP* SearchGeonameMFCGetMessageMap(SearchGeonameMFC* search)
     {
         return ngx();
     }
@@ -755,19 +755,19 @@ internal partial class Module1
     }
 
     
-    internal static unsafe AFX_MSGMAP* nhc(ComboListBox* box)
+    internal static unsafe AFX_MSGMAP* ComboListBoxGetMessageMap(ComboListBox* box)
     {
         return nhd();
     }
 
     
-    internal static unsafe int nhe(ComboListBox* box)
+    internal static unsafe int ComboListBoxGetItemHeight(ComboListBox* box)
     {
         return *(int*)((nint)box + 88);
     }
 
     
-    internal static unsafe void nhf(ComboListBox* box, int value)
+    internal static unsafe void ComboListBoxSetItemHeight(ComboListBox* box, int value)
     {
         *(int*)((nint)box + 88) = value;
     }
@@ -789,7 +789,7 @@ internal partial class Module1
     /// Every item gets the same height: MEASUREITEMSTRUCT.itemHeight (offset 16) is set from the
     /// value stored at offset 88 of the box.
     /// </summary>
-    internal static unsafe void nho(ComboListBox* box, tagMEASUREITEMSTRUCT* lpMeasureItemStruct)
+    internal static unsafe void ComboListBoxMeasureItem(ComboListBox* box, tagMEASUREITEMSTRUCT* lpMeasureItemStruct)
     {
         *(int*)((nint)lpMeasureItemStruct + 16) = *(int*)((nint)box + 88);
     }
@@ -818,7 +818,7 @@ internal partial class Module1
     /// <summary>
     /// CB_GETCOUNT minus one gives the last index. An empty box gives -1 and the loop is skipped.
     /// </summary>
-    internal static unsafe void nhs(ComboListBox* box)
+    internal static unsafe void ComboListBoxDeleteAllItems(ComboListBox* box)
     {
         int index = SendMessageW(*(int*)((nint)box + 32), 326u, 0u, 0) - 1;
         if (index >= 0)
@@ -839,7 +839,7 @@ internal partial class Module1
     /// The itemData fields of COMPAREITEMSTRUCT (offsets 16 and 24) hold indexes into the 160-byte
     /// item vector at offset 696 of the owning search dialog.
     /// </summary>
-    internal static unsafe int nht(ComboListBox* box, tagCOMPAREITEMSTRUCT* lpCompareItemStruct)
+    internal static unsafe int ComboListBoxCompareItem(ComboListBox* box, tagCOMPAREITEMSTRUCT* lpCompareItemStruct)
     {
         int firstIndex = *(int*)((nint)lpCompareItemStruct + 16);
         if (firstIndex >= 0)
@@ -880,11 +880,11 @@ internal partial class Module1
                     {
                         // Both calls compare the strings at offset 28 of the two items. If rhq is
                         // true the result is -1, if rhj is true it is 0, and otherwise it is 1.
-                        if (rhq((std.dm*)((nint)njb((std.awo*)(*(int*)((nint)box + 84) + 696), (uint)(*(int*)((nint)lpCompareItemStruct + 16))) + 28), (std.dm*)((nint)njb(items, (uint)secondIndex) + 28)))
+                        if (rhq((std.dm*)((nint)ItemDataVectorAt((std.awo*)(*(int*)((nint)box + 84) + 696), (uint)(*(int*)((nint)lpCompareItemStruct + 16))) + 28), (std.dm*)((nint)ItemDataVectorAt(items, (uint)secondIndex) + 28)))
                         {
                             return -1;
                         }
-                        return (!rhj((std.dm*)((nint)njb((std.awo*)(*(int*)((nint)box + 84) + 696), (uint)(*(int*)((nint)lpCompareItemStruct + 16))) + 28), (std.dm*)((nint)njb((std.awo*)(*(int*)((nint)box + 84) + 696), (uint)(*(int*)((nint)lpCompareItemStruct + 24))) + 28))) ? 1 : 0;
+                        return (!rhj((std.dm*)((nint)ItemDataVectorAt((std.awo*)(*(int*)((nint)box + 84) + 696), (uint)(*(int*)((nint)lpCompareItemStruct + 16))) + 28), (std.dm*)((nint)ItemDataVectorAt((std.awo*)(*(int*)((nint)box + 84) + 696), (uint)(*(int*)((nint)lpCompareItemStruct + 24))) + 28))) ? 1 : 0;
                     }
                 }
                 return 1;
@@ -906,7 +906,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void nhy(ComboListBox* box)
+    internal static unsafe void ComboListBoxStoreCurSel(ComboListBox* box)
     {
         // CB_GETCURSEL is stored at offset 288. It is CB_ERR (-1) when nothing is selected.
         HWND__* hWnd = (HWND__*)(*(int*)((nint)box + 32));
@@ -927,7 +927,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe int nib(ComboListBox* box, tagCREATESTRUCTW* lpCreateStruct)
+    internal static unsafe int ComboListBoxOnCreate(ComboListBox* box, tagCREATESTRUCTW* lpCreateStruct)
     {
         // The -1 from rfb is passed on, which aborts window creation. Any other value lets
         // creation go on.
@@ -935,7 +935,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe HBRUSH__* nic(ComboListBox* box, CDC* pDC, CWnd* pWnd, uint nCtlColor)
+    internal static unsafe HBRUSH__* ComboListBoxOnCtlColor(ComboListBox* box, CDC* pDC, CWnd* pWnd, uint nCtlColor)
     {
         // CTLCOLOR_EDIT (1) and CTLCOLOR_LISTBOX (2) are where the inner edit and list windows
         // first show up. Each is attached through rlc only while its handle at offset 32 is still
@@ -982,7 +982,7 @@ internal partial class Module1
     /// <summary>
     /// Each child that still holds a handle gets rla before rkz runs on the box itself.
     /// </summary>
-    internal static unsafe void nid(ComboListBox* box)
+    internal static unsafe void ComboListBoxOnDestroy(ComboListBox* box)
     {
         ComboListBox* edit = (ComboListBox*)((nint)box + 100);
         CWnd* editWindow = (CWnd*)edit;
@@ -1006,13 +1006,13 @@ internal partial class Module1
     }
 
     
-    internal static unsafe AFX_MSGMAP* nih(MyListBox* listBox)
+    internal static unsafe AFX_MSGMAP* MyListBoxGetMessageMap(MyListBox* listBox)
     {
         return nii();
     }
 
     
-    internal static unsafe int nin(MyListBox* listBox, tagMSG* pMsg)
+    internal static unsafe int MyListBoxPreTranslateMessage(MyListBox* listBox, tagMSG* pMsg)
     {
         // WM_KEYDOWN with VK_SPACE is translated and dispatched right away. Returning 1 stops the
         // base pre-translation from seeing it.
@@ -1032,7 +1032,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe AFX_MSGMAP* nir(MyEdit* edit)
+    internal static unsafe AFX_MSGMAP* MyEditGetMessageMap(MyEdit* edit)
     {
         return nis();
     }
@@ -1048,7 +1048,7 @@ internal partial class Module1
     /// The colour is kept at offset 88. The brush at offset 92 is released by rfk before a new
     /// solid brush is attached, so only one GDI brush is held at a time.
     /// </summary>
-    internal static unsafe void niv(MyEdit* edit, uint rgb)
+    internal static unsafe void MyEditSetBackgroundColor(MyEdit* edit, uint rgb)
     {
         *(int*)((nint)edit + 88) = (int)rgb;
         MyEdit* brush = (MyEdit*)((nint)edit + 92);
@@ -1063,7 +1063,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe std.awo* niy(std.awo* items)
+    internal static unsafe std.awo* ItemDataVectorConstruct(std.awo* items)
     {
         *(int*)((nint)items + 4) = 0;
         *(int*)((nint)items + 8) = 0;
@@ -1072,13 +1072,13 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void niz(std.awo* items)
+    internal static unsafe void ItemDataVectorDestruct(std.awo* items)
     {
-        njx(items);
+        ItemDataVectorFreeStorage(items);
     }
 
     
-    internal static unsafe uint nja(std.awo* items)
+    internal static unsafe uint ItemDataVectorSize(std.awo* items)
     {
         uint begin = (uint)(*(int*)((nint)items + 4));
         int count;
@@ -1098,7 +1098,7 @@ internal partial class Module1
     /// Rejects a null buffer or any _Pos at or past the count. Valid positions lie at begin + _Pos
     /// × 160, so _Pos 3 is 480 bytes in.
     /// </summary>
-    internal static unsafe ItemDataStruct* njb(std.awo* items, uint _Pos)
+    internal static unsafe ItemDataStruct* ItemDataVectorAt(std.awo* items, uint _Pos)
     {
         uint begin = (uint)(*(int*)((nint)items + 4));
         if (begin == 0 || (uint)((*(int*)((nint)items + 8) - (int)begin) / 160) <= _Pos)
@@ -1116,14 +1116,14 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void nji(boost.aws* value)
+    internal static unsafe void RegexDestruct(boost.aws* value)
     {
         njo((boost.awv*)value);
     }
 
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool njj(std.bx.const_iterator* iterator, std.bx.const_iterator* _Right)
+    internal static unsafe bool ListConstIteratorNotEquals(std.bx.const_iterator* iterator, std.bx.const_iterator* _Right)
     {
         // Both iterators must refer to the same non-null container. The result is true when their
         // positions differ.
@@ -1136,7 +1136,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe std.fv* njk(std.fv* strings)
+    internal static unsafe std.fv* StringVectorConstruct(std.fv* strings)
     {
         *(int*)((nint)strings + 4) = 0;
         *(int*)((nint)strings + 8) = 0;
@@ -1145,13 +1145,13 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void njl(std.fv* strings)
+    internal static unsafe void StringVectorDestruct(std.fv* strings)
     {
         nkg(strings);
     }
 
     
-    internal static unsafe uint njm(std.fv* strings)
+    internal static unsafe uint StringVectorSize(std.fv* strings)
     {
         uint begin = (uint)(*(int*)((nint)strings + 4));
         int count;
@@ -1169,7 +1169,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe std.dm* njn(std.fv* strings, uint _Pos)
+    internal static unsafe std.dm* StringVectorAt(std.fv* strings, uint _Pos)
     {
         uint begin = (uint)(*(int*)((nint)strings + 4));
         if (begin == 0 || (uint)((*(int*)((nint)strings + 8) - (int)begin) / 28) <= _Pos)
@@ -1180,13 +1180,13 @@ internal partial class Module1
     }
 
     
-    internal static unsafe std.hz* ggg(std.hz* value)
+    internal static unsafe std.hz* ListAllocatorSelf(std.hz* value)
     {
         return value;
     }
 
     
-    internal static unsafe uint njr(std.awo* items)
+    internal static unsafe uint ItemDataVectorCapacity(std.awo* items)
     {
         uint begin = (uint)(*(int*)((nint)items + 4));
         int capacity;
@@ -1204,7 +1204,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe std.awe* njs(std.awo* items, std.awe* result)
+    internal static unsafe std.awe* ItemDataVectorBegin(std.awo* items, std.awe* result)
     {
         ItemDataStruct* first = (ItemDataStruct*)(*(int*)((nint)items + 4));
         *(int*)result = 0;
@@ -1219,7 +1219,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe std.awe* njt(std.awo* items, std.awe* result)
+    internal static unsafe std.awe* ItemDataVectorEnd(std.awo* items, std.awe* result)
     {
         ItemDataStruct* last = (ItemDataStruct*)(*(int*)((nint)items + 8));
         *(int*)result = 0;
@@ -1234,7 +1234,7 @@ internal partial class Module1
 
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool njw(std.awo* items, uint _Capacity)
+    internal static unsafe bool ItemDataVectorAllocate(std.awo* items, uint _Capacity)
     {
         *(int*)((nint)items + 4) = 0;
         *(int*)((nint)items + 8) = 0;
@@ -1257,7 +1257,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe void njx(std.awo* items)
+    internal static unsafe void ItemDataVectorFreeStorage(std.awo* items)
     {
         uint begin = (uint)(*(int*)((nint)items + 4));
         if (begin != 0)
@@ -1282,20 +1282,20 @@ internal partial class Module1
     }
 
     
-    internal static unsafe std.awt* nka(std.awt* allocator)
+    internal static unsafe std.awt* ItemDataAllocatorSelf(std.awt* allocator)
     {
         return allocator;
     }
 
     
     [SpecialName]
-    internal static unsafe std.awt* nka(std.awt* allocator, std.awt* other)
+    internal static unsafe std.awt* ItemDataAllocatorSelf(std.awt* allocator, std.awt* other)
     {
         return allocator;
     }
 
     
-    internal static unsafe boost.aws* nkd(boost.aws* path, char* p, uint f)
+    internal static unsafe boost.aws* RegexConstruct(boost.aws* path, char* p, uint f)
     {
         // The value from rkj is treated as a count of 2-byte characters. For example, 5 puts the
         // end pointer 10 bytes past p.
@@ -1304,7 +1304,7 @@ internal partial class Module1
     }
 
     
-    internal static unsafe boost.awv* nke(boost.awv* value)
+    internal static unsafe boost.awv* SharedPtrConstruct(boost.awv* value)
     {
         *(int*)((nint)value + 4) = 0;
         *(int*)value = 0;

@@ -8,7 +8,7 @@ internal partial class Module1
     public static extern unsafe void rdq(std.dm* p0);
     [DllImport("msvcrt.dll", EntryPoint="memmove_s", CallingConvention=CallingConvention.Cdecl, SetLastError=true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int memmove_s(void* p0, uint p1, void* p2, uint p3);
-    internal unsafe static int psc(std.bia* _This, std.biv* _Right)
+    internal unsafe static int HwndVectorIteratorSubtract(std.bia* _This, std.biv* _Right)
     {
         uint container = *(uint*)_This;
         // Both iterators must belong to the same container, and that container must not be zero.
@@ -23,7 +23,7 @@ internal partial class Module1
         // after _This.
         return *(int*)((int)_This + 4) - *(int*)((int)_Right + 4) >> 2;
     }
-    internal unsafe static std.bib.const_iterator* psg(std.bib.const_iterator* _This, std.bio._Node* _Pnode, std.bib* _Plist)
+    internal unsafe static std.bib.const_iterator* HwndSetConstIteratorConstruct(std.bib.const_iterator* _This, std.bio._Node* _Pnode, std.bib* _Plist)
     {
         *(int*)_This = 0;
         *(int*)((int)_This + 4) = (int)_Pnode;
@@ -45,17 +45,17 @@ internal partial class Module1
         *(int*)_This = 0;
         return _This;
     }
-    internal unsafe static uint psk(std.bii* _This)
+    internal unsafe static uint HwndAllocatorMaxSize(std.bii* _This)
     {
         // This value is 2^30 - 1, the largest count of 4-byte elements whose byte size, count * 4,
         // still fits in 32 bits.
         return 1073741823u;
     }
-    internal unsafe static void psl(std.bib* _This, std.bio._Node* _Rootnode)
+    internal unsafe static void HwndSetEraseSubtree(std.bib* _This, std.bio._Node* _Rootnode)
     {
         std.bio._Node* node = _Rootnode;
-        // The byte at offset 17 is the flag that psx always clears when it builds a node, so the
-        // walk continues only through nodes psx made and stops at the first node where that byte
+        // The byte at offset 17 is the flag that HwndSetNodeConstruct always clears when it builds a node, so the
+        // walk continues only through nodes HwndSetNodeConstruct made and stops at the first node where that byte
         // is nonzero.
         if (*(sbyte*)((int)_Rootnode + 17) == 0)
         {
@@ -64,7 +64,7 @@ internal partial class Module1
             // because that node's memory cannot be read after delete.
             do
             {
-                Module1.psl(_This, (std.bio._Node*)(*(int*)((int)node + 8)));
+                Module1.HwndSetEraseSubtree(_This, (std.bio._Node*)(*(int*)((int)node + 8)));
                 node = (std.bio._Node*)(*(int*)node);
                 Module1.delete(_Rootnode);
                 _Rootnode = node;
@@ -72,14 +72,14 @@ internal partial class Module1
             while (*(sbyte*)((int)node + 17) == 0);
         }
     }
-    internal unsafe static std.bix* psp(std.bix* _This, std.bic* _Parg, std.bii* _Al)
+    internal unsafe static std.bix* HwndSetBaseConstruct(std.bix* _This, std.bic* _Parg, std.bii* _Al)
     {
         return _This;
     }
-    internal unsafe static void psr(std.bis* _This, std.bio._Node* _Ptr)
+    internal unsafe static void HwndSetDestroyNode(std.bis* _This, std.bio._Node* _Ptr)
     {
     }
-    internal unsafe static std.biv* psu(std.biv* _This, HWND__** _Ptr, std._Container_base* _Pvector)
+    internal unsafe static std.biv* HwndVectorConstIteratorConstruct(std.biv* _This, HWND__** _Ptr, std._Container_base* _Pvector)
     {
         *(int*)_This = 0;
         // The pointer must lie between the vector's first and last addresses, stored at offsets 4
@@ -92,7 +92,7 @@ internal partial class Module1
         *(int*)((int)_This + 4) = (int)_Ptr;
         return _This;
     }
-    internal unsafe static int psv(std.biv* _This, std.biv* _Right)
+    internal unsafe static int HwndVectorConstIteratorSubtract(std.biv* _This, std.biv* _Right)
     {
         uint container = *(uint*)_This;
         if (container == 0u || container != *(uint*)_Right)
@@ -108,9 +108,9 @@ internal partial class Module1
     }
     /// <summary>
     /// Offsets 0, 4 and 8 receive _Larg, _Parg and _Rarg, the value goes to 12 and _Carg to 16.
-    /// Offset 17 always starts as 0, which is the byte psl tests.
+    /// Offset 17 always starts as 0, which is the byte HwndSetEraseSubtree tests.
     /// </summary>
-    internal unsafe static std.bio._Node* psx(std.bio._Node* _This, std.bio._Node* _Larg, std.bio._Node* _Parg, std.bio._Node* _Rarg, HWND__** _Val, sbyte _Carg)
+    internal unsafe static std.bio._Node* HwndSetNodeConstruct(std.bio._Node* _This, std.bio._Node* _Larg, std.bio._Node* _Parg, std.bio._Node* _Rarg, HWND__** _Val, sbyte _Carg)
     {
         *(int*)_This = (int)_Larg;
         *(int*)((int)_This + 4) = (int)_Parg;
@@ -125,11 +125,11 @@ internal partial class Module1
         *(int*)_This = 0;
         return _This;
     }
-    internal unsafe static std.bio* pta(std.bio* _This, std.bic* _Parg, std.bii* _Al)
+    internal unsafe static std.bio* HwndSetNodeBaseConstruct(std.bio* _This, std.bic* _Parg, std.bii* _Al)
     {
         return _This;
     }
-    internal unsafe static void ptb(std.biu* _This, std.bio._Node** _Ptr, std.bio._Node** _Val)
+    internal unsafe static void HwndSetConstructNodePointer(std.biu* _This, std.bio._Node** _Ptr, std.bio._Node** _Val)
     {
         // A null destination is skipped, and nothing is written.
         if (_Ptr != null)
@@ -142,19 +142,19 @@ internal partial class Module1
         Module1.ptf(_This);
         return _This;
     }
-    internal unsafe static std.biq* pte(std.biq* _This, std.bic _Parg)
+    internal unsafe static std.biq* HwndSetTraitsConstruct(std.biq* _This, std.bic _Parg)
     {
         return _This;
     }
-    internal unsafe static void ptg(std.bib.iterator _First, std.bib.iterator _Last, uint* _Off)
+    internal unsafe static void HwndSetDistance(std.bib.iterator _First, std.bib.iterator _Last, uint* _Off)
     {
         // This forwards with a bidirectional tag, so ptv walks the list one step at a time.
         Module1.ptv(_First, _Last, _Off, default(std.bidirectional_iterator_tag));
     }
-    internal unsafe static void pth(HWND__** _First, HWND__** _Last, std.bii* _Al)
+    internal unsafe static void DestroyHwndRange(HWND__** _First, HWND__** _Last, std.bii* _Al)
     {
     }
-    internal unsafe static void pti(HWND__** _First, uint _Count, HWND__** _Val, std.bii* _Al)
+    internal unsafe static void UninitializedFillHwnds(HWND__** _First, uint _Count, HWND__** _Val, std.bii* _Al)
     {
         uint remaining = _Count;
         HWND__** current = _First;
@@ -170,7 +170,7 @@ internal partial class Module1
             while (remaining > 0u);
         }
     }
-    internal unsafe static HWND__** ptj(std.bie* _This, HWND__** _First, HWND__** _Last, HWND__** _Ptr)
+    internal unsafe static HWND__** HwndVectorUninitializedCopy(std.bie* _This, HWND__** _First, HWND__** _Last, HWND__** _Ptr)
     {
         // This copies forward and returns the end of the destination. For 3 elements that is 12
         // bytes, so the result is _Ptr + 12. memmove_s tolerates overlapping ranges.
@@ -183,7 +183,7 @@ internal partial class Module1
         }
         return (HWND__**)end;
     }
-    internal unsafe static void ptk(HWND__** _First, HWND__** _Last, HWND__** _Val)
+    internal unsafe static void FillHwndRange(HWND__** _First, HWND__** _Last, HWND__** _Val)
     {
         HWND__** current = _First;
         // _Last must be reached exactly by 4-byte steps from _First. The loop tests only for
@@ -198,7 +198,7 @@ internal partial class Module1
             while ((int)current != (int)_Last);
         }
     }
-    internal unsafe static HWND__** ptl(HWND__** _First, HWND__** _Last, HWND__** _Dest)
+    internal unsafe static HWND__** CopyBackwardHwnds(HWND__** _First, HWND__** _Last, HWND__** _Dest)
     {
         // This copies backward: the destination range ends at _Dest and begins 'bytes' earlier.
         // For 3 elements with _Dest at 0x2010, the copy starts at 0x2004, and 0x2004 is returned.
@@ -211,40 +211,40 @@ internal partial class Module1
         }
         return start;
     }
-    internal unsafe static void ptn(std.bio._Node** _Ptr)
+    internal unsafe static void HwndSetDestroyNodePointer(std.bio._Node** _Ptr)
     {
     }
-    internal unsafe static std.biu* pto(std.biu* _This, std.bii* _Al)
+    internal unsafe static std.biu* HwndSetNodePointerAllocatorConstruct(std.biu* _This, std.bii* _Al)
     {
         return _This;
     }
-    internal unsafe static void ptq(std.bio._Node* _Ptr)
+    internal unsafe static void HwndSetDestroyNode(std.bio._Node* _Ptr)
     {
     }
-    internal unsafe static std.bis* pts(std.bis* _This, std.bii* _Al)
+    internal unsafe static std.bis* HwndSetNodeAllocatorConstruct(std.bis* _This, std.bii* _Al)
     {
         return _This;
     }
-    internal unsafe static void ptt(std.bio._Node** _Ptr, std.bio._Node** _Val)
+    internal unsafe static void HwndSetConstructNodePointer(std.bio._Node** _Ptr, std.bio._Node** _Val)
     {
-        // A null destination is skipped, as in ptb.
+        // A null destination is skipped, as in HwndSetConstructNodePointer.
         if (_Ptr != null)
         {
             *(int*)_Ptr = *(int*)_Val;
         }
     }
-    internal unsafe static std.bidirectional_iterator_tag* ptu(std.bidirectional_iterator_tag* _Result, std.bib.iterator* _Iter)
+    internal unsafe static std.bidirectional_iterator_tag* GetIteratorCategory(std.bidirectional_iterator_tag* _Result, std.bib.iterator* _Iter)
     {
         return _Result;
     }
-    internal unsafe static std._Scalar_ptr_iterator_tag ptw(HWND__*** _First, HWND__*** _Last)
+    internal unsafe static std._Scalar_ptr_iterator_tag GetPointerCategory(HWND__*** _First, HWND__*** _Last)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
-    internal unsafe static void pth(HWND__** _First, HWND__** _Last, std.bii* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    internal unsafe static void DestroyHwndRange(HWND__** _First, HWND__** _Last, std.bii* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
-    internal unsafe static void ptx(HWND__** _First, uint _Count, HWND__** _Val, std.bii* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static void UninitializedFillHwnds(HWND__** _First, uint _Count, HWND__** _Val, std.bii* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         uint remaining = _Count;
         HWND__** current = _First;
@@ -259,9 +259,9 @@ internal partial class Module1
             while (remaining > 0u);
         }
     }
-    internal unsafe static HWND__** pty(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.bii* _Al)
+    internal unsafe static HWND__** UninitializedMoveHwnds(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.bii* _Al)
     {
-        // Same forward copy as ptj: the result is _Dest plus 4 bytes per element. An empty range
+        // Same forward copy as HwndVectorUninitializedCopy: the result is _Dest plus 4 bytes per element. An empty range
         // copies nothing and returns _Dest.
         uint count = (uint)((int)_Last - (int)_First >> 2);
         int bytes = (int)count * 4;
@@ -272,13 +272,13 @@ internal partial class Module1
         }
         return (HWND__**)end;
     }
-    internal unsafe static HWND__** ptz(HWND__*** _It)
+    internal unsafe static HWND__** GetCheckedBase(HWND__*** _It)
     {
         return (HWND__**)(*(int*)_It);
     }
-    internal unsafe static void pua(HWND__** _First, HWND__** _Last, HWND__** _Val)
+    internal unsafe static void FillHwndRangeUnchecked(HWND__** _First, HWND__** _Last, HWND__** _Val)
     {
-        // Fill rule as in ptk: nothing is written when the range is empty, and _Last must sit a
+        // Fill rule as in FillHwndRange: nothing is written when the range is empty, and _Last must sit a
         // whole number of elements after _First.
         if ((int)_First != (int)_Last)
         {
@@ -290,17 +290,17 @@ internal partial class Module1
             while ((int)_First != (int)_Last);
         }
     }
-    internal unsafe static std.random_access_iterator_tag* pub(std.random_access_iterator_tag* _Result, HWND__*** _First, HWND__*** _Last)
+    internal unsafe static std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* _Result, HWND__*** _First, HWND__*** _Last)
     {
         return _Result;
     }
-    internal unsafe static std._Undefined_move_tag puc(HWND__*** _Iter)
+    internal unsafe static std._Undefined_move_tag GetMoveCategory(HWND__*** _Iter)
     {
         return default(std._Undefined_move_tag);
     }
-    internal unsafe static HWND__** pud(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static HWND__** MoveBackwardHwnds(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        // Same backward copy as ptl: the range is placed so it ends at _Dest, and its start is
+        // Same backward copy as CopyBackwardHwnds: the range is placed so it ends at _Dest, and its start is
         // returned.
         int count = (int)_Last - (int)_First >> 2;
         int bytes = count * 4;
@@ -311,7 +311,7 @@ internal partial class Module1
         }
         return start;
     }
-    internal unsafe static void pue(HWND__** _First, uint _Count, HWND__** _Val)
+    internal unsafe static void FillHwnds(HWND__** _First, uint _Count, HWND__** _Val)
     {
         uint remaining = _Count;
         HWND__** current = _First;
@@ -326,7 +326,7 @@ internal partial class Module1
             while (remaining > 0u);
         }
     }
-    internal unsafe static HWND__** puf(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.bii* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static HWND__** UninitializedMoveHwnds(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.bii* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         uint count = (uint)((int)_Last - (int)_First >> 2);
         int bytes = (int)count * 4;
@@ -337,11 +337,11 @@ internal partial class Module1
         }
         return (HWND__**)end;
     }
-    internal unsafe static HWND__** ptz(HWND__*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+    internal unsafe static HWND__** GetCheckedBase(HWND__*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
     {
         return (HWND__**)(*(int*)_It);
     }
-    internal unsafe static HWND__** pug(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static HWND__** CopyBackwardHwnds(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int count = (int)_Last - (int)_First >> 2;
         int bytes = count * 4;
@@ -352,11 +352,11 @@ internal partial class Module1
         }
         return start;
     }
-    internal unsafe static std.random_access_iterator_tag* puh(std.random_access_iterator_tag* _Result, HWND__*** _Iter)
+    internal unsafe static std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* _Result, HWND__*** _Iter)
     {
         return _Result;
     }
-    internal unsafe static void pui(HWND__** _First, uint _Count, HWND__** _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
+    internal unsafe static void FillHwnds(HWND__** _First, uint _Count, HWND__** _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
     {
         uint remaining = _Count;
         HWND__** current = _First;
@@ -371,7 +371,7 @@ internal partial class Module1
             while (remaining > 0u);
         }
     }
-    internal unsafe static HWND__** puj(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.bii* _Al)
+    internal unsafe static HWND__** UninitializedCopyHwnds(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.bii* _Al)
     {
         uint count = (uint)((int)_Last - (int)_First >> 2);
         int bytes = (int)count * 4;
@@ -382,7 +382,7 @@ internal partial class Module1
         }
         return (HWND__**)end;
     }
-    internal unsafe static void pui(HWND__** _First, uint _Count, HWND__** _Val, std._Range_checked_iterator_tag __unnamed003)
+    internal unsafe static void FillHwnds(HWND__** _First, uint _Count, HWND__** _Val, std._Range_checked_iterator_tag __unnamed003)
     {
         if (0u < _Count)
         {
@@ -395,7 +395,7 @@ internal partial class Module1
             while (_Count > 0u);
         }
     }
-    internal unsafe static HWND__** puk(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.bii* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static HWND__** UninitializedCopyHwnds(HWND__** _First, HWND__** _Last, HWND__** _Dest, std.bii* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         uint count = (uint)((int)_Last - (int)_First >> 2);
         int bytes = (int)count * 4;
@@ -413,7 +413,7 @@ internal partial class Module1
     internal unsafe static void pvb(WebFile* _This)
     {
     }
-    internal unsafe static void* pvg(LocalIndirectServer* _This, uint _Flags)
+    internal unsafe static void* DeleteLocalIndirectServer(LocalIndirectServer* _This, uint _Flags)
     {
         // This releases the object's members first. Bit 0 of _Flags then decides whether the
         // object's own memory is also freed. The same address is returned either way and must not
@@ -425,7 +425,7 @@ internal partial class Module1
         }
         return _This;
     }
-    internal unsafe static void* pvz(Config* _This, uint _Flags)
+    internal unsafe static void* DeleteConfig(Config* _This, uint _Flags)
     {
         // Same pattern: hfi runs first, and the memory is freed only when bit 0 of _Flags is set.
         Module1.hfi(_This);
@@ -435,7 +435,7 @@ internal partial class Module1
         }
         return _This;
     }
-    internal unsafe static void* pwa(BadFiles* _This, uint _Flags)
+    internal unsafe static void* DeleteBadFiles(BadFiles* _This, uint _Flags)
     {
         // Same pattern: pwi runs first, and the memory is freed only when bit 0 of _Flags is set.
         Module1.pwi(_This);
@@ -446,7 +446,7 @@ internal partial class Module1
         return _This;
     }
     [return: MarshalAs(UnmanagedType.U2)]
-    internal unsafe static char pwd(BadFiles* _This, int _reason)
+    internal unsafe static char BadFilesReasonLetter(BadFiles* _This, int _reason)
     {
         char result;
         // Each reason code from 0 to 7 maps to one letter. Any other value, including a negative
@@ -483,11 +483,11 @@ internal partial class Module1
         }
         return result;
     }
-    internal unsafe static sbyte* pwq(ZIPReader* _This, std.dm* _filename, int* _size)
+    internal unsafe static sbyte* ZipReaderReadFile(ZIPReader* _This, std.dm* _filename, int* _size)
     {
         return Module1.qsl((ZIPFile*)((int)_This + 24), _filename, _size);
     }
-    internal unsafe static void pxf(ZIPHolder* _This)
+    internal unsafe static void ZipHolderCreateFileList(ZIPHolder* _This)
     {
         FileListMany* memory = (FileListMany*)Module1.@new(2304u);
         // The flag stays false if jic throws. The finally block then frees the raw block so it is
@@ -517,7 +517,7 @@ internal partial class Module1
         }
         *(int*)((int)_This + 16) = (int)filelist;
     }
-    internal unsafe static void* pxy(MyMenu* _This, uint _Flags)
+    internal unsafe static void* DeleteMyMenu(MyMenu* _This, uint _Flags)
     {
         // Same pattern: igg runs first, and the memory is freed only when bit 0 of _Flags is set.
         Module1.igg(_This);
@@ -545,7 +545,7 @@ internal partial class Module1
         // Same adjustment as pyo: the pointer is moved back 24 bytes before forwarding.
         return Module1.pyp((WebFile*)((int)_This - 24), true, filename);
     }
-    internal unsafe static void* pyz(WEB* _This, uint _Flags)
+    internal unsafe static void* DeleteWeb(WEB* _This, uint _Flags)
     {
         // Same pattern: pod runs first, and the memory is freed only when bit 0 of _Flags is set.
         Module1.pod(_This);
@@ -561,7 +561,7 @@ internal partial class Module1
         // Any nonzero byte at offset 56 counts as true.
         return *(byte*)((int)_This + 56) != 0;
     }
-    internal unsafe static void* qab(ZIPFile* _This, uint _Flags)
+    internal unsafe static void* DeleteZipFile(ZIPFile* _This, uint _Flags)
     {
         // Same pattern: qsf runs first, and the memory is freed only when bit 0 of _Flags is set.
         Module1.qsf(_This);
@@ -571,7 +571,7 @@ internal partial class Module1
         }
         return _This;
     }
-    internal unsafe static void* qac(ZIPWriter* _This, uint _Flags)
+    internal unsafe static void* DeleteZipWriter(ZIPWriter* _This, uint _Flags)
     {
         // Same pattern: qru runs first, and the memory is freed only when bit 0 of _Flags is set.
         Module1.qru(_This);
@@ -588,26 +588,26 @@ internal partial class Module1
         // must be below the value at 16. The comparison is signed.
         return *(int*)_This != 0 && *(int*)((int)_This + 12) < *(int*)((int)_This + 16);
     }
-    internal unsafe static std.cc* qal(std.cc* _This, int _Off)
+    internal unsafe static std.cc* StreamPositionConstruct(std.cc* _This, int _Off)
     {
         *(int*)_This = _Off;
         *(long*)((int)_This + 8) = 0L;
         *(int*)((int)_This + 16) = 0;
         return _This;
     }
-    internal unsafe static std.bjw.iterator* qan(std.bjw* _This, std.bjw.iterator* _Result)
+    internal unsafe static std.bjw.iterator* End(std.bjw* _This, std.bjw.iterator* _Result)
     {
         *(int*)((int)_Result + 4) = *(int*)((int)_This + 4);
         *(int*)_Result = (int)_This;
         return _Result;
     }
-    internal unsafe static std.bjb.iterator* qar(std.bjb* _This, std.bjb.iterator* _Result)
+    internal unsafe static std.bjb.iterator* End(std.bjb* _This, std.bjb.iterator* _Result)
     {
         *(int*)((int)_Result + 4) = *(int*)((int)_This + 4);
         *(int*)_Result = (int)_This;
         return _Result;
     }
-    internal unsafe static std.bja.iterator* qay(std.bja* _This, std.bja.iterator* _Result)
+    internal unsafe static std.bja.iterator* End(std.bja* _This, std.bja.iterator* _Result)
     {
         *(int*)((int)_Result + 4) = *(int*)((int)_This + 4);
         *(int*)_Result = (int)_This;
@@ -619,26 +619,26 @@ internal partial class Module1
         *(int*)((int)_This + 4) = 0;
         return _This;
     }
-    internal unsafe static std.bjl.iterator* qbk(std.bjl* _This, std.bjl.iterator* _Result)
+    internal unsafe static std.bjl.iterator* End(std.bjl* _This, std.bjl.iterator* _Result)
     {
         *(int*)((int)_Result + 4) = *(int*)((int)_This + 4);
         *(int*)_Result = (int)_This;
         return _Result;
     }
-    internal unsafe static std.bjm.iterator* qbs(std.bjm* _This, std.bjm.iterator* _Result)
+    internal unsafe static std.bjm.iterator* End(std.bjm* _This, std.bjm.iterator* _Result)
     {
         *(int*)((int)_Result + 4) = *(int*)((int)_This + 4);
         *(int*)_Result = (int)_This;
         return _Result;
     }
-    internal unsafe static std.bjz* qbv(std.bjz* _This)
+    internal unsafe static std.bjz* VectorConstructEmpty(std.bjz* _This)
     {
         *(int*)((int)_This + 4) = 0;
         *(int*)((int)_This + 8) = 0;
         *(int*)((int)_This + 12) = 0;
         return _This;
     }
-    internal unsafe static void qbw(std.bjz* _This)
+    internal unsafe static void VectorReleaseStorage(std.bjz* _This)
     {
         // After freeing, all three pointers are zeroed. A second call then sees a zero buffer and
         // frees nothing.
@@ -651,14 +651,14 @@ internal partial class Module1
         *(int*)((int)_This + 8) = 0;
         *(int*)((int)_This + 12) = 0;
     }
-    internal unsafe static std.bjw.const_iterator* qca(std.bjw.const_iterator* _This)
+    internal unsafe static std.bjw.const_iterator* ConstIteratorConstruct(std.bjw.const_iterator* _This)
     {
         *(int*)_This = 0;
         *(int*)((int)_This + 4) = 0;
         return _This;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qcd(std.bjw.const_iterator* _This, std.bjw.const_iterator* _Right)
+    internal unsafe static bool IteratorsDiffer(std.bjw.const_iterator* _This, std.bjw.const_iterator* _Right)
     {
         // Equality tests are allowed only between iterators of the same, nonzero container.
         uint container = *(uint*)_This;
@@ -668,16 +668,16 @@ internal partial class Module1
         }
         return *(int*)((int)_This + 4) != *(int*)((int)_Right + 4);
     }
-    internal unsafe static std.fx* qce(std.fx* _This)
+    internal unsafe static std.fx* ZipReaderVectorConstructEmpty(std.fx* _This)
     {
         *(int*)((int)_This + 4) = 0;
         *(int*)((int)_This + 8) = 0;
         *(int*)((int)_This + 12) = 0;
         return _This;
     }
-    internal unsafe static void qcf(std.fx* _This)
+    internal unsafe static void ZipReaderVectorReleaseStorage(std.fx* _This)
     {
-        // Same as qbw: zeroing the pointers after the delete makes a repeated call a no-op.
+        // Same as VectorReleaseStorage: zeroing the pointers after the delete makes a repeated call a no-op.
         uint buffer = (uint)(*(int*)((int)_This + 4));
         if (buffer != 0u)
         {
@@ -687,7 +687,7 @@ internal partial class Module1
         *(int*)((int)_This + 8) = 0;
         *(int*)((int)_This + 12) = 0;
     }
-    internal unsafe static std.bjo* qcg(std.fx* _This, std.bjo* _Result)
+    internal unsafe static std.bjo* ZipReaderVectorBegin(std.fx* _This, std.bjo* _Result)
     {
         ZIPReader** first = (ZIPReader**)(*(int*)((int)_This + 4));
         *(int*)_Result = 0;
@@ -701,11 +701,11 @@ internal partial class Module1
         *(int*)((int)_Result + 4) = (int)first;
         return _Result;
     }
-    internal unsafe static std.bjo* qch(std.fx* _This, std.bjo* _Result)
+    internal unsafe static std.bjo* ZipReaderVectorEnd(std.fx* _This, std.bjo* _Result)
     {
         ZIPReader** last = (ZIPReader**)(*(int*)((int)_This + 8));
         *(int*)_Result = 0;
-        // The same ordering check as qcg, made while building the end iterator.
+        // The same ordering check as ZipReaderVectorBegin, made while building the end iterator.
         if (!((uint)(*(int*)((int)_This + 4)) <= (uint)last))
         {
             Module1._invalid_parameter_noinfo();
@@ -718,7 +718,7 @@ internal partial class Module1
     {
         Module1.qci(_This, _Newsize, 0);
     }
-    internal unsafe static uint qcj(std.fx* _This)
+    internal unsafe static uint ZipReaderVectorSize(std.fx* _This)
     {
         uint first = (uint)(*(int*)((int)_This + 4));
         int result;
@@ -733,7 +733,7 @@ internal partial class Module1
         }
         return (uint)result;
     }
-    internal unsafe static ZIPReader** qck(std.fx* _This, uint _Pos)
+    internal unsafe static ZIPReader** ZipReaderVectorAt(std.fx* _This, uint _Pos)
     {
         uint first = (uint)(*(int*)((int)_This + 4));
         // The index must be below the element count, and an unallocated vector fails the check for
@@ -755,7 +755,7 @@ internal partial class Module1
         return _This;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qcv(std.bjb.const_iterator* _This, std.bjb.const_iterator* _Right)
+    internal unsafe static bool IteratorsDiffer(std.bjb.const_iterator* _This, std.bjb.const_iterator* _Right)
     {
         uint container = *(uint*)_This;
         if (container == 0u || container != *(uint*)_Right)
@@ -765,7 +765,7 @@ internal partial class Module1
         return *(int*)((int)_This + 4) != *(int*)((int)_Right + 4);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qcx(std.bja.const_iterator* _This, std.bja.const_iterator* _Right)
+    internal unsafe static bool IteratorsDiffer(std.bja.const_iterator* _This, std.bja.const_iterator* _Right)
     {
         uint container = *(uint*)_This;
         if (container == 0u || container != *(uint*)_Right)
@@ -775,7 +775,7 @@ internal partial class Module1
         return *(int*)((int)_This + 4) != *(int*)((int)_Right + 4);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qda(std.bke* _This, std.bke* _Right)
+    internal unsafe static bool IteratorsDiffer(std.bke* _This, std.bke* _Right)
     {
         uint container = *(uint*)_This;
         if (container == 0u || container != *(uint*)_Right)
@@ -785,7 +785,7 @@ internal partial class Module1
         return *(int*)((int)_This + 4) != *(int*)((int)_Right + 4);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qdb(std.aqv.const_iterator* _This, std.aqv.const_iterator* _Right)
+    internal unsafe static bool IteratorsDiffer(std.aqv.const_iterator* _This, std.aqv.const_iterator* _Right)
     {
         uint container = *(uint*)_This;
         if (container == 0u || container != *(uint*)_Right)
@@ -794,14 +794,14 @@ internal partial class Module1
         }
         return *(int*)((int)_This + 4) != *(int*)((int)_Right + 4);
     }
-    internal unsafe static std.bjm.const_iterator* qde(std.bjm.const_iterator* _This)
+    internal unsafe static std.bjm.const_iterator* ConstIteratorConstruct(std.bjm.const_iterator* _This)
     {
         *(int*)_This = 0;
         *(int*)((int)_This + 4) = 0;
         return _This;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qdg(std.bjm.const_iterator* _This, std.bjm.const_iterator* _Right)
+    internal unsafe static bool IteratorsEqual(std.bjm.const_iterator* _This, std.bjm.const_iterator* _Right)
     {
         // This one returns true when the positions match. The nearby comparisons return true when
         // they differ.
@@ -813,7 +813,7 @@ internal partial class Module1
         return *(int*)((int)_This + 4) == *(int*)((int)_Right + 4);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qdh(std.bjm.const_iterator* _This, std.bjm.const_iterator* _Right)
+    internal unsafe static bool IteratorsDiffer(std.bjm.const_iterator* _This, std.bjm.const_iterator* _Right)
     {
         uint container = *(uint*)_This;
         if (container == 0u || container != *(uint*)_Right)
@@ -823,7 +823,7 @@ internal partial class Module1
         return *(int*)((int)_This + 4) != *(int*)((int)_Right + 4);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qdk(std.bjl.const_iterator* _This, std.bjl.const_iterator* _Right)
+    internal unsafe static bool IteratorsEqual(std.bjl.const_iterator* _This, std.bjl.const_iterator* _Right)
     {
         // Also an equality test: it returns true for the same position.
         uint container = *(uint*)_This;
@@ -834,7 +834,7 @@ internal partial class Module1
         return *(int*)((int)_This + 4) == *(int*)((int)_Right + 4);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qdl(std.bjl.const_iterator* _This, std.bjl.const_iterator* _Right)
+    internal unsafe static bool IteratorsDiffer(std.bjl.const_iterator* _This, std.bjl.const_iterator* _Right)
     {
         uint container = *(uint*)_This;
         if (container == 0u || container != *(uint*)_Right)
@@ -844,7 +844,7 @@ internal partial class Module1
         return *(int*)((int)_This + 4) != *(int*)((int)_Right + 4);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool qdo(std.bkh* _This, std.bkh* _Right)
+    internal unsafe static bool IteratorsDiffer(std.bkh* _This, std.bkh* _Right)
     {
         uint container = *(uint*)_This;
         if (container == 0u || container != *(uint*)_Right)
@@ -853,12 +853,12 @@ internal partial class Module1
         }
         return *(int*)((int)_This + 4) != *(int*)((int)_Right + 4);
     }
-    internal unsafe static void qdp(std.bkg* _This)
+    internal unsafe static void DestroyString(std.bkg* _This)
     {
         // The ThisCall import receives the object as a dm.
         Module1.rdq((std.dm*)_This);
     }
-    internal unsafe static void qdq(std.bkf* _This)
+    internal unsafe static void DestroyString(std.bkf* _This)
     {
         Module1.rdq((std.dm*)_This);
     }
@@ -877,44 +877,44 @@ internal partial class Module1
         *(int*)_This = 0;
         return _This;
     }
-    internal unsafe static std.bka* qdu(std.bkp._Node* _Pnode)
+    internal unsafe static std.bka* GetNodeValue(std.bkp._Node* _Pnode)
     {
         return (std.bka*)((int)_Pnode + 16);
     }
-    internal unsafe static std.bkp._Node** qdv(std.bjw* _This)
+    internal unsafe static std.bkp._Node** GetLeftmostReference(std.bjw* _This)
     {
         return (std.bkp._Node**)(*(int*)((int)_This + 4));
     }
-    internal unsafe static sbyte* qdw(std.bkq._Node* _Pnode)
+    internal unsafe static sbyte* GetNodeColor(std.bkq._Node* _Pnode)
     {
         // In these nodes the bytes at 28 and 29 follow the value that starts at 12.
         return (sbyte*)((int)_Pnode + 28);
     }
-    internal unsafe static sbyte* qdx(std.bkq._Node* _Pnode)
+    internal unsafe static sbyte* GetNodeIsNil(std.bkq._Node* _Pnode)
     {
         return (sbyte*)((int)_Pnode + 29);
     }
-    internal unsafe static aow* qdy(std.bkq._Node* _Pnode)
+    internal unsafe static aow* GetNodeKey(std.bkq._Node* _Pnode)
     {
         return (aow*)((int)_Pnode + 12);
     }
-    internal unsafe static std.bkq._Node** qdz(std.bkq._Node* _Pnode)
+    internal unsafe static std.bkq._Node** GetNodeLeft(std.bkq._Node* _Pnode)
     {
         return (std.bkq._Node**)_Pnode;
     }
-    internal unsafe static std.bkq._Node** qea(std.bkq._Node* _Pnode)
+    internal unsafe static std.bkq._Node** GetNodeParent(std.bkq._Node* _Pnode)
     {
         return (std.bkq._Node**)((int)_Pnode + 4);
     }
-    internal unsafe static std.bkq._Node** qeb(std.bkq._Node* _Pnode)
+    internal unsafe static std.bkq._Node** GetNodeRight(std.bkq._Node* _Pnode)
     {
         return (std.bkq._Node**)((int)_Pnode + 8);
     }
-    internal unsafe static std.bjy* qec(std.bkq._Node* _Pnode)
+    internal unsafe static std.bjy* GetNodeValue(std.bkq._Node* _Pnode)
     {
         return (std.bjy*)((int)_Pnode + 12);
     }
-    internal unsafe static std.bjb.iterator* qee(std.bjb* _This, std.bjb.iterator* _Result, aow* _Keyval)
+    internal unsafe static std.bjb.iterator* BoundByKey(std.bjb* _This, std.bjb.iterator* _Result, aow* _Keyval)
     {
         std.bkq._Node* node = Module1.qie(_This, _Keyval);
         *(int*)_Result = 0;
@@ -928,21 +928,21 @@ internal partial class Module1
         *(int*)_Result = (int)_This;
         return _Result;
     }
-    internal unsafe static std.bkq._Node** qeg(std.bjb* _This)
+    internal unsafe static std.bkq._Node** GetLeftmostReference(std.bjb* _This)
     {
         return (std.bkq._Node**)(*(int*)((int)_This + 4));
     }
-    internal unsafe static std.bkq._Node** qek(std.bjb* _This)
+    internal unsafe static std.bkq._Node** GetRightmostReference(std.bjb* _This)
     {
         // These are offsets from the header node address stored at offset 4: this accessor returns
-        // header + 8, and qel returns header + 4.
+        // header + 8, and GetRootReference returns header + 4.
         return (std.bkq._Node**)(*(int*)((int)_This + 4) + 8);
     }
-    internal unsafe static std.bkq._Node** qel(std.bjb* _This)
+    internal unsafe static std.bkq._Node** GetRootReference(std.bjb* _This)
     {
         return (std.bkq._Node**)(*(int*)((int)_This + 4) + 4);
     }
-    internal unsafe static aow* qeo(std.bjy* _Val)
+    internal unsafe static aow* GetPairKey(std.bjy* _Val)
     {
         return (aow*)_Val;
     }
@@ -950,45 +950,45 @@ internal partial class Module1
     {
         return _This;
     }
-    internal unsafe static void qeq(std.bky* _This, std.bkq._Node* _Ptr, uint __unnamed001)
+    internal unsafe static void DeallocateNode(std.bky* _This, std.bkq._Node* _Ptr, uint __unnamed001)
     {
         // The count argument is ignored; exactly one node is freed.
         Module1.delete(_Ptr);
     }
-    internal unsafe static void qer(std.bky* _This, std.bkq._Node* _Ptr)
+    internal unsafe static void DestroyNode(std.bky* _This, std.bkq._Node* _Ptr)
     {
     }
-    internal unsafe static sbyte* qes(std.bkz._Node* _Pnode)
+    internal unsafe static sbyte* GetNodeColor(std.bkz._Node* _Pnode)
     {
         // In these nodes the bytes at 40 and 41 follow the value that starts at 16.
         return (sbyte*)((int)_Pnode + 40);
     }
-    internal unsafe static sbyte* qet(std.bkz._Node* _Pnode)
+    internal unsafe static sbyte* GetNodeIsNil(std.bkz._Node* _Pnode)
     {
         return (sbyte*)((int)_Pnode + 41);
     }
-    internal unsafe static aow* qeu(std.bkz._Node* _Pnode)
+    internal unsafe static aow* GetNodeKey(std.bkz._Node* _Pnode)
     {
         return (aow*)((int)_Pnode + 16);
     }
-    internal unsafe static std.bkz._Node** qev(std.bkz._Node* _Pnode)
+    internal unsafe static std.bkz._Node** GetNodeLeft(std.bkz._Node* _Pnode)
     {
         return (std.bkz._Node**)_Pnode;
     }
-    internal unsafe static std.bkz._Node** qew(std.bkz._Node* _Pnode)
+    internal unsafe static std.bkz._Node** GetNodeParent(std.bkz._Node* _Pnode)
     {
         return (std.bkz._Node**)((int)_Pnode + 4);
     }
-    internal unsafe static std.bkz._Node** qex(std.bkz._Node* _Pnode)
+    internal unsafe static std.bkz._Node** GetNodeRight(std.bkz._Node* _Pnode)
     {
         return (std.bkz._Node**)((int)_Pnode + 8);
     }
-    internal unsafe static std.bja.iterator* qfa(std.bja* _This, std.bja.iterator* _Result, aow* _Keyval)
+    internal unsafe static std.bja.iterator* BoundByKey(std.bja* _This, std.bja.iterator* _Result, aow* _Keyval)
     {
         std.bkz._Node* node = Module1.qin(_This, _Keyval);
         *(int*)_Result = 0;
         *(int*)((int)_Result + 4) = (int)node;
-        // As in qee: the lookup goes through qin, and the owner is recorded after the null check.
+        // As in BoundByKey: the lookup goes through qin, and the owner is recorded after the null check.
         if (_This == null)
         {
             Module1._invalid_parameter_noinfo();
@@ -996,16 +996,16 @@ internal partial class Module1
         *(int*)_Result = (int)_This;
         return _Result;
     }
-    internal unsafe static std.bkz._Node** qfb(std.bja* _This)
+    internal unsafe static std.bkz._Node** GetLeftmostReference(std.bja* _This)
     {
         return (std.bkz._Node**)(*(int*)((int)_This + 4));
     }
-    internal unsafe static std.bkz._Node** qff(std.bja* _This)
+    internal unsafe static std.bkz._Node** GetRightmostReference(std.bja* _This)
     {
-        // Same layout as qek and qel: header + 8 here, header + 4 in qfg.
+        // Same layout as GetRightmostReference and GetRootReference: header + 8 here, header + 4 in GetRootReference.
         return (std.bkz._Node**)(*(int*)((int)_This + 4) + 8);
     }
-    internal unsafe static std.bkz._Node** qfg(std.bja* _This)
+    internal unsafe static std.bkz._Node** GetRootReference(std.bja* _This)
     {
         return (std.bkz._Node**)(*(int*)((int)_This + 4) + 4);
     }
@@ -1013,12 +1013,12 @@ internal partial class Module1
     {
         return _This;
     }
-    internal unsafe static void qfk(std.blg* _This, std.bkz._Node* _Ptr, uint __unnamed001)
+    internal unsafe static void DeallocateNode(std.blg* _This, std.bkz._Node* _Ptr, uint __unnamed001)
     {
         // The count argument is ignored here too; one node is freed.
         Module1.delete(_Ptr);
     }
-    internal unsafe static void qfl(std.blg* _This, std.bkz._Node* _Ptr)
+    internal unsafe static void DestroyNode(std.blg* _This, std.bkz._Node* _Ptr)
     {
     }
 }

@@ -8,13 +8,13 @@ internal partial class Module1
 	/// <summary>
 	/// Payload starts 68 bytes into the node.
 	/// </summary>
-	internal static unsafe sbyte* jpc(std.hy._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeColor(std.hy._Node* _Pnode)
 	{
 		var ptr = (sbyte*)_Pnode;
 		return ptr + 68;
 	}
 
-	internal static unsafe uint jpd(std.bx* self)
+	internal static unsafe uint TreeMaxSize(std.bx* self)
 	{
 		return 76695844;
 	}
@@ -22,7 +22,7 @@ internal partial class Module1
 	/// <summary>
 	/// Reads the head node pointer kept at offset 4 of the list.
 	/// </summary>
-	internal static unsafe std.hy._Node** jpe(std.bx* self)
+	internal static unsafe std.hy._Node** GetLeftmostReference(std.bx* self)
 	{
 		var ptr = (sbyte*)self;
 		return (std.hy._Node**)*(int*)(ptr + 4);
@@ -32,13 +32,13 @@ internal partial class Module1
 	/// Address 4 bytes into the head node read from offset 4 of the list, so the caller can write
 	/// that link in place.
 	/// </summary>
-	internal static unsafe std.hy._Node** jpg(std.bx* self)
+	internal static unsafe std.hy._Node** GetRootReference(std.bx* self)
 	{
 		var ptr = (sbyte*)self;
 		return (std.hy._Node**)(*(int*)(ptr + 4) + 4);
 	}
 
-	internal static unsafe std.aer* jpk(std.aer* self, std.cn* _Parg, std.gu* _Al)
+	internal static unsafe std.aer* ConstructTreeBase(std.aer* self, std.cn* _Parg, std.gu* _Al)
 	{
 		std.cn unused = *_Parg;
 		return self;
@@ -49,7 +49,7 @@ internal partial class Module1
 	/// otherwise the mismatch is reported before the positions are compared.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool jpn(std.adj.const_iterator* self, std.adj.const_iterator* _Right)
+	internal static unsafe bool IteratorsDiffer(std.adj.const_iterator* self, std.adj.const_iterator* _Right)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Right;
@@ -62,7 +62,7 @@ internal partial class Module1
 		return (*(int*)(ptr + 4) == *(int*)(ptr2 + 4) ? 1 : 0) == 0;
 	}
 
-	internal static unsafe std.bx.const_iterator* jpp(std.bx.const_iterator* self)
+	internal static unsafe std.bx.const_iterator* ConstructConstIterator(std.bx.const_iterator* self)
 	{
 		var ptr = (sbyte*)self;
 		*(int*)ptr = 0;
@@ -76,7 +76,7 @@ internal partial class Module1
 	/// The owner stays 0 until the null check passes. A null list is reported, and the owner is
 	/// then set to it anyway.
 	/// </summary>
-	internal static unsafe std.bx.const_iterator* jpp(std.bx.const_iterator* self, std.hy._Node* _Pnode, std.bx* _Plist)
+	internal static unsafe std.bx.const_iterator* ConstructConstIterator(std.bx.const_iterator* self, std.hy._Node* _Pnode, std.bx* _Plist)
 	{
 		var ptr = (sbyte*)self;
 		*(int*)ptr = 0;
@@ -112,13 +112,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.adv* jpy(std.adv* self, std.cn* _Parg, std.adw* _Al)
+	internal static unsafe std.adv* ConstructTreeBase(std.adv* self, std.cn* _Parg, std.adw* _Al)
 	{
 		std.cn unused = *_Parg;
 		return self;
 	}
 
-	internal static unsafe uint jpz(std.adw* self)
+	internal static unsafe uint MaxSize(std.adw* self)
 	{
 		return 56512727;
 	}
@@ -126,7 +126,7 @@ internal partial class Module1
 	/// <summary>
 	/// Stores only when the destination is non-null. A null slot is skipped silently.
 	/// </summary>
-	internal static unsafe void jqc(std.ael* self, std.adv._Node** _Ptr, std.adv._Node** _Val)
+	internal static unsafe void ConstructNodePointer(std.ael* self, std.adv._Node** _Ptr, std.adv._Node** _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -134,7 +134,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe uint jqh(std.hz* self)
+	internal static unsafe uint MaxSize(std.hz* self)
 	{
 		return 76695844;
 	}
@@ -144,14 +144,14 @@ internal partial class Module1
 	/// is followed in the loop. A nonzero byte at offset 41 marks a node that must not be freed, so
 	/// the walk stops there. Calling it on such a node does nothing.
 	/// </summary>
-	internal static unsafe void jqj(std.adj* self, std.aed._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.adj* self, std.aed._Node* _Rootnode)
 	{
 		var pNode = _Rootnode;
 		if (*((sbyte*)_Rootnode + 41) == 0)
 		{
 			do
 			{
-				jqj(self, (std.aed._Node*)*(int*)((sbyte*)pNode + 8));
+				EraseSubtree(self, (std.aed._Node*)*(int*)((sbyte*)pNode + 8));
 				// The next node is read before the current one is deleted; reading it afterwards
 				// would touch freed memory.
 				pNode = (std.aed._Node*)*(int*)pNode;
@@ -162,7 +162,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.aed* jqm(std.aed* self, std.cn* _Parg, std.gu* _Al)
+	internal static unsafe std.aed* ConstructTreeBase(std.aed* self, std.cn* _Parg, std.gu* _Al)
 	{
 		std.cn unused = *_Parg;
 		return self;
@@ -171,12 +171,12 @@ internal partial class Module1
 	/// <summary>
 	/// Destroys only the payload at offset 12; the node memory itself is left allocated.
 	/// </summary>
-	internal static unsafe void jqn(std.aen* self, std.aed._Node* _Ptr)
+	internal static unsafe void DestroyNodeValue(std.aen* self, std.aed._Node* _Ptr)
 	{
 		rdq((std.dm*)((sbyte*)_Ptr + 12));
 	}
 
-	internal static unsafe void jqo(std.aeo* self, std.aed._Node** _Ptr, std.aed._Node** _Val)
+	internal static unsafe void ConstructNodePointer(std.aeo* self, std.aed._Node** _Ptr, std.aed._Node** _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -190,12 +190,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aej* jqt(std.aej* self, std.cn _Parg)
+	internal static unsafe std.aej* ConstructTreeTraits(std.aej* self, std.cn _Parg)
 	{
 		return self;
 	}
 
-	internal static unsafe std.aee* jqu(std.aee* self, std.cn _Parg)
+	internal static unsafe std.aee* ConstructTreeTraits(std.aee* self, std.cn _Parg)
 	{
 		return self;
 	}
@@ -206,7 +206,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void jqx(std.adv._Node** _Ptr)
+	internal static unsafe void DestroyNodePointer(std.adv._Node** _Ptr)
 	{
 	}
 
@@ -215,7 +215,7 @@ internal partial class Module1
 	/// written slot. Example: a 12-byte range is 3 pointers, so _Dest + 3 is returned. memmove_s
 	/// allows the ranges to overlap. An empty or reversed range writes nothing.
 	/// </summary>
-	internal static unsafe FileList** jqy(FileList** _First, FileList** _Last, FileList** _Dest)
+	internal static unsafe FileList** CopyFileListPointers(FileList** _First, FileList** _Last, FileList** _Dest)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -231,11 +231,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void jqz(FileList** _First, FileList** _Last, std.adq* _Al)
+	internal static unsafe void DestroyFileListPointers(FileList** _First, FileList** _Last, std.adq* _Al)
 	{
 	}
 
-	internal static unsafe FileList** jra(std.adn* self, FileList** _First, FileList** _Last, FileList** _Ptr)
+	internal static unsafe FileList** VectorUninitializedMove(std.adn* self, FileList** _First, FileList** _Last, FileList** _Ptr)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -255,7 +255,7 @@ internal partial class Module1
 	/// Writes *_Val into every slot of [_First, _Last). Equal bounds write nothing. _Last must be
 	/// reachable in 4-byte steps, or the loop never meets it.
 	/// </summary>
-	internal static unsafe void jrb(FileList** _First, FileList** _Last, FileList** _Val)
+	internal static unsafe void FillFileListPointers(FileList** _First, FileList** _Last, FileList** _Val)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -274,7 +274,7 @@ internal partial class Module1
 	/// Backward form: _Dest is the end of the target. The range is placed just below it, and the
 	/// new start is returned. Example: 3 pointers give _Dest - 3.
 	/// </summary>
-	internal static unsafe FileList** jrc(FileList** _First, FileList** _Last, FileList** _Dest)
+	internal static unsafe FileList** CopyBackwardFileListPointers(FileList** _First, FileList** _Last, FileList** _Dest)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -290,11 +290,11 @@ internal partial class Module1
 		return (FileList**)ptr4;
 	}
 
-	internal static unsafe void jre(std.aed._Node** _Ptr)
+	internal static unsafe void DestroyNodePointer(std.aed._Node** _Ptr)
 	{
 	}
 
-	internal static unsafe std.ael* jrf(std.ael* self, std.adw* allocator)
+	internal static unsafe std.ael* ConstructAllocator(std.ael* self, std.adw* allocator)
 	{
 		return self;
 	}
@@ -302,7 +302,7 @@ internal partial class Module1
 	/// <summary>
 	/// Count-based fill: writes _Count copies of *_Val. A count of 0 writes nothing.
 	/// </summary>
-	internal static unsafe void jrg(FileList** _First, uint _Count, FileList** _Val, std.adq* _Al)
+	internal static unsafe void UninitializedFillFileListPointers(FileList** _First, uint _Count, FileList** _Val, std.adq* _Al)
 	{
 		var ptr = (sbyte*)_First;
 		var num = _Count;
@@ -318,17 +318,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.aeo* jrh(std.aeo* self, std.gu* allocator)
+	internal static unsafe std.aeo* ConstructAllocator(std.aeo* self, std.gu* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe std.aek* jrj(std.aek* self, std.adw* allocator)
+	internal static unsafe std.aek* ConstructAllocator(std.aek* self, std.adw* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe void jrm(std.adv._Node** _Ptr, std.adv._Node** _Val)
+	internal static unsafe void ConstructNodePointer(std.adv._Node** _Ptr, std.adv._Node** _Val)
 	{
 		var ptr = (sbyte*)_Ptr;
 		var ptr2 = (sbyte*)_Val;
@@ -338,17 +338,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.aen* jro(std.aen* self, std.gu* allocator)
+	internal static unsafe std.aen* ConstructAllocator(std.aen* self, std.gu* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe void jrp(std.aed._Node* _Ptr)
+	internal static unsafe void DestroyNodeValue(std.aed._Node* _Ptr)
 	{
 		rdq((std.dm*)((sbyte*)_Ptr + 12));
 	}
 
-	internal static unsafe void jrq(std.aed._Node** _Ptr, std.aed._Node** _Val)
+	internal static unsafe void ConstructNodePointer(std.aed._Node** _Ptr, std.aed._Node** _Val)
 	{
 		var ptr = (sbyte*)_Ptr;
 		var ptr2 = (sbyte*)_Val;
@@ -362,7 +362,7 @@ internal partial class Module1
 	/// Destroys the payload at offset 12. Bit 1 of flags also frees the node itself; without it
 	/// only the payload is torn down. The original address is returned in both cases.
 	/// </summary>
-	internal static unsafe void* jrs(std.aed._Node* self, uint flags)
+	internal static unsafe void* DeleteNode(std.aed._Node* self, uint flags)
 	{
 		var ptr = (sbyte*)self;
 
@@ -375,30 +375,30 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal static unsafe void jru(std.aed._Node* self)
+	internal static unsafe void DestructNode(std.aed._Node* self)
 	{
 		rdq((std.dm*)((sbyte*)self + 12));
 	}
 
-	internal static unsafe FileList** jrv(FileList*** _It)
+	internal static unsafe FileList** Unwrap(FileList*** _It)
 	{
 		var ptr = (sbyte*)_It;
 		return (FileList**)*(int*)ptr;
 	}
 
-	internal static unsafe std.random_access_iterator_tag* jrw(std.random_access_iterator_tag* self, FileList*** first, FileList*** last)
+	internal static unsafe std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* self, FileList*** first, FileList*** last)
 	{
 		return self;
 	}
 
-	internal static unsafe std._Scalar_ptr_iterator_tag jrx(FileList*** first, FileList*** last)
+	internal static unsafe std._Scalar_ptr_iterator_tag GetPointerCategory(FileList*** first, FileList*** last)
 	{
 		var result = default(std._Scalar_ptr_iterator_tag);
 
 		return result;
 	}
 
-	internal static unsafe FileList** jry(FileList** _First, FileList** _Last, FileList** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe FileList** CopyFileListPointers(FileList** _First, FileList** _Last, FileList** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -414,11 +414,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void jqz(FileList** _First, FileList** _Last, std.adq* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void DestroyFileListPointers(FileList** _First, FileList** _Last, std.adq* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
-	internal static unsafe FileList** jrz(FileList** _First, FileList** _Last, FileList** _Dest, std.adq* _Al)
+	internal static unsafe FileList** UninitializedMoveFileListPointers(FileList** _First, FileList** _Last, FileList** _Dest, std.adq* _Al)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -434,7 +434,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void jsa(FileList** _First, FileList** _Last, FileList** _Val)
+	internal static unsafe void FillFileListPointersUnchecked(FileList** _First, FileList** _Last, FileList** _Val)
 	{
 		if (_First != _Last)
 		{
@@ -446,13 +446,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std._Undefined_move_tag jsb(FileList*** iterator)
+	internal static unsafe std._Undefined_move_tag GetMoveCategory(FileList*** iterator)
 	{
 		var result = default(std._Undefined_move_tag);
 		return result;
 	}
 
-	internal static unsafe FileList** jsc(FileList** _First, FileList** _Last, FileList** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe FileList** CopyBackwardFileListPointers(FileList** _First, FileList** _Last, FileList** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -468,7 +468,7 @@ internal partial class Module1
 		return (FileList**)ptr4;
 	}
 
-	internal static unsafe void jsd(FileList** _First, uint _Count, FileList** _Val, std.adq* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void UninitializedFillFileListPointers(FileList** _First, uint _Count, FileList** _Val, std.adq* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		var ptr = (sbyte*)_First;
 		var num = _Count;
@@ -484,13 +484,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe FileList** jrv(FileList*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe FileList** Unwrap(FileList*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
 	{
 		var ptr = (sbyte*)_It;
 		return (FileList**)*(int*)ptr;
 	}
 
-	internal static unsafe FileList** jse(FileList** _First, FileList** _Last, FileList** _Dest, std.adq* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe FileList** UninitializedMoveFileListPointers(FileList** _First, FileList** _Last, FileList** _Dest, std.adq* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -506,7 +506,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe FileList** jsf(FileList** _First, FileList** _Last, FileList** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe FileList** CopyBackwardFileListPointers(FileList** _First, FileList** _Last, FileList** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -522,7 +522,7 @@ internal partial class Module1
 		return (FileList**)ptr4;
 	}
 
-	internal static unsafe void jsg(FileList** _First, uint _Count, FileList** _Val)
+	internal static unsafe void FillNFileListPointers(FileList** _First, uint _Count, FileList** _Val)
 	{
 		var ptr = (sbyte*)_First;
 		var num = _Count;
@@ -538,7 +538,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe FileList** jsh(FileList** _First, FileList** _Last, FileList** _Dest, std.adq* _Al)
+	internal static unsafe FileList** UninitializedCopyFileListPointers(FileList** _First, FileList** _Last, FileList** _Dest, std.adq* _Al)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -554,12 +554,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.random_access_iterator_tag* jsi(std.random_access_iterator_tag* self, FileList*** iterator)
+	internal static unsafe std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* self, FileList*** iterator)
 	{
 		return self;
 	}
 
-	internal static unsafe void jsj(FileList** _First, uint _Count, FileList** _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
+	internal static unsafe void FillNFileListPointers(FileList** _First, uint _Count, FileList** _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
 	{
 		var ptr = (sbyte*)_First;
 		var num = _Count;
@@ -575,7 +575,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe FileList** jsk(FileList** _First, FileList** _Last, FileList** _Dest, std.adq* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe FileList** UninitializedCopyFileListPointers(FileList** _First, FileList** _Last, FileList** _Dest, std.adq* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		var ptr = (sbyte*)_First;
 		var ptr2 = (sbyte*)_Last;
@@ -591,7 +591,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void jsj(FileList** _First, uint _Count, FileList** _Val, std._Range_checked_iterator_tag __unnamed003)
+	internal static unsafe void FillNFileListPointers(FileList** _First, uint _Count, FileList** _Val, std._Range_checked_iterator_tag __unnamed003)
 	{
 		var ptr = (sbyte*)_First;
 		if (0U < _Count)
@@ -608,7 +608,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sets all eight doubles, four pairs of 16 bytes, to cse.
 	/// </summary>
-	internal static unsafe BoundingBox* jsm(BoundingBox* self)
+	internal static unsafe BoundingBox* ConstructBoundingBox(BoundingBox* self)
 	{
 		var ptr = (sbyte*)self;
 		*(double*)ptr = cse;
@@ -635,7 +635,7 @@ internal partial class Module1
 		return pov();
 	}
 
-	internal static unsafe void jss(StackableDialog* self)
+	internal static unsafe void StackableDialogDestruct(StackableDialog* self)
 	{
 		rev((CDialog*)self);
 	}
@@ -644,12 +644,12 @@ internal partial class Module1
 	/// Binds the list control with ID 1042 to the CWnd member at offset 192. Every exchange pass
 	/// through this dialog goes through here.
 	/// </summary>
-	internal static unsafe void jsu(FoundMaps* self, CDataExchange* pDX)
+	internal static unsafe void FoundMapsDoDataExchange(FoundMaps* self, CDataExchange* pDX)
 	{
 		DDX_Control(pDX, 1042, (CWnd*)((sbyte*)self + 192));
 	}
 
-	internal static unsafe AFX_MSGMAP* jsv(FoundMaps* self)
+	internal static unsafe AFX_MSGMAP* FoundMapsGetMessageMap(FoundMaps* self)
 	{
 		return jsw();
 	}
@@ -660,7 +660,7 @@ internal partial class Module1
 	/// recorded at offset 320 only when it is greater than the value at offset 188. *pResult is
 	/// always set to 0.
 	/// </summary>
-	internal static unsafe void jtc(FoundMaps* self, tagNMHDR* pNMHDR, int* pResult)
+	internal static unsafe void FoundMapsOnListNotify(FoundMaps* self, tagNMHDR* pNMHDR, int* pResult)
 	{
 		if (*(int*)((sbyte*)pNMHDR + 20) != 0)
 		{
@@ -678,7 +678,7 @@ internal partial class Module1
 	/// <summary>
 	/// The iterator takes the node at offset 4 and records this list as its owner.
 	/// </summary>
-	internal static unsafe std.afb.const_iterator* jth(std.afb* self, std.afb.const_iterator* result)
+	internal static unsafe std.afb.const_iterator* End(std.afb* self, std.afb.const_iterator* result)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)result;
@@ -688,7 +688,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.afc* jti(std.afc* self)
+	internal static unsafe std.afc* ConstructVector(std.afc* self)
 	{
 		var ptr = (sbyte*)self;
 
@@ -706,7 +706,7 @@ internal partial class Module1
 	/// 128-byte objects that need teardown. The three pointers are zeroed afterwards, so a second
 	/// call finds a null first pointer and does nothing.
 	/// </summary>
-	internal static unsafe void jtj(std.afc* self)
+	internal static unsafe void DestroyVector(std.afc* self)
 	{
 		var ptr = (sbyte*)self;
 
@@ -731,7 +731,7 @@ internal partial class Module1
 	/// &gt;&gt; 7. Example: first 0x1000 and last 0x1200 give 4 elements, so positions 0 to 3 pass.
 	/// A null first pointer is reported for any position.
 	/// </summary>
-	internal static unsafe std.aey* jtk(std.afc* self, uint _Pos)
+	internal static unsafe std.aey* VectorAt(std.afc* self, uint _Pos)
 	{
 		var ptr = (sbyte*)self;
 
@@ -745,7 +745,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool jtp(std.afb.const_iterator* self, std.afb.const_iterator* _Right)
+	internal static unsafe bool IteratorsDiffer(std.afb.const_iterator* self, std.afb.const_iterator* _Right)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Right;
@@ -771,13 +771,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.afd* jtr(std.afg._Node* _Pnode)
+	internal static unsafe std.afd* GetNodeValue(std.afg._Node* _Pnode)
 	{
 		var ptr = (sbyte*)_Pnode;
 		return (std.afd*)(ptr + 16);
 	}
 
-	internal static unsafe std.afg._Node** jts(std.afb* self)
+	internal static unsafe std.afg._Node** GetLeftmostReference(std.afb* self)
 	{
 		var ptr = (sbyte*)self;
 		return (std.afg._Node**)*(int*)(ptr + 4);
@@ -787,7 +787,7 @@ internal partial class Module1
 	/// Capacity in elements is (end of storage - first) &gt;&gt; 7. Storage that was never
 	/// allocated, with a null first pointer, reports 0.
 	/// </summary>
-	internal static unsafe uint jtt(std.afc* self)
+	internal static unsafe uint VectorCapacity(std.afc* self)
 	{
 		var ptr = (sbyte*)self;
 
@@ -809,7 +809,7 @@ internal partial class Module1
 	/// End iterator: it points at the last-element pointer at offset 8, which must not be below
 	/// first.
 	/// </summary>
-	internal static unsafe std.aex* jtu(std.afc* self, std.aex* result)
+	internal static unsafe std.aex* End(std.afc* self, std.aex* result)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)result;
@@ -831,7 +831,7 @@ internal partial class Module1
 	/// Size in elements is (last - first) &gt;&gt; 7, and it is 0 when nothing is allocated.
 	/// Example: a 0x200-byte gap gives 4.
 	/// </summary>
-	internal static unsafe uint jtv(std.afc* self)
+	internal static unsafe uint VectorSize(std.afc* self)
 	{
 		var ptr = (sbyte*)self;
 		var num = (uint)(*(int*)(ptr + 4));
@@ -854,7 +854,7 @@ internal partial class Module1
 	/// 4294967168. Larger requests go to jul before any allocation.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool jtx(std.afc* self, uint _Capacity)
+	internal static unsafe bool AllocateVectorStorage(std.afc* self, uint _Capacity)
 	{
 		var ptr = (sbyte*)self;
 
@@ -883,7 +883,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static unsafe void jty(std.afc* self)
+	internal static unsafe void ReleaseVectorStorage(std.afc* self)
 	{
 		var ptr = (sbyte*)self;
 		var num = (uint)(*(int*)(ptr + 4));
@@ -902,27 +902,27 @@ internal partial class Module1
 		*(int*)(ptr + 12) = 0;
 	}
 
-	internal static unsafe std.afh* jua(std.afh* self, std.afe* _Al)
+	internal static unsafe std.afh* ConstructVectorBase(std.afh* self, std.afe* _Al)
 	{
 		return self;
 	}
 
-	internal static unsafe std.afe* jub(std.afe* self)
+	internal static unsafe std.afe* ConstructAllocator(std.afe* self)
 	{
 		return self;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe std.afe* jub(std.afe* self, std.afe* other)
+	internal static unsafe std.afe* ConstructAllocator(std.afe* self, std.afe* other)
 	{
 		return self;
 	}
 
 	/// <summary>
-	/// Same order as jpp: the node is set first, and the owner is set after a null list has been
+	/// Same order as ConstructConstIterator: the node is set first, and the owner is set after a null list has been
 	/// reported.
 	/// </summary>
-	internal static unsafe std.afb.const_iterator* juc(std.afb.const_iterator* self, std.afg._Node* _Pnode, std.afb* _Plist)
+	internal static unsafe std.afb.const_iterator* ConstructConstIterator(std.afb.const_iterator* self, std.afg._Node* _Pnode, std.afb* _Plist)
 	{
 		var ptr = (sbyte*)self;
 
@@ -945,10 +945,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Equality test, with the same owner check as jtp, which returns the opposite result.
+	/// Equality test, with the same owner check as IteratorsDiffer, which returns the opposite result.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool jud(std.afb.const_iterator* self, std.afb.const_iterator* _Right)
+	internal static unsafe bool IteratorsEqual(std.afb.const_iterator* self, std.afb.const_iterator* _Right)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Right;
@@ -968,7 +968,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.afg._Node** jug(std.afg._Node* _Pnode)
+	internal static unsafe std.afg._Node** GetNodeLeft(std.afg._Node* _Pnode)
 	{
 		var ptr = (sbyte*)_Pnode;
 		return (std.afg._Node**)ptr;
@@ -977,7 +977,7 @@ internal partial class Module1
 	/// <summary>
 	/// Begin iterator: it points at first, which must not lie past last.
 	/// </summary>
-	internal static unsafe std.aex* juh(std.afc* self, std.aex* result)
+	internal static unsafe std.aex* Begin(std.afc* self, std.aex* result)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)result;
@@ -995,19 +995,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe uint jui(std.afc* self)
+	internal static unsafe uint VectorMaxSize(std.afc* self)
 	{
 		return 33554431;
 	}
 
-	internal static unsafe void juj(std.afc* self, std.aey* _First, std.aey* _Last)
+	internal static unsafe void DestroyVectorElements(std.afc* self, std.aey* _First, std.aey* _Last)
 	{
 		var tag = default(std._Nonscalar_ptr_iterator_tag);
 
 		jve(_First, _Last, (std.afe*)self, tag);
 	}
 
-	internal static unsafe void jum(std.afe* self, std.aey* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.afe* self, std.aey* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -1017,7 +1017,7 @@ internal partial class Module1
 	/// the last element is allowed. A null owner or an outside pointer is reported. The owner is
 	/// stored only after the check.
 	/// </summary>
-	internal static unsafe std.aex* jup(std.aex* self, std.aey* _Ptr, std._Container_base* _Pvector)
+	internal static unsafe std.aex* ConstructIterator(std.aex* self, std.aey* _Ptr, std._Container_base* _Pvector)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Pvector;
@@ -1039,7 +1039,7 @@ internal partial class Module1
 	/// Distance in 128-byte elements. Both iterators must belong to the same nonzero owner.
 	/// Example: 0x100 bytes apart gives 2.
 	/// </summary>
-	internal static unsafe int jur(std.aex* self, std.afj* _Right)
+	internal static unsafe int IteratorDifference(std.aex* self, std.afj* _Right)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Right;
@@ -1055,30 +1055,30 @@ internal partial class Module1
 	/// <summary>
 	/// Byte field at offset 145 of the node.
 	/// </summary>
-	internal static unsafe sbyte* jus(std.afg._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeIsNil(std.afg._Node* _Pnode)
 	{
 		var ptr = (sbyte*)_Pnode;
 		return ptr + 145;
 	}
 
-	internal static unsafe std.afg._Node** jut(std.afg._Node* _Pnode)
+	internal static unsafe std.afg._Node** GetNodeParent(std.afg._Node* _Pnode)
 	{
 		var ptr = (sbyte*)_Pnode;
 		return (std.afg._Node**)(ptr + 4);
 	}
 
-	internal static unsafe std.afg._Node** juu(std.afg._Node* _Pnode)
+	internal static unsafe std.afg._Node** GetNodeRight(std.afg._Node* _Pnode)
 	{
 		var ptr = (sbyte*)_Pnode;
 		return (std.afg._Node**)(ptr + 8);
 	}
 
-	internal static unsafe uint juw(std.afe* self)
+	internal static unsafe uint MaxSize(std.afe* self)
 	{
 		return 33554431;
 	}
 
-	internal static unsafe std.afj* juy(std.afj* self, std.aey* _Ptr, std._Container_base* _Pvector)
+	internal static unsafe std.afj* ConstructConstIterator(std.afj* self, std.aey* _Ptr, std._Container_base* _Pvector)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Pvector;
@@ -1096,7 +1096,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe int juz(std.afj* self, std.afj* _Right)
+	internal static unsafe int IteratorDifference(std.afj* self, std.afj* _Right)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Right;
@@ -1131,26 +1131,26 @@ internal partial class Module1
 		jvn(_First, _Last, _Val);
 	}
 
-	internal static unsafe std._Nonscalar_ptr_iterator_tag jvj(std.aey** first, std.aey** last)
+	internal static unsafe std._Nonscalar_ptr_iterator_tag GetPointerCategory(std.aey** first, std.aey** last)
 	{
 		var result = default(std._Nonscalar_ptr_iterator_tag);
 
 		return result;
 	}
 
-	internal static unsafe std.aey* jvm(std.aey** _It)
+	internal static unsafe std.aey* Unwrap(std.aey** _It)
 	{
 		var ptr = (sbyte*)_It;
 
 		return (std.aey*)*(int*)ptr;
 	}
 
-	internal static unsafe std.random_access_iterator_tag* jvo(std.random_access_iterator_tag* self, std.aey** first, std.aey** last)
+	internal static unsafe std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* self, std.aey** first, std.aey** last)
 	{
 		return self;
 	}
 
-	internal static unsafe std._Undefined_move_tag jvp(std.aey** iterator)
+	internal static unsafe std._Undefined_move_tag GetMoveCategory(std.aey** iterator)
 	{
 		var result = default(std._Undefined_move_tag);
 		return result;
@@ -1159,7 +1159,7 @@ internal partial class Module1
 	/// <summary>
 	/// Assigns the two members at offsets 0 and 28 in that order.
 	/// </summary>
-	internal static unsafe std.afa* jvt(std.afa* self, std.afa* other)
+	internal static unsafe std.afa* AssignStringPair(std.afa* self, std.afa* other)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)other;
@@ -1172,7 +1172,7 @@ internal partial class Module1
 	/// Constructs a copy of *_Val in place when _Ptr is non-null. The flag is set only after
 	/// construction finishes, so the placement delete runs only when jtq throws.
 	/// </summary>
-	internal static unsafe void jvu(std.afe* self, std.aey* _Ptr, std.aey* _Val)
+	internal static unsafe void ConstructElement(std.afe* self, std.aey* _Ptr, std.aey* _Val)
 	{
 		void* ptr2 = _Ptr;
 		var ptr3 = _Ptr;
@@ -1195,16 +1195,16 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.aey* jvm(std.aey** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe std.aey* Unwrap(std.aey** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
 	{
 		var ptr = (sbyte*)_It;
 		return (std.aey*)*(int*)ptr;
 	}
 
 	/// <summary>
-	/// Same construct-or-release sequence as jvu, without an allocator argument.
+	/// Same construct-or-release sequence as ConstructElement, without an allocator argument.
 	/// </summary>
-	internal static unsafe void jvy(std.aey* _Ptr, std.aey* _Val)
+	internal static unsafe void ConstructElement(std.aey* _Ptr, std.aey* _Val)
 	{
 		void* ptr2 = _Ptr;
 		var ptr3 = _Ptr;
@@ -1231,14 +1231,14 @@ internal partial class Module1
 	/// Passing 0 as the rectangle to InvalidateRect marks the whole client area for repaint. The
 	/// window handle is read from offset 32 of the CWnd.
 	/// </summary>
-	internal static unsafe void jwe(CWnd* self, int bErase)
+	internal static unsafe void WndInvalidate(CWnd* self, int bErase)
 	{
 		sbyte* ptr = (sbyte*)self;
 
 		InvalidateRect(*(int*)(ptr + 32), 0, bErase);
 	}
 
-	internal static unsafe std.afq* jwk(std.afq* self)
+	internal static unsafe std.afq* ConstructVector(std.afq* self)
 	{
 		var ptr = (sbyte*)self;
 
@@ -1255,7 +1255,7 @@ internal partial class Module1
 	/// 8-byte elements need no teardown, so the block is freed directly. The pointers are reset so
 	/// that a repeat call is a no-op.
 	/// </summary>
-	internal static unsafe void jwl(std.afq* self)
+	internal static unsafe void DestroyVector(std.afq* self)
 	{
 		var ptr = (sbyte*)self;
 
@@ -1275,7 +1275,7 @@ internal partial class Module1
 	/// <summary>
 	/// Begin iterator for the 8-byte vector.
 	/// </summary>
-	internal static unsafe std.afp* jwm(std.afq* self, std.afp* result)
+	internal static unsafe std.afp* Begin(std.afq* self, std.afp* result)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)result;
@@ -1296,7 +1296,7 @@ internal partial class Module1
 	/// <summary>
 	/// End iterator for the 8-byte vector.
 	/// </summary>
-	internal static unsafe std.afp* jwn(std.afq* self, std.afp* result)
+	internal static unsafe std.afp* End(std.afq* self, std.afp* result)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)result;
@@ -1317,7 +1317,7 @@ internal partial class Module1
 	/// <summary>
 	/// Distance in 8-byte elements. Example: 24 bytes apart gives 3.
 	/// </summary>
-	internal static unsafe int jwp(std.afp* self, std.afr* _Right)
+	internal static unsafe int IteratorDifference(std.afp* self, std.afr* _Right)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Right;
@@ -1330,7 +1330,7 @@ internal partial class Module1
 		return *(int*)(ptr + 4) - *(int*)(ptr2 + 4) >> 3;
 	}
 
-	internal static unsafe uint jwq(std.afq* self)
+	internal static unsafe uint VectorCapacity(std.afq* self)
 	{
 		var ptr = (sbyte*)self;
 
@@ -1348,7 +1348,7 @@ internal partial class Module1
 		return (uint)result;
 	}
 
-	internal static unsafe uint jwr(std.afq* self)
+	internal static unsafe uint VectorSize(std.afq* self)
 	{
 		var ptr = (sbyte*)self;
 
@@ -1367,11 +1367,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same scheme as jtx, for 8-byte elements. 536870911 * 8 = 4294967288 still fits in 32 bits,
+	/// Same scheme as AllocateVectorStorage, for 8-byte elements. 536870911 * 8 = 4294967288 still fits in 32 bits,
 	/// and larger requests go to jxd.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool jwt(std.afq* self, uint _Capacity)
+	internal static unsafe bool AllocateVectorStorage(std.afq* self, uint _Capacity)
 	{
 		var ptr = (sbyte*)self;
 		*(int*)(ptr + 4) = 0;
@@ -1399,7 +1399,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static unsafe void jwu(std.afq* self)
+	internal static unsafe void ReleaseVectorStorage(std.afq* self)
 	{
 		var ptr = (sbyte*)self;
 		var num = (uint)(*(int*)(ptr + 4));
@@ -1419,7 +1419,7 @@ internal partial class Module1
 	/// Fills _Count 8-byte slots with *_Val and returns _Ptr + _Count. Example: _Count 3 returns
 	/// _Ptr + 24 bytes.
 	/// </summary>
-	internal static unsafe long* jwv(std.afq* self, long* _Ptr, uint _Count, long* _Val)
+	internal static unsafe long* VectorUninitializedFill(std.afq* self, long* _Ptr, uint _Count, long* _Val)
 	{
 		var ptr2 = _Ptr;
 		var num = _Count;
@@ -1437,23 +1437,23 @@ internal partial class Module1
 		return (long*)((int)(_Count * 8U) + (nint)ptr2);
 	}
 
-	internal static unsafe std.afu* jww(std.afu* self, std.afs* _Al)
+	internal static unsafe std.afu* ConstructVectorBase(std.afu* self, std.afs* _Al)
 	{
 		return self;
 	}
 
-	internal static unsafe std.afs* jwx(std.afs* self)
+	internal static unsafe std.afs* ConstructAllocator(std.afs* self)
 	{
 		return self;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe std.afs* jwx(std.afs* self, std.afs* other)
+	internal static unsafe std.afs* ConstructAllocator(std.afs* self, std.afs* other)
 	{
 		return self;
 	}
 
-	internal static unsafe std.afp* jwy(std.afp* self, long* _Ptr, std._Container_base* _Pvector)
+	internal static unsafe std.afp* ConstructIterator(std.afp* self, long* _Ptr, std._Container_base* _Pvector)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Pvector;
@@ -1471,7 +1471,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe int jwz(std.afr* self, std.afr* _Right)
+	internal static unsafe int IteratorDifference(std.afr* self, std.afr* _Right)
 	{
 		var ptr = (sbyte*)self;
 		var ptr2 = (sbyte*)_Right;

@@ -6,24 +6,24 @@ using Microsoft.VisualC;
 
 internal partial class Module1
 {
-	internal unsafe static uint jxa(std.afq* a)
+	internal unsafe static uint Int64VectorMaxSize(std.afq* a)
 	{
 		// Largest element count for 8-byte items in a 32-bit address space: 0xFFFFFFFF / 8 =
 		// 536870911.
 		return 536870911U;
 	}
 
-	internal unsafe static void jxb(std.afq* a, long* _First, long* _Last)
+	internal unsafe static void Int64VectorDestroyRange(std.afq* a, long* _First, long* _Last)
 	{
 	}
 
-	internal unsafe static void jxe(std.afs* a, long* _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(std.afs* a, long* _Ptr, uint __unnamed001)
 	{
 		// The count argument is ignored. The whole block is released through delete.
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static std.afr* jxh(std.afr* a, long* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.afr* Int64VectorConstIteratorConstruct(std.afr* a, long* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)a = 0;
 		// The pointer must lie within [first, last] of the container at offsets 4 and 8. Equal to
@@ -43,18 +43,18 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static uint jxj(std.afs* a)
+	internal unsafe static uint MaxSize(std.afs* a)
 	{
 		return 536870911U;
 	}
 
-	internal unsafe static std.afo* jxm(std.afo* a, std.afw* _Func, long* _Right)
+	internal unsafe static std.afo* BindGreaterEqual(std.afo* a, std.afw* _Func, long* _Right)
 	{
 		*(int*)((nint)a + 4) = (int)(*_Right);
 		return a;
 	}
 
-	internal unsafe static void jxo(long* _First, uint _Count, long* _Val, std.afs* _Al)
+	internal unsafe static void UninitializedFillN(long* _First, uint _Count, long* _Val, std.afs* _Al)
 	{
 		long* ptr;
 		uint num = _Count;
@@ -73,11 +73,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void jxp(long* _First, long* _Last, std.afs* _Al)
+	internal unsafe static void DestroyRange(long* _First, long* _Last, std.afs* _Al)
 	{
 	}
 
-	internal unsafe static long* jxq(std.afq* a, long* _First, long* _Last, long* _Ptr)
+	internal unsafe static long* Int64VectorUninitializedMove(std.afq* a, long* _First, long* _Last, long* _Ptr)
 	{
 		int num;
 		// Forward copy, which returns _Dest plus the element count. For example 3 elements give 24
@@ -92,7 +92,7 @@ internal partial class Module1
 		return (long*)num3;
 	}
 
-	internal unsafe static void jxr(long* _First, long* _Last, long* _Val)
+	internal unsafe static void Fill(long* _First, long* _Last, long* _Val)
 	{
 		long* ptr = _First;
 		// First equal to last means an empty range, and nothing is written.
@@ -107,7 +107,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static long* jxs(long* _First, long* _Last, long* _Dest)
+	internal unsafe static long* CopyBackward(long* _First, long* _Last, long* _Dest)
 	{
 		int num;
 		long* ptr;
@@ -125,29 +125,29 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static std.afo* jxu(std.afo* a, std.afw* _Func, int* _Right)
+	internal unsafe static std.afo* GreaterEqualBinderConstruct(std.afo* a, std.afw* _Func, int* _Right)
 	{
 		*(int*)((nint)a + 4) = *_Right;
 		return a;
 	}
 
-	internal unsafe static long* jxv(std.afp* _It)
+	internal unsafe static long* GetCheckedBase(std.afp* _It)
 	{
 		return (long*)(*(int*)((nint)_It + 4));
 	}
 
-	internal unsafe static void jxx(std.afp* _Dest, long** _Src)
+	internal unsafe static void AssignFromCheckedBase(std.afp* _Dest, long** _Src)
 	{
 		*(int*)((nint)_Dest + 4) = *(int*)_Src;
 	}
 
-	internal unsafe static std._Scalar_ptr_iterator_tag jxy(long** a, long** b)
+	internal unsafe static std._Scalar_ptr_iterator_tag GetPointerCategory(long** a, long** b)
 	{
 		std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
 		return tag;
 	}
 
-	internal unsafe static void jxz(long* _First, uint _Count, long* _Val, std.afs* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static void UninitializedFillN(long* _First, uint _Count, long* _Val, std.afs* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		long* ptr;
 		uint num = _Count;
@@ -164,11 +164,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void jxp(long* _First, long* _Last, std.afs* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(long* _First, long* _Last, std.afs* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
-	internal unsafe static long* jya(long* _First, long* _Last, long* _Dest, std.afs* _Al)
+	internal unsafe static long* UninitializedMove(long* _First, long* _Last, long* _Dest, std.afs* _Al)
 	{
 		int num;
 		uint num2 = (uint)(int)((nint)_Last - (nint)_First >> 3);
@@ -181,12 +181,12 @@ internal partial class Module1
 		return (long*)num3;
 	}
 
-	internal unsafe static long* jyb(long** _It)
+	internal unsafe static long* GetCheckedBase(long** _It)
 	{
 		return (long*)(*(int*)_It);
 	}
 
-	internal unsafe static void jyc(long* _First, long* _Last, long* _Val)
+	internal unsafe static void FillUnchecked(long* _First, long* _Last, long* _Val)
 	{
 		if ((nint)_First != (nint)_Last)
 		{
@@ -199,18 +199,18 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.random_access_iterator_tag* jyd(std.random_access_iterator_tag* a, long** b, long** c)
+	internal unsafe static std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* a, long** b, long** c)
 	{
 		return a;
 	}
 
-	internal unsafe static std._Undefined_move_tag jye(long** a)
+	internal unsafe static std._Undefined_move_tag GetMoveCategory(long** a)
 	{
 		std._Undefined_move_tag tag = default(std._Undefined_move_tag);
 		return tag;
 	}
 
-	internal unsafe static long* jyf(long* _First, long* _Last, long* _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static long* CopyBackward(long* _First, long* _Last, long* _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		int num;
 		long* ptr;
@@ -225,13 +225,13 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static void jyg(std.afp* a, long* _Base)
+	internal unsafe static void SetIteratorPointer(std.afp* a, long* _Base)
 	{
 		*(int*)((nint)a + 4) = (int)_Base;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool jyh(std.afo* a, int* _Left)
+	internal unsafe static bool GreaterEqualBinderInvoke(std.afo* a, int* _Left)
 	{
 		int num;
 		// Returns true when *_Left is not less than the stored value, so equal counts as true.
@@ -247,7 +247,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool jyi(std.afw* a, int* _Left, int* _Right)
+	internal unsafe static bool GreaterEqualInvoke(std.afw* a, int* _Left, int* _Right)
 	{
 		int num;
 		// Returns true when *_Left >= *_Right, which is the negation of less-than.
@@ -262,12 +262,12 @@ internal partial class Module1
 		return (byte)num != 0;
 	}
 
-	internal unsafe static long* jyj(std.afp* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
+	internal unsafe static long* GetCheckedBase(std.afp* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
 	{
 		return (long*)(*(int*)((nint)_It + 4));
 	}
 
-	internal unsafe static void jyk(long* _First, uint _Count, long* _Val)
+	internal unsafe static void FillN(long* _First, uint _Count, long* _Val)
 	{
 		long* ptr;
 		uint num = _Count;
@@ -284,7 +284,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static long* jyl(long* _First, long* _Last, long* _Dest, std.afs* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static long* UninitializedMove(long* _First, long* _Last, long* _Dest, std.afs* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		int num;
 		uint num2 = (uint)(int)((nint)_Last - (nint)_First >> 3);
@@ -297,12 +297,12 @@ internal partial class Module1
 		return (long*)num3;
 	}
 
-	internal unsafe static long* jyb(long** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal unsafe static long* GetCheckedBase(long** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
 	{
 		return (long*)(*(int*)_It);
 	}
 
-	internal unsafe static long* jym(long* _First, long* _Last, long* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static long* CopyBackward(long* _First, long* _Last, long* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		int num;
 		long* ptr;
@@ -317,17 +317,17 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static long* jyn(std.afp* a)
+	internal unsafe static long* GetIteratorPointer(std.afp* a)
 	{
 		return (long*)(*(int*)((nint)a + 4));
 	}
 
-	internal unsafe static std.random_access_iterator_tag* jyo(std.random_access_iterator_tag* a, long** b)
+	internal unsafe static std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* a, long** b)
 	{
 		return a;
 	}
 
-	internal unsafe static void jyp(long* _First, uint _Count, long* _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
+	internal unsafe static void FillN(long* _First, uint _Count, long* _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
 	{
 		long* ptr;
 		uint num = _Count;
@@ -344,7 +344,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static long* jyq(long* _First, long* _Last, long* _Dest, std.afs* _Al)
+	internal unsafe static long* UninitializedCopy(long* _First, long* _Last, long* _Dest, std.afs* _Al)
 	{
 		int num;
 		uint num2 = (uint)(int)((nint)_Last - (nint)_First >> 3);
@@ -357,7 +357,7 @@ internal partial class Module1
 		return (long*)num3;
 	}
 
-	internal unsafe static void jyp(long* _First, uint _Count, long* _Val, std._Range_checked_iterator_tag __unnamed003)
+	internal unsafe static void FillN(long* _First, uint _Count, long* _Val, std._Range_checked_iterator_tag __unnamed003)
 	{
 		if (0U < _Count)
 		{
@@ -371,7 +371,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static long* jyr(long* _First, long* _Last, long* _Dest, std.afs* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static long* UninitializedCopy(long* _First, long* _Last, long* _Dest, std.afs* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		int num;
 		uint num2 = (uint)(int)((nint)_Last - (nint)_First >> 3);
@@ -384,7 +384,7 @@ internal partial class Module1
 		return (long*)num3;
 	}
 
-	internal unsafe static long jys(long* _Time)
+	internal unsafe static long CurrentTime64(long* _Time)
 	{
 		return _time64(_Time);
 	}
@@ -395,7 +395,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static ATL.CComBSTR* jyw(ATL.CComBSTR* a, ATL.CComBSTR* src)
+	internal unsafe static ATL.CComBSTR* ComBSTRCopyConstruct(ATL.CComBSTR* a, ATL.CComBSTR* src)
 	{
 		char* ptr;
 		uint num = (uint)(*(int*)src);
@@ -418,7 +418,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static char* jyx(ATL.CComBSTR* a)
+	internal unsafe static char* ComBSTRCopy(ATL.CComBSTR* a)
 	{
 		uint num = (uint)(*(int*)a);
 		if ((byte)(num == 0U ? 1 : 0) != 0)
@@ -430,13 +430,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool jyy(ATL.CComBSTR* a)
+	internal unsafe static bool ComBSTRIsNull(ATL.CComBSTR* a)
 	{
 		return (byte)(*(int*)a == 0 ? 1 : 0) != 0;
 	}
 
 	[SpecialName]
-	internal unsafe static ATL.CComVariant* kaf(ATL.CComVariant* a, ATL.CComVariant* varSrc)
+	internal unsafe static ATL.CComVariant* ComVariantCopyConstruct(ATL.CComVariant* a, ATL.CComVariant* varSrc)
 	{
 		*(short*)a = 0;
 		int num = VariantCopy((tagVARIANT*)a, (tagVARIANT*)varSrc);
@@ -452,14 +452,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns the copy's result code and raises nothing. kah is the raising form.
+	/// Returns the copy's result code and raises nothing. ComVariantInternalCopy is the raising form.
 	/// </summary>
-	internal unsafe static int kag(ATL.CComVariant* a, tagVARIANT* pSrc)
+	internal unsafe static int ComVariantCopy(ATL.CComVariant* a, tagVARIANT* pSrc)
 	{
 		return VariantCopy((tagVARIANT*)a, pSrc);
 	}
 
-	internal unsafe static void kah(ATL.CComVariant* a, tagVARIANT* pSrc)
+	internal unsafe static void ComVariantInternalCopy(ATL.CComVariant* a, tagVARIANT* pSrc)
 	{
 		int num;
 		num = VariantCopy((tagVARIANT*)a, pSrc);
@@ -472,7 +472,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static ATL.CFileTimeSpan* kai(ATL.CFileTimeSpan* a, ATL.CFileTimeSpan* span)
+	internal unsafe static ATL.CFileTimeSpan* FileTimeSpanCopyFrom(ATL.CFileTimeSpan* a, ATL.CFileTimeSpan* span)
 	{
 		*(long*)a = (long)(*(ulong*)span);
 		return a;
@@ -484,14 +484,14 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static CArchive* kaj(CArchive* a, CArchive* arSrc)
+	internal unsafe static CArchive* ArchiveCopyConstruct(CArchive* a, CArchive* arSrc)
 	{
 		req((ATL.qm*)((nint)a + 20));
 		return a;
 	}
 
 	[SpecialName]
-	internal unsafe static CDumpContext* kak(CDumpContext* a, CDumpContext* dcSrc)
+	internal unsafe static CDumpContext* DumpContextCopyConstruct(CDumpContext* a, CDumpContext* dcSrc)
 	{
 		return a;
 	}
@@ -630,11 +630,11 @@ internal partial class Module1
 		return kat(inputfile, path, nControl, 4, mode);
 	}
 
-	internal unsafe static void kba(GeoTools* a)
+	internal unsafe static void DestroyGeoTools(GeoTools* a)
 	{
 	}
 
-	internal unsafe static void kbi(GridVisualizer* a, HDC__* hdc, int ix, int iy, int ix1, int iy1)
+	internal unsafe static void GridVisualizerDrawLine(GridVisualizer* a, HDC__* hdc, int ix, int iy, int ix1, int iy1)
 	{
 		// LineTo draws up to ix1, iy1 but does not include that end point, and it leaves the
 		// current position at the end point.
@@ -642,14 +642,14 @@ internal partial class Module1
 		LineTo(hdc, ix1, iy1);
 	}
 
-	internal unsafe static std.fu* gss(std.fu* a)
+	internal unsafe static std.fu* IntPairConstruct(std.fu* a)
 	{
 		*(int*)a = 0;
 		*(int*)((nint)a + 4) = 0;
 		return a;
 	}
 
-	internal unsafe static std.fu* kbl(std.jq._Node* _Pnode)
+	internal unsafe static std.fu* IntPairMapNodeKey(std.jq._Node* _Pnode)
 	{
 		return (std.fu*)((nint)_Pnode + 12);
 	}
@@ -669,7 +669,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool kbo(std.co* a, std.fu* _Left, std.fu* _Right)
+	internal unsafe static bool IntPairMapKeyLess(std.co* a, std.fu* _Left, std.fu* _Right)
 	{
 		int num;
 		int num2;
@@ -688,22 +688,22 @@ internal partial class Module1
 		return (byte)num != 0;
 	}
 
-	internal unsafe static std.alb* kbr(std.jq._Node* _Pnode)
+	internal unsafe static std.alb* IntPairMapNodeValue(std.jq._Node* _Pnode)
 	{
 		return (std.alb*)((nint)_Pnode + 12);
 	}
 
-	internal unsafe static uint kbs(std.cj* a)
+	internal unsafe static uint IntPairMapSize(std.cj* a)
 	{
 		return (uint)(*(int*)((nint)a + 8));
 	}
 
-	internal unsafe static std.fu* kbv(std.alb* _Val)
+	internal unsafe static std.fu* IntPairMapValueKey(std.alb* _Val)
 	{
 		return (std.fu*)_Val;
 	}
 
-	internal unsafe static std.cj.iterator* haf(std.cj.iterator* a)
+	internal unsafe static std.cj.iterator* IntPairMapIteratorConstruct(std.cj.iterator* a)
 	{
 		*(int*)a = 0;
 		*(int*)((nint)a + 4) = 0;
@@ -716,13 +716,13 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static uint kby(std.cj* a)
+	internal unsafe static uint IntPairMapMaxSize(std.cj* a)
 	{
 		// Fixed upper bound on the element count, independent of the container's contents.
 		return 268435455U;
 	}
 
-	internal unsafe static std.cj.const_iterator* hbk(std.cj.const_iterator* a)
+	internal unsafe static std.cj.const_iterator* IntPairMapConstIteratorConstruct(std.cj.const_iterator* a)
 	{
 		*(int*)a = 0;
 		*(int*)((nint)a + 4) = 0;
@@ -735,13 +735,13 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static uint kcb(std.jk* a)
+	internal unsafe static uint MaxSize(std.jk* a)
 	{
 		return 268435455U;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool kce(std.fu* _Left, std.fu* _Right)
+	internal unsafe static bool IntPairLess(std.fu* _Left, std.fu* _Right)
 	{
 		int num;
 		int num2;
@@ -758,12 +758,12 @@ internal partial class Module1
 		return (byte)num != 0;
 	}
 
-	internal unsafe static ImageReader* kcf(ImageReader* a)
+	internal unsafe static ImageReader* ConstructImageReader(ImageReader* a)
 	{
 		return a;
 	}
 
-	internal unsafe static void kcg(ImageReader* a)
+	internal unsafe static void DestroyImageReader(ImageReader* a)
 	{
 	}
 
@@ -783,7 +783,7 @@ internal partial class Module1
 		_atexit_m((delegate*<void>)(&kcp));
 	}
 
-	internal unsafe static void* kcz(ImportFromGPX* a, uint b)
+	internal unsafe static void* DeleteImportFromGPX(ImportFromGPX* a, uint b)
 	{
 		kcr(a);
 		// The destructor always runs. The memory is deleted only when bit 0 of b is set.
@@ -794,7 +794,7 @@ internal partial class Module1
 		return (void*)a;
 	}
 
-	internal unsafe static std.dy* kda(std.dy* a)
+	internal unsafe static std.dy* IntVectorConstruct(std.dy* a)
 	{
 		*(int*)((nint)a + 4) = 0;
 		*(int*)((nint)a + 8) = 0;
@@ -802,7 +802,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void kdb(std.dy* a)
+	internal unsafe static void IntVectorDestruct(std.dy* a)
 	{
 		// The buffer is released only if one exists, and all three pointers are nulled afterwards
 		// so a repeated call does nothing.
@@ -816,7 +816,7 @@ internal partial class Module1
 		*(int*)((nint)a + 12) = 0;
 	}
 
-	internal unsafe static std.alg* kdc(std.dy* a, std.alg* b)
+	internal unsafe static std.alg* IntVectorBegin(std.dy* a, std.alg* b)
 	{
 		int* ptr = (int*)(*(int*)((nint)a + 4));
 		*(int*)b = 0;
@@ -829,7 +829,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.alg* kdd(std.dy* a, std.alg* b)
+	internal unsafe static std.alg* IntVectorEnd(std.dy* a, std.alg* b)
 	{
 		int* ptr = (int*)(*(int*)((nint)a + 8));
 		*(int*)b = 0;
@@ -842,7 +842,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static ali* kdg(ali* a, int @null)
+	internal unsafe static ali* ConstructNullComPtr(ali* a, int @null)
 	{
 		*(int*)a = 0;
 		// Accepts only a zero argument. Any nonzero value raises, and the pointer stays null.
@@ -853,7 +853,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static DialogStore.IPOI* kdj(ali* a)
+	internal unsafe static DialogStore.IPOI* GetInterface(ali* a)
 	{
 		// Dereferencing an empty pointer raises instead of returning null.
 		if (*(int*)a == 0)
@@ -863,7 +863,7 @@ internal partial class Module1
 		return (DialogStore.IPOI*)(*(int*)a);
 	}
 
-	internal unsafe static alh* kdk(alh* a, int @null)
+	internal unsafe static alh* ConstructNullComPtr(alh* a, int @null)
 	{
 		*(int*)a = 0;
 		if (@null != 0)
@@ -874,9 +874,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Unlike kdj, this returns the stored pointer without a null check.
+	/// Unlike GetInterface, this returns the stored pointer without a null check.
 	/// </summary>
-	internal unsafe static SpatialLibrarySharp.IPOIDatabase* kdn(alh* a)
+	internal unsafe static SpatialLibrarySharp.IPOIDatabase* GetInterfaceUnchecked(alh* a)
 	{
 		return (SpatialLibrarySharp.IPOIDatabase*)(*(int*)a);
 	}
@@ -888,7 +888,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static alj* kdp(alj* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal unsafe static alj* CreateInstance(alj* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		int num;
 		*(int*)a = 0;
@@ -902,7 +902,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static DialogStore.IImportGPX* kdr(alj* a)
+	internal unsafe static DialogStore.IImportGPX* GetInterface(alj* a)
 	{
 		if (*(int*)a == 0)
 		{
@@ -912,7 +912,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool kdu(std.aln* a, std.aln* _Right)
+	internal unsafe static bool IntVectorConstIteratorNotEquals(std.aln* a, std.aln* _Right)
 	{
 		uint num = (uint)(*(int*)a);
 		// Both iterators must refer to the same non-null container before their positions are
@@ -924,7 +924,7 @@ internal partial class Module1
 		return (byte)((byte)(*(int*)((nint)a + 4) == *(int*)((nint)_Right + 4) ? 1 : 0) == 0 ? 1 : 0) != 0;
 	}
 
-	internal unsafe static uint kdv(std.dy* a)
+	internal unsafe static uint IntVectorCapacity(std.dy* a)
 	{
 		uint num = (uint)(*(int*)((nint)a + 4));
 		int num2;
@@ -941,7 +941,7 @@ internal partial class Module1
 		return (uint)num2;
 	}
 
-	internal unsafe static uint kdw(std.dy* a)
+	internal unsafe static uint IntVectorSize(std.dy* a)
 	{
 		uint num = (uint)(*(int*)((nint)a + 4));
 		int num2;
@@ -958,7 +958,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool kdz(std.dy* a, uint _Capacity)
+	internal unsafe static bool IntVectorAllocateStorage(std.dy* a, uint _Capacity)
 	{
 		int* ptr;
 		*(int*)((nint)a + 4) = 0;
@@ -980,7 +980,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static void kea(std.dy* a)
+	internal unsafe static void IntVectorFreeStorage(std.dy* a)
 	{
 		uint num = (uint)(*(int*)((nint)a + 4));
 		if (num != 0U)
@@ -992,7 +992,7 @@ internal partial class Module1
 		*(int*)((nint)a + 12) = 0;
 	}
 
-	internal unsafe static int* keb(std.dy* a, int* _Ptr, uint _Count, int* _Val)
+	internal unsafe static int* IntVectorUninitializedFill(std.dy* a, int* _Ptr, uint _Count, int* _Val)
 	{
 		int* ptr;
 		uint num = _Count;
@@ -1017,7 +1017,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static std.hk* gep(std.hk* a)
+	internal unsafe static std.hk* ConstructAllocator(std.hk* a)
 	{
 		return a;
 	}
@@ -1030,7 +1030,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool kek(std.aln* a, std.aln* _Right)
+	internal unsafe static bool IntVectorConstIteratorEquals(std.aln* a, std.aln* _Right)
 	{
 		uint num = (uint)(*(int*)a);
 		if (num == 0U || (int)num != *(int*)_Right)
@@ -1040,7 +1040,7 @@ internal partial class Module1
 		return (byte)(*(int*)((nint)a + 4) == *(int*)((nint)_Right + 4) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static std.alg* kel(std.alg* a, int* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.alg* IntVectorIteratorConstruct(std.alg* a, int* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)a = 0;
 		if (_Pvector == null || (uint)(*(int*)((nint)_Pvector + 4)) > (nuint)_Ptr || (nuint)_Ptr > (uint)(*(int*)((nint)_Pvector + 8)))
@@ -1058,22 +1058,22 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static uint ken(std.dy* a)
+	internal unsafe static uint IntVectorMaxSize(std.dy* a)
 	{
 		// Largest element count for 4-byte items: 0xFFFFFFFF / 4 = 1073741823.
 		return 1073741823U;
 	}
 
-	internal unsafe static void keo(std.dy* a, int* _First, int* _Last)
+	internal unsafe static void IntVectorDestroyRange(std.dy* a, int* _First, int* _Last)
 	{
 	}
 
-	internal unsafe static void ker(std.hk* a, int* _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(std.hk* a, int* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static std.aln* kew(std.aln* a, int* _Ptr, std._Container_base* _Pvector)
+	internal unsafe static std.aln* IntVectorConstIteratorConstruct(std.aln* a, int* _Ptr, std._Container_base* _Pvector)
 	{
 		*(int*)a = 0;
 		if (_Pvector == null || (uint)(*(int*)((nint)_Pvector + 4)) > (nuint)_Ptr || (nuint)_Ptr > (uint)(*(int*)((nint)_Pvector + 8)))
@@ -1085,7 +1085,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static int kez(std.alg* a, std.aln* _Right)
+	internal unsafe static int IntVectorIteratorDifference(std.alg* a, std.aln* _Right)
 	{
 		uint num = (uint)(*(int*)a);
 		if (num == 0U || (int)num != *(int*)_Right)
@@ -1103,12 +1103,12 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static uint kfb(std.hk* a)
+	internal unsafe static uint MaxSize(std.hk* a)
 	{
 		return 1073741823U;
 	}
 
-	internal unsafe static int kfd(std.aln* a, std.aln* _Right)
+	internal unsafe static int IntVectorConstIteratorDifference(std.aln* a, std.aln* _Right)
 	{
 		uint num = (uint)(*(int*)a);
 		if (num == 0U || (int)num != *(int*)_Right)
@@ -1118,7 +1118,7 @@ internal partial class Module1
 		return *(int*)((nint)a + 4) - *(int*)((nint)_Right + 4) >> 2;
 	}
 
-	internal unsafe static int* kfg(int* _First, int* _Last, int* _Dest)
+	internal unsafe static int* Copy(int* _First, int* _Last, int* _Dest)
 	{
 		int num;
 		int num2 = (int)((nint)_Last - (nint)_First >> 2);
@@ -1131,7 +1131,7 @@ internal partial class Module1
 		return (int*)num3;
 	}
 
-	internal unsafe static void kfh(int* _First, uint _Count, int* _Val, std.hk* _Al)
+	internal unsafe static void UninitializedFillN(int* _First, uint _Count, int* _Val, std.hk* _Al)
 	{
 		int* ptr;
 		uint num = _Count;
@@ -1148,11 +1148,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void kfi(int* _First, int* _Last, std.hk* _Al)
+	internal unsafe static void DestroyRange(int* _First, int* _Last, std.hk* _Al)
 	{
 	}
 
-	internal unsafe static int* kfj(std.dy* a, int* _First, int* _Last, int* _Ptr)
+	internal unsafe static int* IntVectorUninitializedMove(std.dy* a, int* _First, int* _Last, int* _Ptr)
 	{
 		int num;
 		uint num2 = (uint)(int)((nint)_Last - (nint)_First >> 2);
@@ -1165,7 +1165,7 @@ internal partial class Module1
 		return (int*)num3;
 	}
 
-	internal unsafe static void kfk(int* _First, int* _Last, int* _Val)
+	internal unsafe static void Fill(int* _First, int* _Last, int* _Val)
 	{
 		int* ptr = _First;
 		if ((nint)_First != (nint)_Last)
@@ -1179,7 +1179,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int* kfl(int* _First, int* _Last, int* _Dest)
+	internal unsafe static int* CopyBackward(int* _First, int* _Last, int* _Dest)
 	{
 		int num;
 		int* ptr;
@@ -1194,23 +1194,23 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static int* kfn(int** _It)
+	internal unsafe static int* GetCheckedBase(int** _It)
 	{
 		return (int*)(*(int*)_It);
 	}
 
-	internal unsafe static std.random_access_iterator_tag* kfo(std.random_access_iterator_tag* a, int** b, int** c)
+	internal unsafe static std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* a, int** b, int** c)
 	{
 		return a;
 	}
 
-	internal unsafe static std._Scalar_ptr_iterator_tag kfp(int** a, int** b)
+	internal unsafe static std._Scalar_ptr_iterator_tag GetPointerCategory(int** a, int** b)
 	{
 		std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
 		return tag;
 	}
 
-	internal unsafe static int* kfq(int* _First, int* _Last, int* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static int* Copy(int* _First, int* _Last, int* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		int num;
 		int num2 = (int)((nint)_Last - (nint)_First >> 2);
@@ -1223,7 +1223,7 @@ internal partial class Module1
 		return (int*)num3;
 	}
 
-	internal unsafe static void kfr(int* _First, uint _Count, int* _Val, std.hk* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static void UninitializedFillN(int* _First, uint _Count, int* _Val, std.hk* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		int* ptr;
 		uint num = _Count;
@@ -1240,11 +1240,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void kfi(int* _First, int* _Last, std.hk* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(int* _First, int* _Last, std.hk* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
-	internal unsafe static int* kfs(int* _First, int* _Last, int* _Dest, std.hk* _Al)
+	internal unsafe static int* UninitializedMove(int* _First, int* _Last, int* _Dest, std.hk* _Al)
 	{
 		int num;
 		uint num2 = (uint)(int)((nint)_Last - (nint)_First >> 2);
@@ -1257,7 +1257,7 @@ internal partial class Module1
 		return (int*)num3;
 	}
 
-	internal unsafe static void kft(int* _First, int* _Last, int* _Val)
+	internal unsafe static void FillUnchecked(int* _First, int* _Last, int* _Val)
 	{
 		if ((nint)_First != (nint)_Last)
 		{
@@ -1270,7 +1270,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std._Undefined_move_tag kfu(int** a)
+	internal unsafe static std._Undefined_move_tag GetMoveCategory(int** a)
 	{
 		std._Undefined_move_tag tag = default(std._Undefined_move_tag);
 		return tag;

@@ -6,7 +6,7 @@ internal partial class Module1
     /// Slots 1 and 2 are copied first. Slot 0, the owner, is written only after the source's owner
     /// is checked non-zero.
     /// </summary>
-    internal unsafe static std.sn* mmk(std.sn* self, std.sn* _It)
+    internal unsafe static std.sn* BitIteratorCopy(std.sn* self, std.sn* _It)
     {
         *(int*)self = 0;
         *((int*)self + 1) = *((int*)_It + 1);
@@ -18,16 +18,16 @@ internal partial class Module1
         *(int*)self = *(int*)_It;
         return self;
     }
-    internal unsafe static std.random_access_iterator_tag* mml(std.random_access_iterator_tag* tag, std.sn* first, std.sn* last)
+    internal unsafe static std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* tag, std.sn* first, std.sn* last)
     {
         return tag;
     }
-    internal unsafe static std._Nonscalar_ptr_iterator_tag mmm(std.sn* first, std.sn* last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag GetPointerCategory(std.sn* first, std.sn* last)
     {
         std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
-    internal unsafe static searching_interface** mmo(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.sk* _Al)
+    internal unsafe static searching_interface** UninitializedCopy(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.sk* _Al)
     {
         // Elements are 4 bytes. The byte distance >> 2 gives the count and << 2 gives bytes again.
         // Example: First=0x100 and Last=0x10C give count 3 and size 12.
@@ -48,7 +48,7 @@ internal partial class Module1
     /// Fills [_First, _Last) with the 32-bit value at _Val, re-read for each slot. An empty range
     /// writes nothing.
     /// </summary>
-    internal unsafe static void mmp(searching_interface** _First, searching_interface** _Last, searching_interface** _Val)
+    internal unsafe static void Fill(searching_interface** _First, searching_interface** _Last, searching_interface** _Val)
     {
         if (_First != (searching_interface**)_Last)
         {
@@ -60,7 +60,7 @@ internal partial class Module1
             while (_First != (searching_interface**)_Last);
         }
     }
-    internal unsafe static std._Undefined_move_tag mmq(searching_interface*** position)
+    internal unsafe static std._Undefined_move_tag GetMoveCategory(searching_interface*** position)
     {
         std._Undefined_move_tag result = default(std._Undefined_move_tag);
         return result;
@@ -70,7 +70,7 @@ internal partial class Module1
     /// elements move 12 bytes to _Dest - 12. memmove_s permits overlap, so a range can be shifted
     /// right in place.
     /// </summary>
-    internal unsafe static searching_interface** mmr(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static searching_interface** CopyBackward(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -81,15 +81,15 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static uint* mmu(uint** _It)
+    internal unsafe static uint* Unwrap(uint** _It)
     {
         return (uint*)(*(int*)_It);
     }
-    internal unsafe static std.random_access_iterator_tag* mmv(std.random_access_iterator_tag* tag, uint** first, uint** last)
+    internal unsafe static std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* tag, uint** first, uint** last)
     {
         return tag;
     }
-    internal unsafe static uint* mmw(uint* _First, uint* _Last, uint* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static uint* Copy(uint* _First, uint* _Last, uint* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -100,7 +100,7 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static uint* mmx(uint* _First, uint* _Last, uint* _Dest, std.sx* _Al)
+    internal unsafe static uint* UninitializedCopy(uint* _First, uint* _Last, uint* _Dest, std.sx* _Al)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -111,7 +111,7 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static void mmy(uint* _First, uint* _Last, uint* _Val)
+    internal unsafe static void Fill(uint* _First, uint* _Last, uint* _Val)
     {
         if (_First != (uint*)_Last)
         {
@@ -123,12 +123,12 @@ internal partial class Module1
             while (_First != (uint*)_Last);
         }
     }
-    internal unsafe static std._Undefined_move_tag mmz(uint** position)
+    internal unsafe static std._Undefined_move_tag GetMoveCategory(uint** position)
     {
         std._Undefined_move_tag result = default(std._Undefined_move_tag);
         return result;
     }
-    internal unsafe static uint* mna(uint* _First, uint* _Last, uint* _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static uint* CopyBackward(uint* _First, uint* _Last, uint* _Dest, std.random_access_iterator_tag _First_dest_cat, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -142,7 +142,7 @@ internal partial class Module1
     /// <summary>
     /// Writes _Count copies of *_Val, and a count of 0 writes nothing.
     /// </summary>
-    internal unsafe static void mnb(uint* _First, uint _Count, uint* _Val, std.sx* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static void UninitializedFillN(uint* _First, uint _Count, uint* _Val, std.sx* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         uint* _Ptr = _First;
         for (uint _Idx = _Count; _Idx > 0u; _Idx--)
@@ -151,7 +151,7 @@ internal partial class Module1
             _Ptr = (uint*)((byte*)_Ptr + 4);
         }
     }
-    internal unsafe static std.sn* mnc(std.sn* self)
+    internal unsafe static std.sn* BitIteratorIncrement(std.sn* self)
     {
         mnh((std.sz*)self);
         return self;
@@ -161,7 +161,7 @@ internal partial class Module1
     /// 2) are compared, never the owner.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool mnd(std.sz* self, std.sz* _Right)
+    internal unsafe static bool BitIteratorNotEquals(std.sz* self, std.sz* _Right)
     {
         int equal;
         if (*((int*)self + 1) == *((int*)_Right + 1) && *((int*)self + 2) == *((int*)_Right + 2))
@@ -177,21 +177,21 @@ internal partial class Module1
     /// <summary>
     /// Moves back by _Off by advancing by -_Off.
     /// </summary>
-    internal unsafe static std.sn* mne(std.sn* self, int _Off)
+    internal unsafe static std.sn* BitIteratorMoveBack(std.sn* self, int _Off)
     {
         had((std.sz*)self, -_Off);
         return self;
     }
-    internal unsafe static std.sz* mnf(std.sz* self)
+    internal unsafe static std.sz* BitConstIteratorIncrement(std.sz* self)
     {
         mnh(self);
         return self;
     }
     /// <summary>
-    /// Equality on the same two slots as mnd, with the owner ignored.
+    /// Equality on the same two slots as BitIteratorNotEquals, with the owner ignored.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool mng(std.sz* self, std.sz* _Right)
+    internal unsafe static bool BitIteratorEquals(std.sz* self, std.sz* _Right)
     {
         int equal;
         if (*((int*)self + 1) == *((int*)_Right + 1) && *((int*)self + 2) == *((int*)_Right + 2))
@@ -204,11 +204,11 @@ internal partial class Module1
         }
         return equal != 0;
     }
-    internal unsafe static searching_interface** mmf(searching_interface*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+    internal unsafe static searching_interface** Unwrap(searching_interface*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
     {
         return (searching_interface**)(*(int*)_It);
     }
-    internal unsafe static searching_interface** mni(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.sk* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static searching_interface** UninitializedCopy(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.sk* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -219,7 +219,7 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static void mnj(searching_interface** _First, uint _Count, searching_interface** _Val)
+    internal unsafe static void FillN(searching_interface** _First, uint _Count, searching_interface** _Val)
     {
         searching_interface** _Ptr = _First;
         for (uint _Idx = _Count; _Idx > 0u; _Idx--)
@@ -228,7 +228,7 @@ internal partial class Module1
             _Ptr = (searching_interface**)((byte*)_Ptr + 4);
         }
     }
-    internal unsafe static std.sn* mmk(std.sn* self, std.sn* _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+    internal unsafe static std.sn* BitIteratorCopy(std.sn* self, std.sn* _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
     {
         *(int*)self = 0;
         *((int*)self + 1) = *((int*)_It + 1);
@@ -240,7 +240,7 @@ internal partial class Module1
         *(int*)self = *(int*)_It;
         return self;
     }
-    internal unsafe static searching_interface** mnl(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.sk* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static searching_interface** UninitializedMove(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.sk* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -251,7 +251,7 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static searching_interface** mnm(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static searching_interface** CopyBackward(searching_interface** _First, searching_interface** _Last, searching_interface** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -262,11 +262,11 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static uint* mmu(uint** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+    internal unsafe static uint* Unwrap(uint** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
     {
         return (uint*)(*(int*)_It);
     }
-    internal unsafe static uint* mno(uint* _First, uint* _Last, uint* _Dest, std.sx* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static uint* UninitializedMove(uint* _First, uint* _Last, uint* _Dest, std.sx* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -277,7 +277,7 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static uint* mnp(uint* _First, uint* _Last, uint* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static uint* CopyBackward(uint* _First, uint* _Last, uint* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -288,7 +288,7 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static void mnq(uint* _First, uint _Count, uint* _Val)
+    internal unsafe static void FillN(uint* _First, uint _Count, uint* _Val)
     {
         uint* _Ptr = _First;
         for (uint _Idx = _Count; _Idx > 0u; _Idx--)
@@ -302,7 +302,7 @@ internal partial class Module1
     /// or clears self's bit at self's index, in the words gvx yields. The other 31 bits of self's
     /// word are kept. Example: _Right bit 3 set, self index 7, so bit 7 gets set.
     /// </summary>
-    internal unsafe static std.si* mca(std.si* self, std.si* _Right)
+    internal unsafe static std.si* AssignBit(std.si* self, std.si* _Right)
     {
         int _Mask = 1 << *((int*)_Right + 2);
         if ((*(int*)gvx(_Right) & _Mask) != 0)
@@ -315,14 +315,14 @@ internal partial class Module1
         }
         return self;
     }
-    internal unsafe static std.sn* mnr(std.sn* self)
+    internal unsafe static std.sn* BitIteratorDecrement(std.sn* self)
     {
-        mnt((std.sz*)self);
+        BitIteratorStepBack((std.sz*)self);
         return self;
     }
-    internal unsafe static std.sz* mns(std.sz* self)
+    internal unsafe static std.sz* BitConstIteratorDecrement(std.sz* self)
     {
-        mnt(self);
+        BitIteratorStepBack(self);
         return self;
     }
     /// <summary>
@@ -330,7 +330,7 @@ internal partial class Module1
     /// the bit index 0..31. Example: (w, bit 5) becomes (w, bit 4), and (w, bit 0) becomes (w - 4
     /// bytes, bit 31).
     /// </summary>
-    internal unsafe static void mnt(std.sz* self)
+    internal unsafe static void BitIteratorStepBack(std.sz* self)
     {
         int _Pos = *((int*)self + 2);
         if (_Pos != 0)
@@ -363,11 +363,11 @@ internal partial class Module1
             *((int*)self + 2) = 31;
         }
     }
-    internal unsafe static std.random_access_iterator_tag* mnu(std.random_access_iterator_tag* tag, searching_interface*** first)
+    internal unsafe static std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* tag, searching_interface*** first)
     {
         return tag;
     }
-    internal unsafe static void mnv(searching_interface** _First, uint _Count, searching_interface** _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
+    internal unsafe static void FillN(searching_interface** _First, uint _Count, searching_interface** _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
     {
         searching_interface** _Ptr = _First;
         for (uint _Idx = _Count; _Idx > 0u; _Idx--)
@@ -387,11 +387,11 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static std.random_access_iterator_tag* mnx(std.random_access_iterator_tag* tag, uint** first)
+    internal unsafe static std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* tag, uint** first)
     {
         return tag;
     }
-    internal unsafe static void mny(uint* _First, uint _Count, uint* _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
+    internal unsafe static void FillN(uint* _First, uint _Count, uint* _Val, std.random_access_iterator_tag __unnamed003, std._Range_checked_iterator_tag __unnamed004)
     {
         uint* _Ptr = _First;
         for (uint _Idx = _Count; _Idx > 0u; _Idx--)
@@ -400,7 +400,7 @@ internal partial class Module1
             _Ptr = (uint*)((byte*)_Ptr + 4);
         }
     }
-    internal unsafe static void mnv(searching_interface** _First, uint _Count, searching_interface** _Val, std._Range_checked_iterator_tag __unnamed003)
+    internal unsafe static void FillN(searching_interface** _First, uint _Count, searching_interface** _Val, std._Range_checked_iterator_tag __unnamed003)
     {
         searching_interface** _Ptr = _First;
         for (uint _Idx = _Count; _Idx > 0u; _Idx--)
@@ -409,7 +409,7 @@ internal partial class Module1
             _Ptr = (searching_interface**)((byte*)_Ptr + 4);
         }
     }
-    internal unsafe static uint* mnz(uint* _First, uint* _Last, uint* _Dest, std.sx* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static uint* UninitializedCopy(uint* _First, uint* _Last, uint* _Dest, std.sx* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         int _Count = (int)_Last - (int)_First >> 2;
         int _Size = _Count << 2;
@@ -420,7 +420,7 @@ internal partial class Module1
         }
         return _Result;
     }
-    internal unsafe static void mny(uint* _First, uint _Count, uint* _Val, std._Range_checked_iterator_tag __unnamed003)
+    internal unsafe static void FillN(uint* _First, uint _Count, uint* _Val, std._Range_checked_iterator_tag __unnamed003)
     {
         uint* _Ptr = _First;
         for (uint _Idx = _Count; _Idx > 0u; _Idx--)
@@ -437,61 +437,61 @@ internal partial class Module1
     /// CWnd wrappers here read the window handle from int slot 8, and CMenu wrappers read the menu
     /// handle from slot 1.
     /// </summary>
-    internal unsafe static CDC* moa(CWnd* self)
+    internal unsafe static CDC* WndGetDC(CWnd* self)
     {
         return (CDC*)riy(GetDC(*((int*)self + 8)));
     }
     /// <summary>
     /// A null CDC gives a null handle without reading memory.
     /// </summary>
-    internal unsafe static HDC__* mob(CDC* self)
+    internal unsafe static HDC__* DCGetSafeHdc(CDC* self)
     {
         return (self == null) ? null : (HDC__*)(*((int*)self + 1));
     }
-    internal unsafe static void moc(CCommonDialog* self)
+    internal unsafe static void CommonDialogDestruct(CCommonDialog* self)
     {
         rev((CDialog*)self);
     }
-    internal unsafe static uint moe(CMenu* self, uint nID, uint nFlags)
+    internal unsafe static uint MenuGetMenuState(CMenu* self, uint nID, uint nFlags)
     {
         return GetMenuState(*((int*)self + 1), nID, nFlags);
     }
-    internal unsafe static void mof(CWnd* self)
+    internal unsafe static void WndUpdateWindow(CWnd* self)
     {
         UpdateWindow(*((int*)self + 8));
     }
-    internal unsafe static int mog(CMenu* self, uint nFlags, uint nIDNewItem, char* lpszNewItem)
+    internal unsafe static int MenuAppendMenu(CMenu* self, uint nFlags, uint nIDNewItem, char* lpszNewItem)
     {
         return AppendMenuW(*((int*)self + 1), nFlags, nIDNewItem, lpszNewItem);
     }
-    internal unsafe static uint moh(CMenu* self, int nPos)
+    internal unsafe static uint MenuGetMenuItemID(CMenu* self, int nPos)
     {
         return GetMenuItemID(*((int*)self + 1), nPos);
     }
-    internal unsafe static uint moi(CMenu* self)
+    internal unsafe static uint MenuGetMenuItemCount(CMenu* self)
     {
         return (uint)GetMenuItemCount(*((int*)self + 1));
     }
-    internal unsafe static CMenu* moj(CMenu* self, int nPos)
+    internal unsafe static CMenu* MenuGetSubMenu(CMenu* self, int nPos)
     {
         return (CMenu*)rib(GetSubMenu(*((int*)self + 1), nPos));
     }
     /// <summary>
     /// The id is narrowed to 16 bits, so values above 65535 lose their high bits.
     /// </summary>
-    internal unsafe static int mok(CToolBar* self, uint nIDResource)
+    internal unsafe static int ToolBarLoadToolBar(CToolBar* self, uint nIDResource)
     {
-        return mok(self, (ushort)nIDResource);
+        return ToolBarLoadToolBar(self, (ushort)nIDResource);
     }
     internal unsafe static uint mol(CControlBar* self)
     {
         return (uint)(*((int*)self + 32));
     }
-    internal unsafe static void mom(CRect* self, int x, int y)
+    internal unsafe static void RectOffsetRect(CRect* self, int x, int y)
     {
         OffsetRect((tagRECT*)self, x, y);
     }
-    internal unsafe static void mon(CWnd* self, tagRECT* lpRect)
+    internal unsafe static void WndGetWindowRect(CWnd* self, tagRECT* lpRect)
     {
         GetWindowRect(*((int*)self + 8), lpRect);
     }
@@ -499,54 +499,54 @@ internal partial class Module1
     {
         return CopyFileW(lpExistingFileName, lpNewFileName, bFailIfExists);
     }
-    internal unsafe static void moo(CWnd* self)
+    internal unsafe static void WndDrawMenuBar(CWnd* self)
     {
         DrawMenuBar(*((int*)self + 8));
     }
     /// <summary>
     /// Win32 expects fByPos before the item info, so the arguments are reordered here.
     /// </summary>
-    internal unsafe static int mop(CMenu* self, uint uItem, tagMENUITEMINFOW* lpMenuItemInfo, int fByPos)
+    internal unsafe static int MenuSetMenuItemInfo(CMenu* self, uint uItem, tagMENUITEMINFOW* lpMenuItemInfo, int fByPos)
     {
         return SetMenuItemInfoW(*((int*)self + 1), uItem, fByPos, lpMenuItemInfo);
     }
-    internal unsafe static int moq(CMenu* self, uint nPosition, uint nFlags)
+    internal unsafe static int MenuRemoveMenu(CMenu* self, uint nPosition, uint nFlags)
     {
         return RemoveMenu(*((int*)self + 1), nPosition, nFlags);
     }
-    internal unsafe static int mor(CMenu* self, uint nIDItem, char* lpString, int nMaxCount, uint nFlags)
+    internal unsafe static int MenuGetMenuString(CMenu* self, uint nIDItem, char* lpString, int nMaxCount, uint nFlags)
     {
         return GetMenuStringW(*((int*)self + 1), nIDItem, lpString, nMaxCount, nFlags);
     }
-    internal unsafe static CMenu* mos(CWnd* self)
+    internal unsafe static CMenu* WndGetMenu(CWnd* self)
     {
         return (CMenu*)rib(GetMenu(*((int*)self + 8)));
     }
-    internal unsafe static AFX_MSGMAP* mou(CMap_viewApp* self)
+    internal unsafe static AFX_MSGMAP* MapViewAppGetMessageMap(CMap_viewApp* self)
     {
         return mov();
     }
-    internal unsafe static void moy(CMap_viewApp* self)
+    internal unsafe static void MapViewAppDestruct(CMap_viewApp* self)
     {
         rka((CWinApp*)self);
     }
-    internal unsafe static void mpf(CAboutDlg* self)
+    internal unsafe static void AboutDlgDestruct(CAboutDlg* self)
     {
         rev((CDialog*)self);
     }
-    internal unsafe static void mpg(CAboutDlg* self, CDataExchange* pDX)
+    internal unsafe static void AboutDlgDoDataExchange(CAboutDlg* self, CDataExchange* pDX)
     {
     }
-    internal unsafe static AFX_MSGMAP* mph(CAboutDlg* self)
+    internal unsafe static AFX_MSGMAP* AboutDlgGetMessageMap(CAboutDlg* self)
     {
         return (AFX_MSGMAP*)mpi();
     }
-    internal unsafe static int mpk(CMap_viewApp* self, char* lpszCommand)
+    internal unsafe static int MapViewAppOnDDECommand(CMap_viewApp* self, char* lpszCommand)
     {
         lxs(*((int*)self + 8), lpszCommand);
         return rjw((CWinApp*)self, lpszCommand);
     }
-    internal unsafe static int mpm(CWnd* self, uint message, uint wParam, int lParam)
+    internal unsafe static int WndSendMessage(CWnd* self, uint message, uint wParam, int lParam)
     {
         return SendMessageW(*((int*)self + 8), message, wParam, lParam);
     }
@@ -559,7 +559,7 @@ internal partial class Module1
     /// RT_GROUP_ICON, so the module holding the icon group is found before the icon is loaded from
     /// it.
     /// </summary>
-    internal unsafe static HICON__* mpo(CWinApp* self, uint nIDResource)
+    internal unsafe static HICON__* WinAppLoadIcon(CWinApp* self, uint nIDResource)
     {
         ushort resourceId = (ushort)nIDResource;
         return (HICON__*)(LoadIconW(AfxFindResourceHandle((char*)resourceId, (char*)14), (char*)resourceId));
@@ -568,11 +568,11 @@ internal partial class Module1
     /// 128 is WM_SETICON, and bBigIcon goes in wParam: 1 selects the large icon and 0 the small
     /// one. The previous icon handle comes back.
     /// </summary>
-    internal unsafe static HICON__* mpp(CWnd* self, HICON__* hIcon, int bBigIcon)
+    internal unsafe static HICON__* WndSetIcon(CWnd* self, HICON__* hIcon, int bBigIcon)
     {
         return (HICON__*)(SendMessageW(*((int*)self + 8), 128u, (uint)bBigIcon, (int)hIcon));
     }
-    internal unsafe static void mpq(CWnd* self, int bAccept)
+    internal unsafe static void WndDragAcceptFiles(CWnd* self, int bAccept)
     {
         DragAcceptFiles(*((int*)self + 8), bAccept);
     }
@@ -588,7 +588,7 @@ internal partial class Module1
     /// Any real value, including 0, makes this false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool mpu(BoundingBox* self)
+    internal unsafe static bool BoundingBoxIsUnset(BoundingBox* self)
     {
         double unset;
         if (*(double*)self != *(double*)self &&
@@ -618,7 +618,7 @@ internal partial class Module1
     /// lowerCorner[0] the smallest first value. Example: firsts 1,3,2,4 and seconds 5,8,6,7 give
     /// self = (4,5) and lowerCorner[0] = 1.
     /// </summary>
-    internal unsafe static BoundingBoxSimple* gok(BoundingBoxSimple* self, BoundingBox* bbox)
+    internal unsafe static BoundingBoxSimple* BoundingBoxSimpleConstruct(BoundingBoxSimple* self, BoundingBox* bbox)
     {
         *(double*)self = 0.0;
         *((double*)self + 1) = 0.0;
@@ -741,7 +741,7 @@ internal partial class Module1
         *((double*)lowerCorner + 1) = *lastValue;
         return self;
     }
-    internal unsafe static BoundingBoxPixeled* mqf(BoundingBoxPixeled* self)
+    internal unsafe static BoundingBoxPixeled* BoundingBoxPixeledConstruct(BoundingBoxPixeled* self)
     {
         *(int*)self = 0;
         *((int*)self + 1) = 0;
@@ -753,7 +753,7 @@ internal partial class Module1
         *((int*)self + 7) = 0;
         return self;
     }
-    internal unsafe static void mqg(MapHolder* self, std.dm* map_dir)
+    internal unsafe static void MapHolderSetMapDir(MapHolder* self, std.dm* map_dir)
     {
         rdr((std.dm*)((byte*)self + 128u), map_dir);
     }
@@ -762,7 +762,7 @@ internal partial class Module1
     /// + b[1]*(i3 - i1). Element 0 of each pair is one axis and element 1 the other. Example:
     /// i1=(0,0), i2=(1,0), i3=(0,1), point=(0.25,0.5) gives b=(0.25,0.5). self is not read.
     /// </summary>
-    internal unsafe static std.ee* mqj(MapHolder* self, std.ee* b, std.ee* i1, std.ee* i2, std.ee* i3, std.ee* point)
+    internal unsafe static std.ee* MapHolderTriangleCoordinates(MapHolder* self, std.ee* b, std.ee* i1, std.ee* i2, std.ee* i3, std.ee* point)
     {
         double i2y = *((double*)i2 + 1) - *((double*)i1 + 1);
         double j1y = *((double*)i3 + 1) - *((double*)i1 + 1);
@@ -781,9 +781,9 @@ internal partial class Module1
     }
     /// <summary>
     /// Sets the four leading doubles to dob and zeroes bytes 32–63 and 68–79. Bytes 68–79 are the
-    /// slots mqt frees and clears.
+    /// slots MapDirectoryDestruct frees and clears.
     /// </summary>
-    internal unsafe static MapHolder.MapDirectory* mqs(MapHolder.MapDirectory* self)
+    internal unsafe static MapHolder.MapDirectory* MapDirectoryConstruct(MapHolder.MapDirectory* self)
     {
         *(double*)self = dob;
         *((double*)self + 1) = dob;
@@ -807,7 +807,7 @@ internal partial class Module1
     /// Releases the buffer held in slot 1 of the block at offset 64, then zeroes three slots. A
     /// second call finds zero and deletes nothing.
     /// </summary>
-    internal unsafe static void mqt(MapHolder.MapDirectory* self)
+    internal unsafe static void MapDirectoryDestruct(MapHolder.MapDirectory* self)
     {
         int* storage = (int*)((byte*)self + 64u);
         int num = *((int*)storage + 1);
@@ -826,23 +826,23 @@ internal partial class Module1
     /// <summary>
     /// The iterator takes the node held in self's slot 1, with self as owner in slot 0.
     /// </summary>
-    internal unsafe static std.afb.iterator* jth(std.afb* self, std.afb.iterator* b)
+    internal unsafe static std.afb.iterator* End(std.afb* self, std.afb.iterator* b)
     {
         *((int*)b + 1) = *((int*)self + 1);
         *(int*)b = (int)self;
         return b;
     }
-    internal unsafe static uint mrc(std.afb* self)
+    internal unsafe static uint Size(std.afb* self)
     {
         return (uint)(*((int*)self + 2));
     }
-    internal unsafe static std.atm.iterator* mri(std.atm* self, std.atm.iterator* b)
+    internal unsafe static std.atm.iterator* End(std.atm* self, std.atm.iterator* b)
     {
         *((int*)b + 1) = *((int*)self + 1);
         *(int*)b = (int)self;
         return b;
     }
-    internal unsafe static std.atn.iterator* mro(std.atn* self, std.atn.iterator* b)
+    internal unsafe static std.atn.iterator* End(std.atn* self, std.atn.iterator* b)
     {
         *((int*)b + 1) = *((int*)self + 1);
         *(int*)b = (int)self;
@@ -853,7 +853,7 @@ internal partial class Module1
     /// Then only the node in slot 1 is compared.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool mrv(std.atm.const_iterator* self, std.atm.const_iterator* _Right)
+    internal unsafe static bool IteratorsEqual(std.atm.const_iterator* self, std.atm.const_iterator* _Right)
     {
         uint a1 = (uint)(*(int*)self);
         if (a1 == 0u || (int)a1 != *(int*)_Right)
@@ -863,18 +863,18 @@ internal partial class Module1
         return (byte)((*((int*)self + 1) == *((int*)_Right + 1)) ? 1 : 0) != 0;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool mrw(std.atm.const_iterator* self, std.atm.const_iterator* _Right)
+    internal unsafe static bool IteratorsDiffer(std.atm.const_iterator* self, std.atm.const_iterator* _Right)
     {
         uint a1 = (uint)(*(int*)self);
         if (a1 == 0u || (int)a1 != *(int*)_Right)
         {
             _invalid_parameter_noinfo();
         }
-        // Inverse of mrv, with the same owner check.
+        // Inverse of IteratorsEqual, with the same owner check.
         return (byte)(((*((int*)self + 1) == *((int*)_Right + 1)) ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool mrx(std.atn.const_iterator* self, std.atn.const_iterator* _Right)
+    internal unsafe static bool IteratorsEqual(std.atn.const_iterator* self, std.atn.const_iterator* _Right)
     {
         uint a1 = (uint)(*(int*)self);
         if (a1 == 0u || (int)a1 != *(int*)_Right)
@@ -883,11 +883,11 @@ internal partial class Module1
         }
         return (byte)((*((int*)self + 1) == *((int*)_Right + 1)) ? 1 : 0) != 0;
     }
-    internal unsafe static int* msa(std.afg._Node* _Pnode)
+    internal unsafe static int* GetNodeKey(std.afg._Node* _Pnode)
     {
         return (int*)((byte*)_Pnode + 16u);
     }
-    internal unsafe static std.afb.iterator* msd(std.afb* self, std.afb.iterator* b, int* _Keyval)
+    internal unsafe static std.afb.iterator* LowerBound(std.afb* self, std.afb.iterator* b, int* _Keyval)
     {
         std.afg._Node* _Wherenode = mtt(self, _Keyval);
         *(int*)b = 0;
@@ -899,23 +899,23 @@ internal partial class Module1
         *(int*)b = (int)self;
         return b;
     }
-    internal unsafe static std.afg._Node** msf(std.afb* self)
+    internal unsafe static std.afg._Node** GetRightmostReference(std.afb* self)
     {
         return (std.afg._Node**)((byte*)(*((int*)self + 1)) + 8u);
     }
-    internal unsafe static std.afg._Node** msg(std.afb* self)
+    internal unsafe static std.afg._Node** GetRootReference(std.afb* self)
     {
         return (std.afg._Node**)((byte*)(*((int*)self + 1)) + 4u);
     }
-    internal unsafe static std.atr* msi(std.atr* self)
+    internal unsafe static std.atr* AllocatorSelf(std.atr* self)
     {
         return self;
     }
-    internal unsafe static std.dm* msj(std.atx._Node* _Pnode)
+    internal unsafe static std.dm* GetNodeKey(std.atx._Node* _Pnode)
     {
         return (std.dm*)((byte*)_Pnode + 16u);
     }
-    internal unsafe static std.atm.iterator* msm(std.atm* self, std.atm.iterator* b, std.dm* _Keyval)
+    internal unsafe static std.atm.iterator* LowerBound(std.atm* self, std.atm.iterator* b, std.dm* _Keyval)
     {
         std.atx._Node* _Wherenode = mui(self, _Keyval);
         *(int*)b = 0;
@@ -932,14 +932,14 @@ internal partial class Module1
     /// offset 0, so recursion depth follows only one side. A node whose byte 129 is non-zero ends
     /// the walk and is not freed.
     /// </summary>
-    internal unsafe static void msn(std.atm* self, std.atx._Node* _Rootnode)
+    internal unsafe static void EraseSubtree(std.atm* self, std.atx._Node* _Rootnode)
     {
         std.atx._Node* _Node1 = _Rootnode;
         if (*((sbyte*)_Rootnode + 129) == 0)
         {
             do
             {
-                msn(self, (std.atx._Node*)(*((int*)_Node1 + 2)));
+                EraseSubtree(self, (std.atx._Node*)(*((int*)_Node1 + 2)));
                 // The offset-0 child has to be read before this node is deleted below.
                 _Node1 = (std.atx._Node*)(*(int*)_Node1);
                 // The value at offset 16 is torn down before the node memory is released.
@@ -950,27 +950,27 @@ internal partial class Module1
             while (*((sbyte*)_Node1 + 129) == 0);
         }
     }
-    internal unsafe static std.atx._Node** mso(std.atm* self)
+    internal unsafe static std.atx._Node** GetLeftmostReference(std.atm* self)
     {
         return (std.atx._Node**)(*((int*)self + 1));
     }
-    internal unsafe static std.atx._Node** msp(std.atm* self)
+    internal unsafe static std.atx._Node** GetRightmostReference(std.atm* self)
     {
         return (std.atx._Node**)((byte*)(*((int*)self + 1)) + 8u);
     }
-    internal unsafe static std.atx._Node** msq(std.atm* self)
+    internal unsafe static std.atx._Node** GetRootReference(std.atm* self)
     {
         return (std.atx._Node**)((byte*)(*((int*)self + 1)) + 4u);
     }
-    internal unsafe static std.aty* mss(std.aty* self)
+    internal unsafe static std.aty* AllocatorSelf(std.aty* self)
     {
         return self;
     }
-    internal unsafe static int* mst(std.aue._Node* _Pnode)
+    internal unsafe static int* GetNodeKey(std.aue._Node* _Pnode)
     {
         return (int*)((byte*)_Pnode + 12u);
     }
-    internal unsafe static std.atn.iterator* msw(std.atn* self, std.atn.iterator* b, int* _Keyval)
+    internal unsafe static std.atn.iterator* LowerBound(std.atn* self, std.atn.iterator* b, int* _Keyval)
     {
         std.aue._Node* _Wherenode = muy(self, _Keyval);
         *(int*)b = 0;
@@ -983,16 +983,16 @@ internal partial class Module1
         return b;
     }
     /// <summary>
-    /// Same walk as msn, with the end flag at byte 49 and no value teardown before delete.
+    /// Same walk as EraseSubtree, with the end flag at byte 49 and no value teardown before delete.
     /// </summary>
-    internal unsafe static void msx(std.atn* self, std.aue._Node* _Rootnode)
+    internal unsafe static void EraseSubtree(std.atn* self, std.aue._Node* _Rootnode)
     {
         std.aue._Node* _Node1 = _Rootnode;
         if (*((sbyte*)_Rootnode + 49) == 0)
         {
             do
             {
-                msx(self, (std.aue._Node*)(*((int*)_Node1 + 2)));
+                EraseSubtree(self, (std.aue._Node*)(*((int*)_Node1 + 2)));
                 _Node1 = (std.aue._Node*)(*(int*)_Node1);
                 delete((void*)_Rootnode);
                 _Rootnode = _Node1;
@@ -1000,15 +1000,15 @@ internal partial class Module1
             while (*((sbyte*)_Node1 + 49) == 0);
         }
     }
-    internal unsafe static std.aue._Node** msy(std.atn* self)
+    internal unsafe static std.aue._Node** GetLeftmostReference(std.atn* self)
     {
         return (std.aue._Node**)(*((int*)self + 1));
     }
-    internal unsafe static std.aue._Node** msz(std.atn* self)
+    internal unsafe static std.aue._Node** GetRightmostReference(std.atn* self)
     {
         return (std.aue._Node**)((byte*)(*((int*)self + 1)) + 8u);
     }
-    internal unsafe static std.aue._Node** mta(std.atn* self)
+    internal unsafe static std.aue._Node** GetRootReference(std.atn* self)
     {
         return (std.aue._Node**)((byte*)(*((int*)self + 1)) + 4u);
     }

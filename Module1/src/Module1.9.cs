@@ -2,14 +2,14 @@ using System;
 using System.Runtime.InteropServices;
 
 internal partial class Module1 {
-    internal static unsafe std.auf* mtc(std.auf* a) => a;
+    internal static unsafe std.auf* AllocatorSelf(std.auf* a) => a;
 
     /// <summary>
     /// Iterator layout: int 0 holds the owning list and int 4 holds the node, both stored as 32-bit
     /// ints. The list is checked after the node is stored and is written last, so a null list
     /// leaves the list slot at 0.
     /// </summary>
-    internal static unsafe std.atm.iterator* mtd(std.atm.iterator* a, std.atx._Node* _Pnode, std.atm* _Plist) {
+    internal static unsafe std.atm.iterator* StringMapIteratorConstruct(std.atm.iterator* a, std.atx._Node* _Pnode, std.atm* _Plist) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = (int)_Pnode;
         if (_Plist == null) {
@@ -32,9 +32,9 @@ internal partial class Module1 {
     /// <summary>
     /// The node pointer is the second int of the iterator.
     /// </summary>
-    internal static unsafe std.atx._Node* mtg(std.atm.const_iterator* a) => (std.atx._Node*)(*(int*)((nint)a + 4));
+    internal static unsafe std.atx._Node* StringMapIteratorNode(std.atm.const_iterator* a) => (std.atx._Node*)(*(int*)((nint)a + 4));
 
-    internal static unsafe std.atn.iterator* mti(std.atn.iterator* a, std.aue._Node* _Pnode, std.atn* _Plist) {
+    internal static unsafe std.atn.iterator* IntMapIteratorConstruct(std.atn.iterator* a, std.aue._Node* _Pnode, std.atn* _Plist) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = (int)_Pnode;
         if (_Plist == null) {
@@ -44,11 +44,11 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.aue._Node* mtk(std.atn.const_iterator* a) => (std.aue._Node*)(*(int*)((nint)a + 4));
+    internal static unsafe std.aue._Node* IntMapIteratorNode(std.atn.const_iterator* a) => (std.aue._Node*)(*(int*)((nint)a + 4));
 
-    internal static unsafe std.afg._Node* mtl(std.afb.const_iterator* a) => (std.afg._Node*)(*(int*)((nint)a + 4));
+    internal static unsafe std.afg._Node* IntMapIteratorNode(std.afb.const_iterator* a) => (std.afg._Node*)(*(int*)((nint)a + 4));
 
-    internal static unsafe std.afb.iterator* mtm(std.afb.iterator* a, std.afg._Node* _Pnode, std.afb* _Plist) {
+    internal static unsafe std.afb.iterator* IntMapIteratorConstruct(std.afb.iterator* a, std.afg._Node* _Pnode, std.afb* _Plist) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = (int)_Pnode;
         if (_Plist == null) {
@@ -58,85 +58,85 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.aun* mtu(std.aun* a, std.ih* _Parg, std.atr* _Al) {
+    internal static unsafe std.aun* ConstructTreeBase(std.aun* a, std.ih* _Parg, std.atr* _Al) {
         std.ih _value = *_Parg;
         return a;
     }
 
-    internal static unsafe int* mtv(std.afd* _Val) => (int*)(void*)_Val;
+    internal static unsafe int* IntMapValueKey(std.afd* _Val) => (int*)(void*)_Val;
 
-    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.atr* msi(std.atr* a, std.atr* other) => a;
+    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.atr* AllocatorSelf(std.atr* a, std.atr* other) => a;
 
-    internal static unsafe void mtw(std.aup* a, std.afg._Node* _Ptr, uint _Size) => delete(_Ptr);
+    internal static unsafe void FreeNode(std.aup* a, std.afg._Node* _Ptr, uint _Size) => delete(_Ptr);
 
-    internal static unsafe void mtx(std.aup* a, std.afg._Node* _Ptr) => myk(_Ptr);
+    internal static unsafe void DestroyNode(std.aup* a, std.afg._Node* _Ptr) => myk(_Ptr);
 
-    internal static unsafe void mty(std.auq* a, std.afg._Node** _Ptr) { }
+    internal static unsafe void DestroyNodePointer(std.auq* a, std.afg._Node** _Ptr) { }
 
     /// <summary>
     /// Node layout: links at offsets 0, 4 and 8, flag bytes at 128 and 129, and the value at 16.
     /// </summary>
-    internal static unsafe sbyte* mtz(std.atx._Node* _Pnode) => (sbyte*)((nint)_Pnode + 129);
+    internal static unsafe sbyte* StringMapNodeIsNil(std.atx._Node* _Pnode) => (sbyte*)((nint)_Pnode + 129);
 
-    internal static unsafe std.atx._Node** mua(std.atx._Node* _Pnode) => (std.atx._Node**)(void*)_Pnode;
+    internal static unsafe std.atx._Node** StringMapNodeLeft(std.atx._Node* _Pnode) => (std.atx._Node**)(void*)_Pnode;
 
-    internal static unsafe std.atx._Node** mub(std.atx._Node* _Pnode) => (std.atx._Node**)((nint)_Pnode + 4);
+    internal static unsafe std.atx._Node** StringMapNodeParent(std.atx._Node* _Pnode) => (std.atx._Node**)((nint)_Pnode + 4);
 
-    internal static unsafe std.atx._Node** muc(std.atx._Node* _Pnode) => (std.atx._Node**)((nint)_Pnode + 8);
+    internal static unsafe std.atx._Node** StringMapNodeRight(std.atx._Node* _Pnode) => (std.atx._Node**)((nint)_Pnode + 8);
 
-    internal static unsafe std.atq* mud(std.atx._Node* _Pnode) => (std.atq*)((nint)_Pnode + 16);
+    internal static unsafe std.atq* StringMapNodeValue(std.atx._Node* _Pnode) => (std.atq*)((nint)_Pnode + 16);
 
-    internal static unsafe uint mue(std.atm* a) => (uint)*(int*)((nint)a + 8);
+    internal static unsafe uint StringMapSize(std.atm* a) => (uint)*(int*)((nint)a + 8);
 
-    internal static unsafe std.aus* muj(std.aus* a, std.cn* _Parg, std.aty* _Al) {
+    internal static unsafe std.aus* ConstructTreeBase(std.aus* a, std.cn* _Parg, std.aty* _Al) {
         std.cn _value = *_Parg;
         return a;
     }
 
-    internal static unsafe std.dm* muk(std.atq* _Val) => (std.dm*)(void*)_Val;
+    internal static unsafe std.dm* StringMapValueKey(std.atq* _Val) => (std.dm*)(void*)_Val;
 
-    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.aty* mss(std.aty* a, std.aty* other) => a;
+    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.aty* AllocatorSelf(std.aty* a, std.aty* other) => a;
 
-    internal static unsafe void mul(std.auu* a, std.atx._Node* _Ptr, uint _Size) => delete(_Ptr);
+    internal static unsafe void FreeNode(std.auu* a, std.atx._Node* _Ptr, uint _Size) => delete(_Ptr);
 
-    internal static unsafe void mum(std.auu* a, std.atx._Node* _Ptr) => mrz((std.atq*)((nint)_Ptr + 16));
+    internal static unsafe void DestroyNode(std.auu* a, std.atx._Node* _Ptr) => mrz((std.atq*)((nint)_Ptr + 16));
 
-    internal static unsafe void mun(std.auv* a, std.atx._Node** _Ptr) { }
+    internal static unsafe void DestroyNodePointer(std.auv* a, std.atx._Node** _Ptr) { }
 
     /// <summary>
     /// This node type has the same shape, with the value at 12 and flag bytes at 48 and 49.
     /// </summary>
-    internal static unsafe sbyte* muo(std.aue._Node* _Pnode) => (sbyte*)((nint)_Pnode + 49);
+    internal static unsafe sbyte* IntMapNodeIsNil(std.aue._Node* _Pnode) => (sbyte*)((nint)_Pnode + 49);
 
-    internal static unsafe std.aue._Node** mup(std.aue._Node* _Pnode) => (std.aue._Node**)(void*)_Pnode;
+    internal static unsafe std.aue._Node** IntMapNodeLeft(std.aue._Node* _Pnode) => (std.aue._Node**)(void*)_Pnode;
 
-    internal static unsafe std.aue._Node** muq(std.aue._Node* _Pnode) => (std.aue._Node**)((nint)_Pnode + 4);
+    internal static unsafe std.aue._Node** IntMapNodeParent(std.aue._Node* _Pnode) => (std.aue._Node**)((nint)_Pnode + 4);
 
-    internal static unsafe std.aue._Node** mur(std.aue._Node* _Pnode) => (std.aue._Node**)((nint)_Pnode + 8);
+    internal static unsafe std.aue._Node** IntMapNodeRight(std.aue._Node* _Pnode) => (std.aue._Node**)((nint)_Pnode + 8);
 
-    internal static unsafe std.aul* mus(std.aue._Node* _Pnode) => (std.aul*)((nint)_Pnode + 12);
+    internal static unsafe std.aul* IntMapNodeValue(std.aue._Node* _Pnode) => (std.aul*)((nint)_Pnode + 12);
 
-    internal static unsafe uint muu(std.atn* a) => (uint)*(int*)((nint)a + 8);
+    internal static unsafe uint IntMapSize(std.atn* a) => (uint)*(int*)((nint)a + 8);
 
-    internal static unsafe std.aux* muz(std.aux* a, std.ih* _Parg, std.auf* _Al) {
+    internal static unsafe std.aux* ConstructTreeBase(std.aux* a, std.ih* _Parg, std.auf* _Al) {
         std.ih _value = *_Parg;
         return a;
     }
 
-    internal static unsafe int* mva(std.aul* _Val) => (int*)(void*)_Val;
+    internal static unsafe int* IntMapValueKey(std.aul* _Val) => (int*)(void*)_Val;
 
-    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.auf* mtc(std.auf* a, std.auf* other) => a;
+    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.auf* AllocatorSelf(std.auf* a, std.auf* other) => a;
 
-    internal static unsafe void mvb(std.auz* a, std.aue._Node* _Ptr, uint _Size) => delete(_Ptr);
+    internal static unsafe void FreeNode(std.auz* a, std.aue._Node* _Ptr, uint _Size) => delete(_Ptr);
 
-    internal static unsafe void mvc(std.auz* a, std.aue._Node* _Ptr) { }
+    internal static unsafe void DestroyNode(std.auz* a, std.aue._Node* _Ptr) { }
 
-    internal static unsafe void mvd(std.ava* a, std.aue._Node** _Ptr) { }
+    internal static unsafe void DestroyNodePointer(std.ava* a, std.aue._Node** _Ptr) { }
 
     /// <summary>
     /// Default iterator: both list and node are 0.
     /// </summary>
-    internal static unsafe std.atm.iterator* mtd(std.atm.iterator* a) {
+    internal static unsafe std.atm.iterator* StringMapIteratorConstruct(std.atm.iterator* a) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = default;
         return a;
@@ -147,7 +147,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.atm.const_iterator* mvf(std.atm.const_iterator* a, std.atx._Node* _Pnode, std.atm* _Plist) {
+    internal static unsafe std.atm.const_iterator* StringMapConstIteratorConstruct(std.atm.const_iterator* a, std.atx._Node* _Pnode, std.atm* _Plist) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = (int)_Pnode;
         if (_Plist == null) {
@@ -157,7 +157,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.atn.iterator* mti(std.atn.iterator* a) {
+    internal static unsafe std.atn.iterator* IntMapIteratorConstruct(std.atn.iterator* a) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = default;
         return a;
@@ -173,7 +173,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.atn.const_iterator* mvj(std.atn.const_iterator* a, std.aue._Node* _Pnode, std.atn* _Plist) {
+    internal static unsafe std.atn.const_iterator* IntMapConstIteratorConstruct(std.atn.const_iterator* a, std.aue._Node* _Pnode, std.atn* _Plist) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = (int)_Pnode;
         if (_Plist == null) {
@@ -183,7 +183,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.afb.iterator* mtm(std.afb.iterator* a) {
+    internal static unsafe std.afb.iterator* IntMapIteratorConstruct(std.afb.iterator* a) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = default;
         return a;
@@ -199,53 +199,53 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.avb* mvn(std.avb* a) {
+    internal static unsafe std.avb* ResetHolder(std.avb* a) {
         *(int*)a = default;
         return a;
     }
 
-    internal static unsafe std.avc* mvo(std.avc* a) {
+    internal static unsafe std.avc* ResetHolder(std.avc* a) {
         *(int*)a = default;
         return a;
     }
 
-    internal static unsafe sbyte* mvp(std.afg._Node* _Pnode) => (sbyte*)((nint)_Pnode + 144);
+    internal static unsafe sbyte* IntMapNodeColor(std.afg._Node* _Pnode) => (sbyte*)((nint)_Pnode + 144);
 
     /// <summary>
-    /// Same constant as mws.
+    /// Same constant as MaxSize.
     /// </summary>
-    internal static unsafe uint mvq(std.afb* a) => 33554431;
+    internal static unsafe uint IntMapMaxSize(std.afb* a) => 33554431;
 
-    internal static unsafe std.avd* mvu(std.avd* a, std.ih* _Parg, std.atr* _Al) {
+    internal static unsafe std.avd* ConstructTreeBase(std.avd* a, std.ih* _Parg, std.atr* _Al) {
         std.ih _value = *_Parg;
         return a;
     }
 
-    internal static unsafe sbyte* mvv(std.atx._Node* _Pnode) => (sbyte*)((nint)_Pnode + 128);
+    internal static unsafe sbyte* StringMapNodeColor(std.atx._Node* _Pnode) => (sbyte*)((nint)_Pnode + 128);
 
     /// <summary>
-    /// Same constant as mwx.
+    /// Same constant as MaxSize.
     /// </summary>
-    internal static unsafe uint mvw(std.atm* a) => 38347922;
+    internal static unsafe uint StringMapMaxSize(std.atm* a) => 38347922;
 
-    internal static unsafe std.ave* mwb(std.ave* a, std.cn* _Parg, std.aty* _Al) {
+    internal static unsafe std.ave* ConstructTreeBase(std.ave* a, std.cn* _Parg, std.aty* _Al) {
         std.cn _value = *_Parg;
         return a;
     }
 
-    internal static unsafe sbyte* mwc(std.aue._Node* _Pnode) => (sbyte*)((nint)_Pnode + 48);
+    internal static unsafe sbyte* IntMapNodeColor(std.aue._Node* _Pnode) => (sbyte*)((nint)_Pnode + 48);
 
     /// <summary>
-    /// Same constant as mxd.
+    /// Same constant as MaxSize.
     /// </summary>
-    internal static unsafe uint mwd(std.atn* a) => 119304647;
+    internal static unsafe uint IntMapMaxSize(std.atn* a) => 119304647;
 
-    internal static unsafe std.avf* mwh(std.avf* a, std.ih* _Parg, std.auf* _Al) {
+    internal static unsafe std.avf* ConstructTreeBase(std.avf* a, std.ih* _Parg, std.auf* _Al) {
         std.ih _value = *_Parg;
         return a;
     }
 
-    internal static unsafe std.atm.const_iterator* mvf(std.atm.const_iterator* a) {
+    internal static unsafe std.atm.const_iterator* StringMapConstIteratorConstruct(std.atm.const_iterator* a) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = default;
         return a;
@@ -256,7 +256,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.atn.const_iterator* mvj(std.atn.const_iterator* a) {
+    internal static unsafe std.atn.const_iterator* IntMapConstIteratorConstruct(std.atn.const_iterator* a) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = default;
         return a;
@@ -284,7 +284,7 @@ internal partial class Module1 {
         return *(int*)((nint)a + 4) != *(int*)((nint)_Right + 4);
     }
 
-    internal static unsafe std.afb.const_iterator* juc(std.afb.const_iterator* a) {
+    internal static unsafe std.afb.const_iterator* ConstructConstIterator(std.afb.const_iterator* a) {
         *(int*)a = default;
         *(int*)((nint)a + 4) = default;
         return a;
@@ -295,88 +295,88 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.afg* mwr(std.afg* a, std.ih* _Parg, std.atr* _Al) {
+    internal static unsafe std.afg* ConstructTreeBase(std.afg* a, std.ih* _Parg, std.atr* _Al) {
         std.ih _value = *_Parg;
         return a;
     }
 
-    internal static unsafe uint mws(std.atr* a) => 33554431;
+    internal static unsafe uint MaxSize(std.atr* a) => 33554431;
 
     /// <summary>
     /// A null destination is skipped; only the 32-bit pointer value is copied.
     /// </summary>
-    internal static unsafe void mwu(std.auq* a, std.afg._Node** _Ptr, std.afg._Node** _Val) {
+    internal static unsafe void ConstructNodePointer(std.auq* a, std.afg._Node** _Ptr, std.afg._Node** _Val) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)_Val;
         }
     }
 
-    internal static unsafe std.atx* mww(std.atx* a, std.cn* _Parg, std.aty* _Al) {
+    internal static unsafe std.atx* ConstructTreeBase(std.atx* a, std.cn* _Parg, std.aty* _Al) {
         std.cn _value = *_Parg;
         return a;
     }
 
-    internal static unsafe uint mwx(std.aty* a) => 38347922;
+    internal static unsafe uint MaxSize(std.aty* a) => 38347922;
 
-    internal static unsafe void mwz(std.auv* a, std.atx._Node** _Ptr, std.atx._Node** _Val) {
+    internal static unsafe void ConstructNodePointer(std.auv* a, std.atx._Node** _Ptr, std.atx._Node** _Val) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)_Val;
         }
     }
 
-    internal static unsafe std.aue* mxc(std.aue* a, std.ih* _Parg, std.auf* _Al) {
+    internal static unsafe std.aue* ConstructTreeBase(std.aue* a, std.ih* _Parg, std.auf* _Al) {
         std.ih _value = *_Parg;
         return a;
     }
 
-    internal static unsafe uint mxd(std.auf* a) => 119304647;
+    internal static unsafe uint MaxSize(std.auf* a) => 119304647;
 
-    internal static unsafe void mxf(std.ava* a, std.aue._Node** _Ptr, std.aue._Node** _Val) {
+    internal static unsafe void ConstructNodePointer(std.ava* a, std.aue._Node** _Ptr, std.aue._Node** _Val) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)_Val;
         }
     }
 
-    internal static unsafe std.auo* mxn(std.auo* a, std.ih _Parg) => a;
+    internal static unsafe std.auo* ConstructMapTraits(std.auo* a, std.ih _Parg) => a;
 
-    internal static unsafe std.aut* mxo(std.aut* a, std.cn _Parg) => a;
+    internal static unsafe std.aut* ConstructMapTraits(std.aut* a, std.cn _Parg) => a;
 
-    internal static unsafe std.auy* mxp(std.auy* a, std.ih _Parg) => a;
+    internal static unsafe std.auy* ConstructMapTraits(std.auy* a, std.ih _Parg) => a;
 
-    internal static unsafe void mxq(std.afg._Node* _Ptr) => myk(_Ptr);
+    internal static unsafe void DestroyNode(std.afg._Node* _Ptr) => myk(_Ptr);
 
-    internal static unsafe void mxr(std.afg._Node** _Ptr) { }
+    internal static unsafe void DestroyNodePointer(std.afg._Node** _Ptr) { }
 
-    internal static unsafe void mxs(std.atx._Node* _Ptr) => mrz((std.atq*)((nint)_Ptr + 16));
+    internal static unsafe void DestroyNode(std.atx._Node* _Ptr) => mrz((std.atq*)((nint)_Ptr + 16));
 
-    internal static unsafe void mxt(std.atx._Node** _Ptr) { }
+    internal static unsafe void DestroyNodePointer(std.atx._Node** _Ptr) { }
 
-    internal static unsafe void mxu(std.aue._Node* _Ptr) { }
+    internal static unsafe void DestroyNode(std.aue._Node* _Ptr) { }
 
-    internal static unsafe void mxv(std.aue._Node** _Ptr) { }
+    internal static unsafe void DestroyNodePointer(std.aue._Node** _Ptr) { }
 
-    internal static unsafe std.auq* mxw(std.auq* a, std.atr* b) => a;
-    internal static unsafe std.auv* mxx(std.auv* a, std.aty* b) => a;
-    internal static unsafe std.ava* mxy(std.ava* a, std.auf* b) => a;
-    internal static unsafe std.aup* mxz(std.aup* a, std.atr* b) => a;
+    internal static unsafe std.auq* ConstructAllocator(std.auq* a, std.atr* b) => a;
+    internal static unsafe std.auv* ConstructAllocator(std.auv* a, std.aty* b) => a;
+    internal static unsafe std.ava* ConstructAllocator(std.ava* a, std.auf* b) => a;
+    internal static unsafe std.aup* ConstructAllocator(std.aup* a, std.atr* b) => a;
 
-    internal static unsafe void myb(std.afg._Node** _Ptr, std.afg._Node** _Val) {
+    internal static unsafe void ConstructNodePointer(std.afg._Node** _Ptr, std.afg._Node** _Val) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)_Val;
         }
     }
 
-    internal static unsafe std.auu* myc(std.auu* a, std.aty* b) => a;
+    internal static unsafe std.auu* ConstructAllocator(std.auu* a, std.aty* b) => a;
 
-    internal static unsafe void mye(std.atx._Node** _Ptr, std.atx._Node** _Val) {
+    internal static unsafe void ConstructNodePointer(std.atx._Node** _Ptr, std.atx._Node** _Val) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)_Val;
         }
     }
 
-    internal static unsafe std.auz* myf(std.auz* a, std.auf* b) => a;
+    internal static unsafe std.auz* ConstructAllocator(std.auz* a, std.auf* b) => a;
 
-    internal static unsafe void myh(std.aue._Node** _Ptr, std.aue._Node** _Val) {
+    internal static unsafe void ConstructNodePointer(std.aue._Node** _Ptr, std.aue._Node** _Val) {
         if (_Ptr != null) {
             *(int*)_Ptr = *(int*)_Val;
         }
@@ -385,7 +385,7 @@ internal partial class Module1 {
     /// <summary>
     /// Bit 0 of b decides whether storage is freed after myk; the pointer is returned either way.
     /// </summary>
-    internal static unsafe void* myi(std.afg._Node* a, uint b) {
+    internal static unsafe void* DeleteNode(std.afg._Node* a, uint b) {
         myk(a);
         if ((b & 1) != 0) {
             delete(a);
@@ -396,7 +396,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same pattern, with the value at offset 16 destroyed through mrz.
     /// </summary>
-    internal static unsafe void* myj(std.atx._Node* a, uint b) {
+    internal static unsafe void* DeleteNode(std.atx._Node* a, uint b) {
         mrz((std.atq*)((nint)a + 16));
         if ((b & 1) != 0) {
             delete(a);
@@ -404,21 +404,21 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void myl(std.atx._Node* a) => mrz((std.atq*)((nint)a + 16));
+    internal static unsafe void DestructNode(std.atx._Node* a) => mrz((std.atq*)((nint)a + 16));
 
-    internal static unsafe MD5Hash* mym(MD5Hash* a, sbyte* _data, int _size) {
+    internal static unsafe MD5Hash* MD5HashConstruct(MD5Hash* a, sbyte* _data, int _size) {
         ((MD5Hash*)a)->data = _data;
         ((MD5Hash*)a)->size = _size;
         // The constructor starts from seed 0, feeds the whole buffer once and then finishes, so
         // the digest is final when it returns. Only the data pointer is stored, not a copy.
-        myp(a, 0);
+        MD5HashInit(a, 0);
         // A negative size turns into a very large uint here.
         myq(a, ((MD5Hash*)a)->data, (uint)((MD5Hash*)a)->size);
         myr(a);
         return a;
     }
 
-    internal static unsafe void myn(MD5Hash* a) { }
+    internal static unsafe void MD5HashDestruct(MD5Hash* a) { }
 
     /// <summary>
     /// One MD5 block step. buf holds the four 32-bit state words and in holds the 16 message words.
@@ -426,7 +426,7 @@ internal partial class Module1 {
     /// &gt;&gt; k | x &lt;&lt; (32 - k)) is a left rotation by 32 - k. The added constants are
     /// written as signed ints, so the sums wrap modulo 2^32.
     /// </summary>
-    internal static unsafe void myo(uint* buf, uint* @in) {
+    internal static unsafe void MD5Transform(uint* buf, uint* @in) {
         uint a, b, c, d, e, f, h, i, l, m, n, p, q, r, s, t, v, x, y, ar, @as, bb, by, ch, cp, cs, cv, db, dc, @do, dt, ft, gr, hf, hr;
         // The starting words are kept in id, hr, hf and gr so they can be added back into buf at
         // the end.
@@ -604,11 +604,11 @@ internal partial class Module1 {
         buf[3] = hf + c;
     }
 
-    internal static unsafe void myp(MD5Hash* a, uint pseudoRandomNumber) {
+    internal static unsafe void MD5HashInit(MD5Hash* a, uint pseudoRandomNumber) {
         *(int*)((nint)a + 4) = default;
         *(int*)a = default;
         uint* state = (uint*)((nint)a + 8);
-        // Seed 0, which mym passes, leaves the standard MD5 starting words unchanged. Any other
+        // Seed 0, which MD5HashConstruct passes, leaves the standard MD5 starting words unchanged. Any other
         // seed offsets each word by its own multiple; for example, seed 1 gives state[0] =
         // 0x67452301 + 11 = 0x6745230C. The products wrap modulo 2^32.
         state[0] = pseudoRandomNumber * 11 + 0x67452301;
@@ -617,7 +617,7 @@ internal partial class Module1 {
         state[3] = pseudoRandomNumber * 97 + 0x10325476;
     }
 
-    internal static unsafe MD5Digest* mys(MD5Hash* a, MD5Digest* b) {
+    internal static unsafe MD5Digest* MD5HashGetDigest(MD5Hash* a, MD5Digest* b) {
         // The digest is copied from byte offset 88 of the hash object.
         myu(b, (byte*)((int*)a + 22));
         return b;
@@ -640,20 +640,20 @@ internal partial class Module1 {
         return false;
     }
 
-    internal static unsafe MD5Digest* myu(MD5Digest* a) {
+    internal static unsafe MD5Digest* MD5DigestConstruct(MD5Digest* a) {
         ((MD5Digest*)a)->valid = default;
         return a;
     }
 
     /// <summary>
-    /// CRC-32 starts from all ones and myz finishes by inverting, so init followed directly by
+    /// CRC-32 starts from all ones and Crc32Finish finishes by inverting, so init followed directly by
     /// finish gives 0.
     /// </summary>
-    internal static unsafe void myx(uint* pCrc32) => *pCrc32 = unchecked((uint)-1);
+    internal static unsafe void Crc32Init(uint* pCrc32) => *pCrc32 = unchecked((uint)-1);
 
-    internal static unsafe void myz(uint* pCrc32) => *pCrc32 = ~*pCrc32;
+    internal static unsafe void Crc32Finish(uint* pCrc32) => *pCrc32 = ~*pCrc32;
 
-    internal static unsafe void mzd(PointCoordinates* a, CDataExchange* pDX) {
+    internal static unsafe void PointCoordinatesDoDataExchange(PointCoordinates* a, CDataExchange* pDX) {
         // Controls 1032, 1034 and 1043 are bound twice, once as a control member and once as text.
         DDX_Control(pDX, 1034, (CWnd*)((int*)a + 30));
         DDX_Control(pDX, 1032, (CWnd*)((int*)a + 51));
@@ -667,9 +667,9 @@ internal partial class Module1 {
         DDX_Control(pDX, 1043, (CWnd*)((int*)a + 79));
     }
 
-    internal static unsafe AFX_MSGMAP* mze(PointCoordinates* a) => mzf();
+    internal static unsafe AFX_MSGMAP* PointCoordinatesGetMessageMap(PointCoordinates* a) => mzf();
 
-    internal static unsafe int mzg(PointCoordinates* a) {
+    internal static unsafe int PointCoordinatesOnInitDialog(PointCoordinates* a) {
         rej((CDialog*)a);
         // The byte at 116 drives both controls at 51 and 30. The byte at 117 works the other way:
         // the control at 79 is enabled only when it is zero.
@@ -689,7 +689,7 @@ internal partial class Module1 {
     /// <summary>
     /// Creates the shared dpl object once; later calls do nothing while it is set.
     /// </summary>
-    internal static unsafe void mzr(CChildView* _view) {
+    internal static unsafe void CreatePointSelection(CChildView* _view) {
         if (dpl == null) {
             PointSelection* pointSelection = (PointSelection*)@new(24);
             PointSelection* created = null;
@@ -710,7 +710,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe arf* mzw(arf* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext) {
+    internal static unsafe arf* CreateInstance(arf* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext) {
         // E_NOINTERFACE is passed through without raising; any other failure code throws via
         // _com_issue_error.
         const int E_NOINTERFACE = unchecked((int)0x80004002);
@@ -722,7 +722,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe DialogStore.INearestTrackSelection* mzy(arf* a) {
+    internal static unsafe DialogStore.INearestTrackSelection* GetInterface(arf* a) {
         const int E_POINTER = unchecked((int)0x80004003);
         // An empty pointer throws E_POINTER rather than being returned.
         if (*(int*)a == 0) {
@@ -736,7 +736,7 @@ internal partial class Module1 {
     /// scale 1000, 200 mm over 800 gives 1 / 0.25 = 4. The arithmetic is in double, so a scale of 0
     /// yields infinity and a page_width of 0 yields 0.
     /// </summary>
-    internal static double nag(double page_width_mm, int page_width, double ratio, int scale)
+    internal static double PrintPixelsPerUnit(double page_width_mm, int page_width, double ratio, int scale)
     {
         return ratio * 1000 / scale / (page_width_mm / page_width);
     }
@@ -745,20 +745,20 @@ internal partial class Module1 {
     /// Each page dimension in millimetres is divided by ratio * 1000 / scale and truncated toward
     /// zero. For example, ratio 1 and scale 500 give 2, so 210 × 297 mm becomes 105 × 148.
     /// </summary>
-    internal static unsafe CSize* nah(CSize* a, double page_width_mm, double page_height_mm, double ratio, int scale) {
+    internal static unsafe CSize* PrintPageExtent(CSize* a, double page_width_mm, double page_height_mm, double ratio, int scale) {
         double num = ratio * 1000 / scale;
         ((CSize*)a)->cx = (int)(page_width_mm / num);
         ((CSize*)a)->cy = (int)(page_height_mm / num);
         return a;
     }
 
-    internal static unsafe CSize* naj(CSize* a, int initCX, int initCY) {
+    internal static unsafe CSize* SizeConstruct(CSize* a, int initCX, int initCY) {
         ((CSize*)a)->cx = initCX;
         ((CSize*)a)->cy = initCY;
         return a;
     }
 
-    internal static unsafe void nao(PrintSetup2* a, CDataExchange* pDX) {
+    internal static unsafe void PrintSetup2DoDataExchange(PrintSetup2* a, CDataExchange* pDX) {
         DDX_Control(pDX, 1009, (CWnd*)((int*)a + 56));
         DDX_Control(pDX, 1010, (CWnd*)((int*)a + 77));
         DDX_Control(pDX, 1013, (CWnd*)((int*)a + 98));
@@ -782,14 +782,14 @@ internal partial class Module1 {
         DDX_Text(pDX, 1079, (ATL.qm*)((int*)a + 163));
     }
 
-    internal static unsafe AFX_MSGMAP* nap(PrintSetup2* a) => naq();
+    internal static unsafe AFX_MSGMAP* PrintSetup2GetMessageMap(PrintSetup2* a) => naq();
 
     /// <summary>
-    /// Bytes 600 and 604 are the two uint fields exchanged with controls 1012 and 1014 in nao. The
+    /// Bytes 600 and 604 are the two uint fields exchanged with controls 1012 and 1014 in PrintSetup2DoDataExchange. The
     /// enable states are set before rem is called, so they follow the values held before this call:
     /// 0 or 1 disables, 2 or more enables.
     /// </summary>
-    internal static unsafe int nax(PrintSetup2* a, int bSaveAndValidate) {
+    internal static unsafe int PrintSetup2UpdateData(PrintSetup2* a, int bSaveAndValidate) {
         int enableFirst = *(uint*)((nint)a + 600) > 1 ? 1 : 0;
         rht((CWnd*)((int*)a + 98), enableFirst);
         int enableSecond = *(uint*)((nint)a + 604) > 1 ? 1 : 0;
@@ -797,5 +797,5 @@ internal partial class Module1 {
         return rem((CWnd*)a, bSaveAndValidate);
     }
 
-    internal static unsafe CRuntimeClass* nbl() => rex();
+    internal static unsafe CRuntimeClass* PrintSetup2RuntimeClass() => rex();
 }

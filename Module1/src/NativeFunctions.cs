@@ -126,9 +126,9 @@ internal partial class Module1
 	extern public static unsafe void DDX_Text(CDataExchange* p0, int p1, double* p2);
 	[DllImport("mfc90u.dll", EntryPoint = "?DDX_Text@@YGXPAVCDataExchange@@HAAI@Z", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void DDX_Text(CDataExchange* p0, int p1, uint* p2);
-	// CToolBar::LoadToolBar(LPCTSTR): mok(CToolBar*, uint) hands it the id as MAKEINTRESOURCE does
+	// CToolBar::LoadToolBar(LPCTSTR): ToolBarLoadToolBar(CToolBar*, uint) hands it the id as MAKEINTRESOURCE does
 	[DllImport("mfc90u.dll", EntryPoint = "?LoadToolBar@CToolBar@@QAEHPB_W@Z", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe int mok(CToolBar* p0, ushort p1);
+	extern public static unsafe int ToolBarLoadToolBar(CToolBar* p0, ushort p1);
 
 	// Runtime code linked into the viewer (C++/CLI startup and unwinding, COM support, ftplib)
 	[DllImport("__Internal", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]

@@ -1,7 +1,7 @@
 // The viewer's globals that Module1 reads and writes.
 internal unsafe partial class Module1
 {
-	// "No value" coordinates and bounds (mpu tests a BoundingBox for all NaN).
+	// "No value" coordinates and bounds (BoundingBoxIsUnset tests a BoundingBox for all NaN).
 	internal static double ckj = double.NaN;
 	internal static double cse = double.NaN;
 	internal static double dob = double.NaN;
