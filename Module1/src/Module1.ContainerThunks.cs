@@ -241,7 +241,7 @@ internal partial class Module1
 		var ptr2 = (sbyte*)_Last;
 		var ptr3 = (sbyte*)_Ptr;
 		var num = (uint)((int)(ptr2 - ptr) >> 2);
-		var num2 = (int)(uint)(num * 4);
+		var num2 = (int)(num * 4);
 		var result = (FileList**)(num2 + ptr3);
 		if (num > 0U)
 		{
@@ -424,7 +424,7 @@ internal partial class Module1
 		var ptr2 = (sbyte*)_Last;
 		var ptr3 = (sbyte*)_Dest;
 		var num = (uint)((int)(ptr2 - ptr) >> 2);
-		var num2 = (int)(uint)(num * 4);
+		var num2 = (int)(num * 4);
 		var result = (FileList**)(num2 + ptr3);
 		if (num > 0U)
 		{
@@ -496,7 +496,7 @@ internal partial class Module1
 		var ptr2 = (sbyte*)_Last;
 		var ptr3 = (sbyte*)_Dest;
 		var num = (uint)((int)(ptr2 - ptr) >> 2);
-		var num2 = (int)(uint)(num * 4);
+		var num2 = (int)(num * 4);
 		var result = (FileList**)(num2 + ptr3);
 		if (num > 0U)
 		{
@@ -544,7 +544,7 @@ internal partial class Module1
 		var ptr2 = (sbyte*)_Last;
 		var ptr3 = (sbyte*)_Dest;
 		var num = (uint)((int)(ptr2 - ptr) >> 2);
-		var num2 = (int)(uint)(num * 4);
+		var num2 = (int)(num * 4);
 		var result = (FileList**)(num2 + ptr3);
 		if (num > 0U)
 		{
@@ -581,7 +581,7 @@ internal partial class Module1
 		var ptr2 = (sbyte*)_Last;
 		var ptr3 = (sbyte*)_Dest;
 		var num = (uint)((int)(ptr2 - ptr) >> 2);
-		var num2 = (int)(uint)(num * 4);
+		var num2 = (int)(num * 4);
 		var result = (FileList**)(num2 + ptr3);
 		if (num > 0U)
 		{

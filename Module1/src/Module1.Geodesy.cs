@@ -58,7 +58,7 @@ internal partial class Module1
 
 	static internal unsafe uint MaxSize(std.uh* allocator)
 	{
-		return (uint)97612893;}
+		return 97612893;}
 
 	static internal unsafe std.ur* ConstructList(std.ur* list, std.um* _Al)
 	{
@@ -70,7 +70,7 @@ internal partial class Module1
 
 	static internal unsafe uint MaxSize(std.um* allocator)
 	{
-		return (uint)97612893;}
+		return 97612893;}
 
 	static internal unsafe void FreeConvMemory(sbyte *pBuff, sbyte *pszFixedBuffer, int nFixedBufferLength)
 	{
@@ -205,7 +205,7 @@ internal partial class Module1
 		// and the pointer is returned even after deletion.
 		if ((flags & 1) != 0)
 			delete(node);
-		return (void*)node;}
+		return node;}
 
 	static internal unsafe void DestructNode(std.jg._Node* node)
 	{
@@ -309,7 +309,7 @@ internal partial class Module1
 		int	result;
 		// ny is measured against ckf and nx against ckg. This returns 1 only when i1 is strictly
 		// nearer, so a tie returns 0.
-		if (System.Math.Sqrt(System.Math.Pow((double)(*(int*)((byte*)i1 + 4) - ckf), 2.0) + System.Math.Pow((double)(*(int*)i1 - ckg), 2.0)) < System.Math.Sqrt(System.Math.Pow((double)(*(int*)((byte*)i2 + 4) - ckf), 2.0) + System.Math.Pow((double)(*(int*)i2 - ckg), 2.0)))
+		if (System.Math.Sqrt(System.Math.Pow(*(int*)((byte*)i1 + 4) - ckf, 2.0) + System.Math.Pow(*(int*)i1 - ckg, 2.0)) < System.Math.Sqrt(System.Math.Pow(*(int*)((byte*)i2 + 4) - ckf, 2.0) + System.Math.Pow(*(int*)i2 - ckg, 2.0)))
 			result = 1;
 		else
 			result = 0;

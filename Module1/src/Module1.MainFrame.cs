@@ -20,7 +20,7 @@ internal partial class Module1
         {
             // memmove_s is used because source and destination may overlap. The destination size
             // passed equals the byte count, and an empty range skips the call.
-            memmove_s((void*)destStart, (uint)byteCount, (void*)_First, (uint)byteCount);
+            memmove_s(destStart, (uint)byteCount, _First, (uint)byteCount);
         }
         return destStart;
     }
@@ -132,7 +132,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -151,9 +151,9 @@ internal partial class Module1
         ktj(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void* DeleteTrackLevel(TrackLevel* self, uint flags)
@@ -161,9 +161,9 @@ internal partial class Module1
         ksm(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe std.random_access_iterator_tag* GetIteratorCategory(std.random_access_iterator_tag* category, std.alg* iterator, int** pointer)
@@ -276,7 +276,7 @@ internal partial class Module1
         nint destEnd = byteCount + (nint)_Dest;
         if (count > 0u)
         {
-            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+            memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
         }
         return (std.dy**)destEnd;
     }
@@ -402,7 +402,7 @@ internal partial class Module1
         nint destEnd = byteCount + (nint)_Dest;
         if (count > 0u)
         {
-            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+            memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
         }
         return (std.dy**)destEnd;
     }
@@ -514,7 +514,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         my_date = date;
@@ -525,7 +525,7 @@ internal partial class Module1
     {
         // my_date is cleared after the delete, so a second destroy deletes null and nothing is
         // freed twice.
-        delete((void*)my_date);
+        delete(my_date);
         my_date = null;
     }
 
@@ -576,9 +576,9 @@ internal partial class Module1
         iet(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void* DeleteUpdateMapView(UpdateMapView* self, uint flags)
@@ -586,9 +586,9 @@ internal partial class Module1
         pni(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void* DeleteMapListCacheDir(MapListCacheDir* self, uint flags)
@@ -596,9 +596,9 @@ internal partial class Module1
         rdq((std.dm*)((nint)self + 20));
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void DestroyMapListCacheDir(MapListCacheDir* self)
@@ -611,9 +611,9 @@ internal partial class Module1
         qaa(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     /// <summary>
@@ -710,7 +710,7 @@ internal partial class Module1
             {
                 // Runs only when the constructor throws. The 848-byte block is then handed to jez
                 // through the unwind helper. On success the memory is kept.
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&jez), (void*)dialog);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&jez), dialog);
             }
         }
     }
@@ -764,7 +764,7 @@ internal partial class Module1
             {
                 if (!constructed)
                 {
-                    ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&jez), (void*)memory);
+                    ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&jez), memory);
                 }
             }
             din = dialog;
@@ -797,7 +797,7 @@ internal partial class Module1
             {
                 if (!constructed)
                 {
-                    ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&jez), (void*)memory);
+                    ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&jez), memory);
                 }
             }
             dim = dialog;
@@ -837,7 +837,7 @@ internal partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)memory);
+                    delete(memory);
                 }
             }
             dil = profile;
@@ -957,7 +957,7 @@ internal partial class Module1
                         // requested, and elements are copied only when gvc returns true.
                         if (myFirst != null)
                         {
-                            delete((void*)myFirst);
+                            delete(myFirst);
                         }
                         if (gvc(self, gtl(_Right)))
                         {

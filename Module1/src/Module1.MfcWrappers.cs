@@ -50,14 +50,14 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Fill(searching_interface** _First, searching_interface** _Last, searching_interface** _Val)
     {
-        if (_First != (searching_interface**)_Last)
+        if (_First != _Last)
         {
             do
             {
                 *(int*)_First = *(int*)_Val;
                 _First = (searching_interface**)((byte*)_First + 4);
             }
-            while (_First != (searching_interface**)_Last);
+            while (_First != _Last);
         }
     }
     internal unsafe static std._Undefined_move_tag GetMoveCategory(searching_interface*** position)
@@ -113,14 +113,14 @@ internal partial class Module1
     }
     internal unsafe static void Fill(uint* _First, uint* _Last, uint* _Val)
     {
-        if (_First != (uint*)_Last)
+        if (_First != _Last)
         {
             do
             {
                 *(int*)_First = *(int*)_Val;
                 _First = (uint*)((byte*)_First + 4);
             }
-            while (_First != (uint*)_Last);
+            while (_First != _Last);
         }
     }
     internal unsafe static std._Undefined_move_tag GetMoveCategory(uint** position)
@@ -349,17 +349,17 @@ internal partial class Module1
             // slot 2 the bound checked next.
             std.so* container = (std.so*)(*(int*)self + 4);
             uint* _Idx = (uint*)(*((int*)container + 1));
-            if ((uint*)_Idx > (uint*)(*((int*)container + 2)))
+            if (_Idx > (uint*)(*((int*)container + 2)))
             {
                 _invalid_parameter_noinfo();
             }
             // The current word must lie after the first word, so stepping back from bit 0 of the
             // first word is rejected.
-            if ((uint*)(*((int*)self + 1)) <= (uint*)_Idx)
+            if ((uint*)(*((int*)self + 1)) <= _Idx)
             {
                 _invalid_parameter_noinfo();
             }
-            *((int*)self + 1) = (int)(*((int*)self + 1) + -4);
+            *((int*)self + 1) = *((int*)self + 1) + -4;
             *((int*)self + 2) = 31;
         }
     }
@@ -439,7 +439,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static CDC* WndGetDC(CWnd* self)
     {
-        return (CDC*)riy(GetDC(*((int*)self + 8)));
+        return riy(GetDC(*((int*)self + 8)));
     }
     /// <summary>
     /// A null CDC gives a null handle without reading memory.
@@ -474,7 +474,7 @@ internal partial class Module1
     }
     internal unsafe static CMenu* MenuGetSubMenu(CMenu* self, int nPos)
     {
-        return (CMenu*)rib(GetSubMenu(*((int*)self + 1), nPos));
+        return rib(GetSubMenu(*((int*)self + 1), nPos));
     }
     /// <summary>
     /// The id is narrowed to 16 bits, so values above 65535 lose their high bits.
@@ -520,7 +520,7 @@ internal partial class Module1
     }
     internal unsafe static CMenu* WndGetMenu(CWnd* self)
     {
-        return (CMenu*)rib(GetMenu(*((int*)self + 8)));
+        return rib(GetMenu(*((int*)self + 8)));
     }
     internal unsafe static AFX_MSGMAP* MapViewAppGetMessageMap(CMap_viewApp* self)
     {
@@ -539,7 +539,7 @@ internal partial class Module1
     }
     internal unsafe static AFX_MSGMAP* AboutDlgGetMessageMap(CAboutDlg* self)
     {
-        return (AFX_MSGMAP*)mpi();
+        return mpi();
     }
     internal unsafe static int MapViewAppOnDDECommand(CMap_viewApp* self, char* lpszCommand)
     {
@@ -623,8 +623,8 @@ internal partial class Module1
         *(double*)self = 0.0;
         *((double*)self + 1) = 0.0;
         double* lowerCorner = (double*)((byte*)self + 16u);
-        *(double*)lowerCorner = 0.0;
-        *((double*)lowerCorner + 1) = 0.0;
+        *lowerCorner = 0.0;
+        *(lowerCorner + 1) = 0.0;
         double* x2_ptr_ = (double*)((byte*)bbox + 48u);
         double* y1_ptr_ = (double*)((byte*)bbox + 16u);
         double* greaterA;
@@ -720,7 +720,7 @@ internal partial class Module1
         {
             leastSecond = lesserD;
         }
-        *(double*)lowerCorner = *leastSecond;
+        *lowerCorner = *leastSecond;
         double* x4_ptr_2 = (double*)((byte*)bbox + 56u);
         double* y4_ptr_2 = (double*)((byte*)bbox + 24u);
         double* greaterC;
@@ -738,7 +738,7 @@ internal partial class Module1
         // the larger of those at 24 and 56. The other three outputs use only the comparisons
         // above.
         double* lastValue = hbw(hbw((double*)corner3_ptr_, x1_ptr_2), greaterC);
-        *((double*)lowerCorner + 1) = *lastValue;
+        *(lowerCorner + 1) = *lastValue;
         return self;
     }
     internal unsafe static BoundingBoxPixeled* BoundingBoxPixeledConstruct(BoundingBoxPixeled* self)
@@ -788,8 +788,8 @@ internal partial class Module1
         *(double*)self = dob;
         *((double*)self + 1) = dob;
         double* origin = (double*)((byte*)self + 16u);
-        *(double*)origin = dob;
-        *((double*)origin + 1) = dob;
+        *origin = dob;
+        *(origin + 1) = dob;
         *(int*)((byte*)self + 32u) = 0;
         *(int*)((byte*)self + 36u) = 0;
         *(int*)((byte*)self + 40u) = 0;
@@ -810,14 +810,14 @@ internal partial class Module1
     internal unsafe static void MapDirectoryDestruct(MapHolder.MapDirectory* self)
     {
         int* storage = (int*)((byte*)self + 64u);
-        int num = *((int*)storage + 1);
+        int num = *(storage + 1);
         if (num != 0)
         {
             delete((void*)num);
         }
-        *((int*)storage + 1) = 0;
-        *((int*)storage + 2) = 0;
-        *((int*)storage + 3) = 0;
+        *(storage + 1) = 0;
+        *(storage + 2) = 0;
+        *(storage + 3) = 0;
     }
     internal unsafe static std.afl* mqw(MapHolder* self)
     {
@@ -944,7 +944,7 @@ internal partial class Module1
                 _Node1 = (std.atx._Node*)(*(int*)_Node1);
                 // The value at offset 16 is torn down before the node memory is released.
                 mrz((std.atq*)((byte*)_Rootnode + 16u));
-                delete((void*)_Rootnode);
+                delete(_Rootnode);
                 _Rootnode = _Node1;
             }
             while (*((sbyte*)_Node1 + 129) == 0);
@@ -994,7 +994,7 @@ internal partial class Module1
             {
                 EraseSubtree(self, (std.aue._Node*)(*((int*)_Node1 + 2)));
                 _Node1 = (std.aue._Node*)(*(int*)_Node1);
-                delete((void*)_Rootnode);
+                delete(_Rootnode);
                 _Rootnode = _Node1;
             }
             while (*((sbyte*)_Node1 + 49) == 0);

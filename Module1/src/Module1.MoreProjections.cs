@@ -498,10 +498,10 @@ internal partial class Module1
             // Grid lookups use the container at byte offset 16. Other lookups use the container at
             // offset 4. Both are keyed by datum.
             projections = (std.vg*)((byte*)holder + 16);
-            return *(Projection**)hno(projections, datum);
+            return *hno(projections, datum);
         }
         projections = (std.vg*)((byte*)holder + 4);
-        return *(Projection**)hno(projections, datum);
+        return *hno(projections, datum);
     }
 
     internal static unsafe int XYCoordinatesEqual(ed* left, ed* right)

@@ -163,7 +163,7 @@ internal partial class Module1
     
     internal static unsafe void DeallocateProgressStates(std.avt* allocator, ProgressDialog.InternalState* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     
@@ -198,7 +198,7 @@ internal partial class Module1
             // never constructed.
             if (!constructed)
             {
-                delete((void*)target, memory);
+                delete(target, memory);
             }
         }
     }
@@ -212,7 +212,7 @@ internal partial class Module1
     
     internal static unsafe void DeallocateProgressStatePointers(std.avy* allocator, ProgressDialog.InternalState** _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     
@@ -387,7 +387,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)target, memory);
+                delete(target, memory);
             }
         }
     }
@@ -430,9 +430,9 @@ internal partial class Module1
         rdq((std.dm*)((nint)state + 12));
         if ((flags & 1u) != 0)
         {
-            delete((void*)state);
+            delete(state);
         }
-        return (void*)state;
+        return state;
     }
 
     

@@ -848,7 +848,7 @@ internal partial class Module1
 
     internal static unsafe uint AddressMapSize(std.amh* a)
     {
-        return (uint)a->_Mysize;
+        return a->_Mysize;
     }
 
     internal static unsafe uint AddressMapMaxSize(std.amh* a)

@@ -407,13 +407,13 @@ internal partial class Module1 {
     internal static unsafe void DestructNode(std.atx._Node* a) => mrz((std.atq*)((nint)a + 16));
 
     internal static unsafe MD5Hash* MD5HashConstruct(MD5Hash* a, sbyte* _data, int _size) {
-        ((MD5Hash*)a)->data = _data;
-        ((MD5Hash*)a)->size = _size;
+        a->data = _data;
+        a->size = _size;
         // The constructor starts from seed 0, feeds the whole buffer once and then finishes, so
         // the digest is final when it returns. Only the data pointer is stored, not a copy.
         MD5HashInit(a, 0);
         // A negative size turns into a very large uint here.
-        myq(a, ((MD5Hash*)a)->data, (uint)((MD5Hash*)a)->size);
+        myq(a, a->data, (uint)a->size);
         myr(a);
         return a;
     }
@@ -641,7 +641,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe MD5Digest* MD5DigestConstruct(MD5Digest* a) {
-        ((MD5Digest*)a)->valid = default;
+        a->valid = default;
         return a;
     }
 
@@ -747,14 +747,14 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe CSize* PrintPageExtent(CSize* a, double page_width_mm, double page_height_mm, double ratio, int scale) {
         double num = ratio * 1000 / scale;
-        ((CSize*)a)->cx = (int)(page_width_mm / num);
-        ((CSize*)a)->cy = (int)(page_height_mm / num);
+        a->cx = (int)(page_width_mm / num);
+        a->cy = (int)(page_height_mm / num);
         return a;
     }
 
     internal static unsafe CSize* SizeConstruct(CSize* a, int initCX, int initCY) {
-        ((CSize*)a)->cx = initCX;
-        ((CSize*)a)->cy = initCY;
+        a->cx = initCX;
+        a->cy = initCY;
         return a;
     }
 

@@ -20,7 +20,7 @@ internal partial class Module1
 	internal unsafe static void Deallocate(std.afs* a, long* _Ptr, uint __unnamed001)
 	{
 		// The count argument is ignored. The whole block is released through delete.
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.afr* Int64VectorConstIteratorConstruct(std.afr* a, long* _Ptr, std._Container_base* _Pvector)
@@ -87,7 +87,7 @@ internal partial class Module1
 		nint num3 = num + (nint)_Ptr;
 		if (num2 > 0U)
 		{
-			memmove_s(_Ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s(_Ptr, (uint)num, _First, (uint)num);
 		}
 		return (long*)num3;
 	}
@@ -120,7 +120,7 @@ internal partial class Module1
 		ptr = (long*)((nint)_Dest - num);
 		if (num2 > 0)
 		{
-			memmove_s(ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s(ptr, (uint)num, _First, (uint)num);
 		}
 		return ptr;
 	}
@@ -176,7 +176,7 @@ internal partial class Module1
 		nint num3 = num + (nint)_Dest;
 		if (num2 > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)num, (void*)_First, (uint)num);
+			memmove_s(_Dest, (uint)num, _First, (uint)num);
 		}
 		return (long*)num3;
 	}
@@ -220,7 +220,7 @@ internal partial class Module1
 		ptr = (long*)((nint)_Dest - num);
 		if (num2 > 0)
 		{
-			memmove_s(ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s(ptr, (uint)num, _First, (uint)num);
 		}
 		return ptr;
 	}
@@ -292,7 +292,7 @@ internal partial class Module1
 		nint num3 = num + (nint)_Dest;
 		if (num2 > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)num, (void*)_First, (uint)num);
+			memmove_s(_Dest, (uint)num, _First, (uint)num);
 		}
 		return (long*)num3;
 	}
@@ -312,7 +312,7 @@ internal partial class Module1
 		ptr = (long*)((nint)_Dest - num);
 		if (num2 > 0)
 		{
-			memmove_s(ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s(ptr, (uint)num, _First, (uint)num);
 		}
 		return ptr;
 	}
@@ -352,7 +352,7 @@ internal partial class Module1
 		nint num3 = num + (nint)_Dest;
 		if (num2 > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)num, (void*)_First, (uint)num);
+			memmove_s(_Dest, (uint)num, _First, (uint)num);
 		}
 		return (long*)num3;
 	}
@@ -379,7 +379,7 @@ internal partial class Module1
 		nint num3 = num + (nint)_Dest;
 		if (num2 > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)num, (void*)_First, (uint)num);
+			memmove_s(_Dest, (uint)num, _First, (uint)num);
 		}
 		return (long*)num3;
 	}
@@ -573,7 +573,7 @@ internal partial class Module1
 				FtpClose((NetBuf*)(*(int*)((nint)nData + 32)));
 			}
 			closesocket((uint)(*(int*)((nint)nData + 8)));
-			free((void*)nData);
+			free(nData);
 			return 0;
 		case 1:
 			break;
@@ -597,7 +597,7 @@ internal partial class Module1
 		// The control link is read before nData is freed, because the struct's memory cannot be
 		// touched after free.
 		ctrl = (NetBuf*)(*(int*)((nint)nData + 28));
-		free((void*)nData);
+		free(nData);
 		// With no linked control the close still succeeds and returns 1. Otherwise the control's
 		// field at offset 32 is cleared first, and the result of kap on it is returned.
 		if (ctrl != null)
@@ -789,9 +789,9 @@ internal partial class Module1
 		// The destructor always runs. The memory is deleted only when bit 0 of b is set.
 		if ((b & 1U) != 0U)
 		{
-			delete((void*)a);
+			delete(a);
 		}
-		return (void*)a;
+		return a;
 	}
 
 	internal unsafe static std.dy* IntVectorConstruct(std.dy* a)
@@ -1070,7 +1070,7 @@ internal partial class Module1
 
 	internal unsafe static void Deallocate(std.hk* a, int* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.aln* IntVectorConstIteratorConstruct(std.aln* a, int* _Ptr, std._Container_base* _Pvector)
@@ -1126,7 +1126,7 @@ internal partial class Module1
 		nint num3 = num + (nint)_Dest;
 		if (num2 > 0)
 		{
-			memmove_s((void*)_Dest, (uint)num, (void*)_First, (uint)num);
+			memmove_s(_Dest, (uint)num, _First, (uint)num);
 		}
 		return (int*)num3;
 	}
@@ -1160,7 +1160,7 @@ internal partial class Module1
 		nint num3 = num + (nint)_Ptr;
 		if (num2 > 0U)
 		{
-			memmove_s((void*)_Ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s(_Ptr, (uint)num, _First, (uint)num);
 		}
 		return (int*)num3;
 	}
@@ -1189,7 +1189,7 @@ internal partial class Module1
 		ptr = (int*)((nint)_Dest - num);
 		if (num2 > 0)
 		{
-			memmove_s((void*)ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s(ptr, (uint)num, _First, (uint)num);
 		}
 		return ptr;
 	}
@@ -1218,7 +1218,7 @@ internal partial class Module1
 		nint num3 = num + (nint)_Dest;
 		if (num2 > 0)
 		{
-			memmove_s((void*)_Dest, (uint)num, (void*)_First, (uint)num);
+			memmove_s(_Dest, (uint)num, _First, (uint)num);
 		}
 		return (int*)num3;
 	}
@@ -1252,7 +1252,7 @@ internal partial class Module1
 		nint num3 = num + (nint)_Dest;
 		if (num2 > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)num, (void*)_First, (uint)num);
+			memmove_s(_Dest, (uint)num, _First, (uint)num);
 		}
 		return (int*)num3;
 	}
