@@ -606,26 +606,26 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Sets all eight doubles, four pairs of 16 bytes, to cse.
+	/// Sets all eight doubles, four pairs of 16 bytes, to no_bound.
 	/// </summary>
 	internal static unsafe BoundingBox* ConstructBoundingBox(BoundingBox* self)
 	{
 		var ptr = (sbyte*)self;
-		*(double*)ptr = cse;
+		*(double*)ptr = no_bound;
 
-		*(double*)(ptr + 8) = cse;
+		*(double*)(ptr + 8) = no_bound;
 
-		*(double*)(ptr + 16) = cse;
+		*(double*)(ptr + 16) = no_bound;
 
-		*(double*)(ptr + 16 + 8) = cse;
+		*(double*)(ptr + 16 + 8) = no_bound;
 
-		*(double*)(ptr + 32) = cse;
+		*(double*)(ptr + 32) = no_bound;
 
-		*(double*)(ptr + 32 + 8) = cse;
+		*(double*)(ptr + 32 + 8) = no_bound;
 
-		*(double*)(ptr + 48) = cse;
+		*(double*)(ptr + 48) = no_bound;
 
-		*(double*)(ptr + 48 + 8) = cse;
+		*(double*)(ptr + 48 + 8) = no_bound;
 
 		return self;
 	}

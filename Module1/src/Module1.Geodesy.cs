@@ -307,9 +307,9 @@ internal partial class Module1
 	static internal unsafe int IsCloserOnScreen(CompCoordItem* i1, CompCoordItem* i2)
 	{
 		int	result;
-		// ny is measured against ckf and nx against ckg. This returns 1 only when i1 is strictly
+		// ny is measured against reference_screen_y and nx against reference_screen_x. This returns 1 only when i1 is strictly
 		// nearer, so a tie returns 0.
-		if (System.Math.Sqrt(System.Math.Pow(*(int*)((byte*)i1 + 4) - ckf, 2.0) + System.Math.Pow(*(int*)i1 - ckg, 2.0)) < System.Math.Sqrt(System.Math.Pow(*(int*)((byte*)i2 + 4) - ckf, 2.0) + System.Math.Pow(*(int*)i2 - ckg, 2.0)))
+		if (System.Math.Sqrt(System.Math.Pow(*(int*)((byte*)i1 + 4) - reference_screen_y, 2.0) + System.Math.Pow(*(int*)i1 - reference_screen_x, 2.0)) < System.Math.Sqrt(System.Math.Pow(*(int*)((byte*)i2 + 4) - reference_screen_y, 2.0) + System.Math.Pow(*(int*)i2 - reference_screen_x, 2.0)))
 			result = 1;
 		else
 			result = 0;
@@ -319,11 +319,11 @@ internal partial class Module1
 	{
 		// Latitude and longitude differences are combined unscaled, so a degree of longitude
 		// weighs as much as a degree of latitude at any latitude. A tie returns 0.
-		double	latDiff1 = (*(double*)((byte*)i1 + 8)) - cke;
-		double	lonDiff1 = (*(double*)((byte*)i1 + 16)) - ckd;
+		double	latDiff1 = (*(double*)((byte*)i1 + 8)) - reference_latitude;
+		double	lonDiff1 = (*(double*)((byte*)i1 + 16)) - reference_longitude;
 		double	distance1 = System.Math.Sqrt(PowInt(lonDiff1, 2) + PowInt(latDiff1, 2));
-		double	latDiff2 = (*(double*)((byte*)i2 + 8)) - cke;
-		double	lonDiff2 = (*(double*)((byte*)i2 + 16)) - ckd;
+		double	latDiff2 = (*(double*)((byte*)i2 + 8)) - reference_latitude;
+		double	lonDiff2 = (*(double*)((byte*)i2 + 16)) - reference_longitude;
 		int	result;
 		if (distance1 < System.Math.Sqrt(PowInt(lonDiff2, 2) + PowInt(latDiff2, 2)))
 			result = 1;

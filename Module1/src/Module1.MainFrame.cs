@@ -540,7 +540,7 @@ internal partial class Module1
 
     internal static unsafe void SetParentWindow(CWnd* _parent)
     {
-        dsh = _parent;
+        parent_window = _parent;
     }
 
     internal static unsafe CRuntimeClass* GetThisRuntimeClass()
@@ -617,21 +617,21 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Forwards only while diw is set and dio is non-null.
+    /// Forwards only while coordinate_forwarding is set and coordinate_target is non-null.
     /// </summary>
     internal static unsafe void ForwardToDialog(ed* c)
     {
-        if (diw && dio != null)
+        if (coordinate_forwarding && coordinate_target != null)
         {
-            gmh(dio, c);
+            gmh(coordinate_target, c);
         }
     }
 
     internal static unsafe void ForwardMousePosition(int x, int y)
     {
-        if (diu != null)
+        if (mouse_position_target != null)
         {
-            rbb(diu, x, y);
+            rbb(mouse_position_target, x, y);
         }
     }
 
@@ -736,12 +736,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Only one track dialog exists at a time: a new one is built only while din is null, and din
-    /// keeps it. If allocation returns null, din stays null and the next command tries again.
+    /// Only one track dialog exists at a time: a new one is built only while track_dialog is null, and track_dialog
+    /// keeps it. If allocation returns null, track_dialog stays null and the next command tries again.
     /// </summary>
     internal static unsafe void MainFrameOpenTrackDialog(CMainFrame* self)
     {
-        if (din == null)
+        if (track_dialog == null)
         {
             TrackDialog* memory = (TrackDialog*)@new(484u);
             bool constructed = false;
@@ -767,16 +767,16 @@ internal partial class Module1
                     ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&jez), memory);
                 }
             }
-            din = dialog;
+            track_dialog = dialog;
         }
     }
 
     /// <summary>
-    /// Same single-instance rule as the track dialog, using dim.
+    /// Same single-instance rule as the track dialog, using submap_dialog.
     /// </summary>
     internal static unsafe void MainFrameOpenSubmapDialog(CMainFrame* self)
     {
-        if (dim == null)
+        if (submap_dialog == null)
         {
             SubmapSelectionDialog* memory = (SubmapSelectionDialog*)@new(224u);
             bool constructed = false;
@@ -800,7 +800,7 @@ internal partial class Module1
                     ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&jez), memory);
                 }
             }
-            dim = dialog;
+            submap_dialog = dialog;
         }
     }
 
@@ -811,12 +811,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same single-instance rule using dil. If construction throws, the raw 20-byte block is
+    /// Same single-instance rule using altitude_profile. If construction throws, the raw 20-byte block is
     /// deleted directly instead of through the unwind helper.
     /// </summary>
     internal static unsafe void MainFrameOpenAltitudeProfile(CMainFrame* self)
     {
-        if (dil == null)
+        if (altitude_profile == null)
         {
             CAltitudeProfile* memory = (CAltitudeProfile*)@new(20u);
             bool constructed = false;
@@ -840,7 +840,7 @@ internal partial class Module1
                     delete(memory);
                 }
             }
-            dil = profile;
+            altitude_profile = profile;
         }
     }
 

@@ -780,16 +780,16 @@ internal partial class Module1
         return *((int*)self + 2);
     }
     /// <summary>
-    /// Sets the four leading doubles to dob and zeroes bytes 32–63 and 68–79. Bytes 68–79 are the
+    /// Sets the four leading doubles to no_simple_bound and zeroes bytes 32–63 and 68–79. Bytes 68–79 are the
     /// slots MapDirectoryDestruct frees and clears.
     /// </summary>
     internal unsafe static MapHolder.MapDirectory* MapDirectoryConstruct(MapHolder.MapDirectory* self)
     {
-        *(double*)self = dob;
-        *((double*)self + 1) = dob;
+        *(double*)self = no_simple_bound;
+        *((double*)self + 1) = no_simple_bound;
         double* origin = (double*)((byte*)self + 16u);
-        *origin = dob;
-        *(origin + 1) = dob;
+        *origin = no_simple_bound;
+        *(origin + 1) = no_simple_bound;
         *(int*)((byte*)self + 32u) = 0;
         *(int*)((byte*)self + 36u) = 0;
         *(int*)((byte*)self + 40u) = 0;

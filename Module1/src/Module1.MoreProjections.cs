@@ -398,9 +398,9 @@ internal partial class Module1
         double lon = (*(double*)src_coord - falseEasting) / radius;
         double lat = (*((double*)src_coord + 1L) - falseNorthing) / radius;
         double rho = Math.Sqrt(lat * lat + lon * lon);
-        // Within ckc of the false origin, Atan2 would be unreliable, so the point is taken as the
+        // Within convergence_tolerance of the false origin, Atan2 would be unreliable, so the point is taken as the
         // origin itself.
-        if (Math.Abs(rho) < ckc)
+        if (Math.Abs(rho) < convergence_tolerance)
         {
             lon = 0.0;
             lat = conformalOriginLatitude;
@@ -429,7 +429,7 @@ internal partial class Module1
         int remaining = 15;
         double exponent = eccentricity * -0.5;
         double next = Math.Atan(ObliqueStereographicEccentricityFactor(projection, Math.Sin(lat) * eccentricity, exponent) * isometric) * 2.0 - 1.57079632675;
-        if (!(Math.Abs(next - lat) < ckc))
+        if (!(Math.Abs(next - lat) < convergence_tolerance))
         {
             do
             {
@@ -439,7 +439,7 @@ internal partial class Module1
                     break;
                 next = Math.Atan(ObliqueStereographicEccentricityFactor(projection, Math.Sin(next) * eccentricity, exponent) * isometric) * 2.0 - 1.57079632675;
             }
-            while (!(Math.Abs(next - lat) < ckc));
+            while (!(Math.Abs(next - lat) < convergence_tolerance));
         }
         double longitude;
         // Longitude is wrapped only when the central meridian is nonzero. Otherwise it is returned

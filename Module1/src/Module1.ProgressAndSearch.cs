@@ -9,18 +9,18 @@ internal partial class Module1
         while (true)
         {
             // This runs as a thread procedure and never returns. It keeps stepping the progress
-            // bar whose window handle is read at offset 152 of dsf. PBM_GETPOS reads the current
+            // bar whose window handle is read at offset 152 of progress_dialog. PBM_GETPOS reads the current
             // position.
-            int position = SendMessageW(*(int*)(checked((nint)dsf) + 152), 1032u, 0u, 0);
+            int position = SendMessageW(*(int*)(checked((nint)progress_dialog) + 152), 1032u, 0u, 0);
             // When the position reaches 10 it goes back to 0, so the bar cycles 0, 1, …, 10, 0 for
             // as long as the thread lives.
             if (position == 10)
             {
-                SendMessageW(*(int*)(checked((nint)dsf) + 152), 1026u, 0u, 0);
+                SendMessageW(*(int*)(checked((nint)progress_dialog) + 152), 1026u, 0u, 0);
             }
             else
             {
-                SendMessageW(*(int*)(checked((nint)dsf) + 152), 1026u, (uint)unchecked(position + 1), 0);
+                SendMessageW(*(int*)(checked((nint)progress_dialog) + 152), 1026u, (uint)unchecked(position + 1), 0);
             }
         }
     }
@@ -581,10 +581,10 @@ internal partial class Module1
     {
         // The flag is cleared after FtpQuit, so later calls do nothing. If no session was open,
         // nothing is sent.
-        if (dso)
+        if (ftp_connected)
         {
-            FtpQuit(dsp);
-            dso = false;
+            FtpQuit(ftp_connection);
+            ftp_connected = false;
         }
     }
 

@@ -353,11 +353,11 @@ internal unsafe partial class Module1
         } else {
             LambertConformalConic_Projection* r = (LambertConformalConic_Projection*)((IntPtr)projection + 304);
             // At a pole the cone does not reach (exponent sign times latitude <= 0), both
-            // coordinates come back as ckj with zone 0. At the other pole the radius is 0 and the
+            // coordinates come back as no_coordinate with zone 0. At the other pole the radius is 0 and the
             // point maps to the apex.
             if (*(double*)r * g <= 0d) {
-                *(double*)result = ckj;
-                *(double*)((IntPtr)result + 8) = ckj;
+                *(double*)result = no_coordinate;
+                *(double*)((IntPtr)result + 8) = no_coordinate;
                 *(int*)((IntPtr)result + 16) = 0;
                 *(sbyte*)((IntPtr)result + 20) = 48;
                 return result;
@@ -374,15 +374,15 @@ internal unsafe partial class Module1
 
     internal static unsafe std.ee* LatLon_XYToLatLon(LatLon_Projection* projection, std.ee* result, ed* src_coord)
     {
-        *(double*)result = ckj;
-        *(double*)((IntPtr)result + 8) = ckj;
+        *(double*)result = no_coordinate;
+        *(double*)((IntPtr)result + 8) = no_coordinate;
         return result;
     }
 
     internal static unsafe ed* LatLon_LatLonToXY(LatLon_Projection* projection, ed* result, std.ee* src_coord)
     {
-        *(double*)result = ckj;
-        *(double*)((IntPtr)result + 8) = ckj;
+        *(double*)result = no_coordinate;
+        *(double*)((IntPtr)result + 8) = no_coordinate;
         *(int*)((IntPtr)result + 16) = 0;
         *(sbyte*)((IntPtr)result + 20) = 48;
         return result;

@@ -137,7 +137,7 @@ internal partial class Module1
         int _hr = kgq(a, clsid, pOuter, dwClsContext);
         // HRESULTs below zero are failures. E_NOINTERFACE (0x80004002) is let through without
         // raising; any other failure goes to _com_issue_error.
-        if (_hr < 0 && _hr != unchecked((int)0x80004002))
+        if (_hr < 0 && _hr != E_NOINTERFACE)
         {
             _com_issue_error(_hr);
         }
@@ -149,7 +149,7 @@ internal partial class Module1
         // E_POINTER (0x80004003) is raised when no interface is held.
         if (a->pInterface == null)
         {
-            _com_issue_error(unchecked((int)0x80004003));
+            _com_issue_error(E_POINTER);
         }
         return a->pInterface;
     }

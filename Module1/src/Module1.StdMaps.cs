@@ -687,10 +687,10 @@ internal partial class Module1 {
     internal static unsafe void mzn(void* coord) { }
 
     /// <summary>
-    /// Creates the shared dpl object once; later calls do nothing while it is set.
+    /// Creates the shared point_selection object once; later calls do nothing while it is set.
     /// </summary>
     internal static unsafe void CreatePointSelection(CChildView* _view) {
-        if (dpl == null) {
+        if (point_selection == null) {
             PointSelection* pointSelection = (PointSelection*)@new(24);
             PointSelection* created = null;
             bool constructed = false;
@@ -704,16 +704,15 @@ internal partial class Module1 {
                     delete(pointSelection);
                 }
             }
-            // dpl is assigned only after construction completes; if @new returned null, it stays
+            // point_selection is assigned only after construction completes; if @new returned null, it stays
             // null.
-            dpl = created;
+            point_selection = created;
         }
     }
 
     internal static unsafe arf* CreateInstance(arf* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext) {
         // E_NOINTERFACE is passed through without raising; any other failure code throws via
         // _com_issue_error.
-        const int E_NOINTERFACE = unchecked((int)0x80004002);
         *(int*)a = default;
         int _hr = mzz(a, clsid, pOuter, dwClsContext);
         if (_hr < 0 && E_NOINTERFACE != _hr) {
@@ -723,7 +722,6 @@ internal partial class Module1 {
     }
 
     internal static unsafe DialogStore.INearestTrackSelection* GetInterface(arf* a) {
-        const int E_POINTER = unchecked((int)0x80004003);
         // An empty pointer throws E_POINTER rather than being returned.
         if (*(int*)a == 0) {
             _com_issue_error(E_POINTER);

@@ -848,7 +848,7 @@ internal partial class Module1
 		// Accepts only a zero argument. Any nonzero value raises, and the pointer stays null.
 		if (@null != 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(E_POINTER);
 		}
 		return a;
 	}
@@ -858,7 +858,7 @@ internal partial class Module1
 		// Dereferencing an empty pointer raises instead of returning null.
 		if (*(int*)a == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(E_POINTER);
 		}
 		return (DialogStore.IPOI*)(*(int*)a);
 	}
@@ -868,7 +868,7 @@ internal partial class Module1
 		*(int*)a = 0;
 		if (@null != 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(E_POINTER);
 		}
 		return a;
 	}
@@ -895,7 +895,7 @@ internal partial class Module1
 		num = kei(a, clsid, pOuter, dwClsContext);
 		// Failures are raised except for the one code tested here. That code returns normally and
 		// leaves the wrapper as kei left it.
-		if (num < 0 && num != -2147467262)
+		if (num < 0 && num != E_NOINTERFACE)
 		{
 			_com_issue_error(num);
 		}
@@ -906,7 +906,7 @@ internal partial class Module1
 	{
 		if (*(int*)a == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(E_POINTER);
 		}
 		return (DialogStore.IImportGPX*)(*(int*)a);
 	}
