@@ -5,7 +5,7 @@ namespace Tests
 {
 	// The projections of Module1, each given its native projection object as a buffer of doubles
 	// laid out at the byte offsets the code reads. Coordinates go in as std.ee (lat, lon in
-	// degrees) and come out as ed (x, y, int zone at +16, sbyte band at +20).
+	// degrees) and come out as XYCoordinate (x, y, int zone at +16, sbyte band at +20).
 	public unsafe class Module1ProjectionTests
 	{
 		const double Deg = Math.PI / 180;
@@ -58,8 +58,8 @@ namespace Tests
 		{
 			double* p = stackalloc double[16];
 			Datum(p, WgsA, WgsInvF);
-			Map fwd = (q, r, s) => Module1.UTM_LatLonToXY((UTM_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.UTM_XYToLatLon((UTM_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.UTM_LatLonToXY((UTM_Projection*)q, (XYCoordinate*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.UTM_XYToLatLon((UTM_Projection*)q, (std.ee*)r, (XYCoordinate*)s);
 			double[] onMeridian = RoundTrip(p, fwd, inv, 45, 15);
 			Assert.Equal(500000, onMeridian[0], 1e-3);
 			Assert.Equal(0.9996 * Arc(WgsA, E2(WgsInvF), 45), onMeridian[1], 1e-3);
@@ -83,8 +83,8 @@ namespace Tests
 		{
 			double* p = stackalloc double[16];
 			Datum(p, 6378245, 298.3);
-			Map fwd = (q, r, s) => Module1.GeographicToGaussKrueger((S42_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.GaussKruegerToGeographic((S42_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.GeographicToGaussKrueger((S42_Projection*)q, (XYCoordinate*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.GaussKruegerToGeographic((S42_Projection*)q, (std.ee*)r, (XYCoordinate*)s);
 			double[] onMeridian = RoundTrip(p, fwd, inv, 50, 21);
 			Assert.Equal(4500000, onMeridian[0], 1e-3);
 			Assert.Equal(Arc(6378245, E2(298.3), 50), onMeridian[1], 1e-3);
@@ -108,8 +108,8 @@ namespace Tests
 			p[38] = 15.0 / 16 * a * (n * n - Math.Pow(n, 3) + 0.75 * (Math.Pow(n, 4) - Math.Pow(n, 5)));
 			p[39] = 35.0 / 48 * a * (Math.Pow(n, 3) - Math.Pow(n, 4) + 11.0 / 16 * Math.Pow(n, 5));
 			p[40] = 315.0 / 512 * a * (Math.Pow(n, 4) - Math.Pow(n, 5));
-			Map fwd = (q, r, s) => Module1.TransverseMercator_LatLonToXY((TransverseMercator_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.TransverseMercator_XYToLatLon((TransverseMercator_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.TransverseMercator_LatLonToXY((TransverseMercator_Projection*)q, (XYCoordinate*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.TransverseMercator_XYToLatLon((TransverseMercator_Projection*)q, (std.ee*)r, (XYCoordinate*)s);
 			double[] onMeridian = RoundTrip(p, fwd, inv, 45, 15);
 			Assert.Equal(500000, onMeridian[0], 1e-3);
 			Assert.Equal(0.9996 * Arc(a, e2, 45), onMeridian[1], 1e-3);
@@ -120,8 +120,8 @@ namespace Tests
 		[Fact]
 		public void SjtskGoesBothWaysAndPutsTheAxisOnTheMeridian24Degrees50EastOfGreenwich()
 		{
-			Map fwd = (q, r, s) => Module1.SJTSK_LatLonToXY(null, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.SJTSK_XYToLatLon(null, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.SJTSK_LatLonToXY(null, (XYCoordinate*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.SJTSK_XYToLatLon(null, (std.ee*)r, (XYCoordinate*)s);
 			double[] prague = RoundTrip(null, fwd, inv, 50.0875, 14.4214);
 			Assert.InRange(prague[0], 700000, 800000);
 			Assert.InRange(prague[1], 1000000, 1100000);
@@ -164,8 +164,8 @@ namespace Tests
 			p[39] = aF;
 			p[40] = aF * Math.Pow(t(46.5), n);
 			p[41] = e;
-			Map fwd = (q, r, s) => Module1.Lambert_LatLonToXY((LambertConformalConic_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.Lambert_XYToLatLon((LambertConformalConic_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.Lambert_LatLonToXY((LambertConformalConic_Projection*)q, (XYCoordinate*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.Lambert_XYToLatLon((LambertConformalConic_Projection*)q, (std.ee*)r, (XYCoordinate*)s);
 			double[] origin = RoundTrip(p, fwd, inv, 46.5, 3);
 			Assert.Equal(700000, origin[0], 1e-3);
 			Assert.Equal(6600000, origin[1], 1e-3);
@@ -176,7 +176,7 @@ namespace Tests
 			double* pole = stackalloc double[3];
 			double* ll = stackalloc double[2];
 			ll[0] = -90;
-			Module1.Lambert_LatLonToXY((LambertConformalConic_Projection*)p, (ed*)pole, (std.ee*)ll);
+			Module1.Lambert_LatLonToXY((LambertConformalConic_Projection*)p, (XYCoordinate*)pole, (std.ee*)ll);
 			Assert.True(double.IsNaN(pole[0]) && double.IsNaN(pole[1]));
 		}
 
@@ -202,8 +202,8 @@ namespace Tests
 			p[47] = a * Math.Sqrt(c - n * Q(e, 23)) / n;
 			p[48] = c;
 			p[49] = a / n;
-			Map fwd = (q, r, s) => Module1.Albers_LatLonToXY((AlbersEquaAreaConic_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.Albers_XYToLatLon((AlbersEquaAreaConic_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.Albers_LatLonToXY((AlbersEquaAreaConic_Projection*)q, (XYCoordinate*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.Albers_XYToLatLon((AlbersEquaAreaConic_Projection*)q, (std.ee*)r, (XYCoordinate*)s);
 			double[] origin = RoundTrip(p, fwd, inv, 23, -96);
 			Assert.Equal(0, origin[0], 1e-3);
 			Assert.Equal(0, origin[1], 1e-3);
@@ -231,8 +231,8 @@ namespace Tests
 			p[43] = Math.Cos(chi0);
 			p[44] = Math.Sin(chi0);
 			p[45] = 2 * 0.9999079 * Math.Sqrt(1 - e2) / (1 - e2 * sin0 * sin0);
-			Map fwd = (q, r, s) => Module1.ObliqueStereographic_LatLonToXY((ObliqueStereographic_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.ObliqueStereographic_XYToLatLon((ObliqueStereographic_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.ObliqueStereographic_LatLonToXY((ObliqueStereographic_Projection*)q, (XYCoordinate*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.ObliqueStereographic_XYToLatLon((ObliqueStereographic_Projection*)q, (std.ee*)r, (XYCoordinate*)s);
 			double[] origin = RoundTrip(p, fwd, inv, lat0, 5.387638889);
 			Assert.Equal(155000, origin[0], 1e-2);
 			Assert.Equal(463000, origin[1], 1e-2);
@@ -254,15 +254,15 @@ namespace Tests
 			p[37] = 7 * e2 * e2 / 48 + 29 * Math.Pow(e2, 3) / 240 + 811 * Math.Pow(e2, 4) / 11520;
 			p[38] = 7 * Math.Pow(e2, 3) / 120 + 81 * Math.Pow(e2, 4) / 1120;
 			p[39] = 4279 * Math.Pow(e2, 4) / 161280;
-			Map fwd = (q, r, s) => Module1.Mercator_LatLonToXY((Mercator_Projection*)q, (ed*)r, (std.ee*)s);
-			Map inv = (q, r, s) => Module1.Mercator_XYToLatLon((Mercator_Projection*)q, (std.ee*)r, (ed*)s);
+			Map fwd = (q, r, s) => Module1.Mercator_LatLonToXY((Mercator_Projection*)q, (XYCoordinate*)r, (std.ee*)s);
+			Map inv = (q, r, s) => Module1.Mercator_XYToLatLon((Mercator_Projection*)q, (std.ee*)r, (XYCoordinate*)s);
 			double s45 = Math.Sin(45 * Deg);
 			double[] xy = RoundTrip(p, fwd, inv, 45, 11);
 			Assert.Equal(1000 + a * 0.999 * Deg, xy[0], 1e-3);
 			Assert.Equal(a * 0.999 * (Atanh(s45) - e * Atanh(e * s45)), xy[1], 1e-3);
 			RoundTrip(p, fwd, inv, -70, -170);
-			fwd = (q, r, s) => Module1.Mercator_LatLonToXYSpherical((Mercator_Projection*)q, (ed*)r, (std.ee*)s);
-			inv = (q, r, s) => Module1.Mercator_XYToLatLonSpherical((Mercator_Projection*)q, (std.ee*)r, (ed*)s);
+			fwd = (q, r, s) => Module1.Mercator_LatLonToXYSpherical((Mercator_Projection*)q, (XYCoordinate*)r, (std.ee*)s);
+			inv = (q, r, s) => Module1.Mercator_XYToLatLonSpherical((Mercator_Projection*)q, (std.ee*)r, (XYCoordinate*)s);
 			Assert.Equal(a * 0.999 * Atanh(s45), RoundTrip(p, fwd, inv, 45, 12)[1], 1e-3);
 			RoundTrip(p, fwd, inv, -80, 190 - 360);
 
@@ -272,8 +272,8 @@ namespace Tests
 			eq[32] = 200;
 			eq[33] = 6371000 * Math.Cos(30 * Deg);
 			eq[34] = 6371000;
-			fwd = (q, r, s) => Module1.EquidistantCylindrical_LatLonToXY((EquidistantCylindrical_Projection*)q, (ed*)r, (std.ee*)s);
-			inv = (q, r, s) => Module1.EquidistantCylindrical_XYToLatLon((EquidistantCylindrical_Projection*)q, (std.ee*)r, (ed*)s);
+			fwd = (q, r, s) => Module1.EquidistantCylindrical_LatLonToXY((EquidistantCylindrical_Projection*)q, (XYCoordinate*)r, (std.ee*)s);
+			inv = (q, r, s) => Module1.EquidistantCylindrical_XYToLatLon((EquidistantCylindrical_Projection*)q, (std.ee*)r, (XYCoordinate*)s);
 			xy = RoundTrip(eq, fwd, inv, 45, 85);
 			Assert.Equal(200 + eq[33] * Math.PI / 2, xy[0], 1e-2);
 			Assert.Equal(100 + 6371000 * Math.PI / 4, xy[1], 1e-2);

@@ -378,7 +378,7 @@ internal partial class Module1
 		return result;}
 
 	/* Gauss-Krueger easting/northing to geographic latitude/longitude in degrees */
-	static internal unsafe std.ee* GaussKruegerToGeographic(S42_Projection* projection, std.ee* result, ed* src_coord)
+	static internal unsafe std.ee* GaussKruegerToGeographic(S42_Projection* projection, std.ee* result, XYCoordinate* src_coord)
 	{
 		double	easting = *(double*)src_coord;
 		double	northing = *(double*)((byte*)src_coord + 8);
@@ -436,7 +436,7 @@ internal partial class Module1
 		return result;}
 
 	/* geographic latitude/longitude in degrees to Gauss-Krueger easting/northing in the given zone */
-	static internal unsafe ed* GeographicToGaussKrueger(S42_Projection* projection, ed* result, std.ee* src_coord, int new_zone)
+	static internal unsafe XYCoordinate* GeographicToGaussKrueger(S42_Projection* projection, XYCoordinate* result, std.ee* src_coord, int new_zone)
 	{
 		double	lat = *(double*)src_coord;
 		double	lon = *(double*)((byte*)src_coord + 8);
@@ -487,7 +487,7 @@ internal partial class Module1
 		return result;}
 
 	/* zone is derived from the longitude */
-	static internal unsafe ed* GeographicToGaussKrueger(S42_Projection* projection, ed* result, std.ee* src_coord)
+	static internal unsafe XYCoordinate* GeographicToGaussKrueger(S42_Projection* projection, XYCoordinate* result, std.ee* src_coord)
 	{
 		double	zone;
 		// Positive longitudes give zone lon/6+1, truncated, so 21.5 gives 4. Zero and negative

@@ -619,7 +619,7 @@ internal partial class Module1
     /// <summary>
     /// Forwards only while coordinate_forwarding is set and coordinate_target is non-null.
     /// </summary>
-    internal static unsafe void ForwardToDialog(ed* c)
+    internal static unsafe void ForwardToDialog(XYCoordinate* c)
     {
         if (coordinate_forwarding && coordinate_target != null)
         {
@@ -970,7 +970,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe are* CreateInstance(are* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+    internal static unsafe IMapsLocationsPtr* CreateInstance(IMapsLocationsPtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
     {
         *(void**)self = null;
         int result = mdv(self, clsid, pOuter, dwClsContext);
@@ -984,7 +984,7 @@ internal partial class Module1
     /// <summary>
     /// An empty pointer is turned into an E_POINTER COM error instead of being returned as null.
     /// </summary>
-    internal static unsafe DialogStore.IMapsLocations* GetInterface(are* self)
+    internal static unsafe DialogStore.IMapsLocations* GetInterface(IMapsLocationsPtr* self)
     {
         if (*(void**)self == null)
         {
@@ -993,7 +993,7 @@ internal partial class Module1
         return *(DialogStore.IMapsLocations**)self;
     }
 
-    internal static unsafe ali* CreateInstance(ali* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+    internal static unsafe IPOIPtr* CreateInstance(IPOIPtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
     {
         *(void**)self = null;
         int result = mdx(self, clsid, pOuter, dwClsContext);
@@ -1004,7 +1004,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe alh* CreateInstance(alh* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+    internal static unsafe IPOIDatabasePtr* CreateInstance(IPOIDatabasePtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
     {
         *(void**)self = null;
         int result = mdy(self, clsid, pOuter, dwClsContext);
@@ -1015,7 +1015,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe SpatialLibrarySharp.IPOIDatabase* GetInterface(alh* self)
+    internal static unsafe SpatialLibrarySharp.IPOIDatabase* GetInterface(IPOIDatabasePtr* self)
     {
         if (*(void**)self == null)
         {
@@ -1035,7 +1035,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe arg* CreateInstance(arg* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+    internal static unsafe IDialogStorePtr* CreateInstance(IDialogStorePtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
     {
         *(void**)self = null;
         int result = mei(self, clsid, pOuter, dwClsContext);
@@ -1046,7 +1046,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe DialogStore.IDialogStore* GetInterface(arg* self)
+    internal static unsafe DialogStore.IDialogStore* GetInterface(IDialogStorePtr* self)
     {
         if (*(void**)self == null)
         {
@@ -1101,7 +1101,7 @@ internal partial class Module1
         return *(void**)((nint)self + 4) != *(void**)((nint)_Right + 4);
     }
 
-    internal static unsafe arb* CreateInstance(arb* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+    internal static unsafe ICheckIntegrityPtr* CreateInstance(ICheckIntegrityPtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
     {
         *(void**)self = null;
         int result = meo(self, clsid, pOuter, dwClsContext);
@@ -1112,7 +1112,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe DialogStore.ICheckIntegrity* GetInterface(arb* self)
+    internal static unsafe DialogStore.ICheckIntegrity* GetInterface(ICheckIntegrityPtr* self)
     {
         if (*(void**)self == null)
         {

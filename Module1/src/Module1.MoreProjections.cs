@@ -34,7 +34,7 @@ internal partial class Module1
 
     public static extern unsafe bool rhk(std.cx* p0, std.cx* p1);
 
-    internal static unsafe std.ee* TransverseMercator_XYToLatLon(TransverseMercator_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* TransverseMercator_XYToLatLon(TransverseMercator_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         double semiMajor = *((double*)projection + 8);
         double originLatitude = *((double*)projection + 29);
@@ -123,7 +123,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ed* TransverseMercator_LatLonToXY(TransverseMercator_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* TransverseMercator_LatLonToXY(TransverseMercator_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         double semiMajor = *((double*)projection + 8);
         double originLatitude = *((double*)projection + 29);
@@ -192,7 +192,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ee* EquidistantCylindrical_XYToLatLon(EquidistantCylindrical_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* EquidistantCylindrical_XYToLatLon(EquidistantCylindrical_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         double centralMeridian = *((double*)projection + 30);
         double falseNorthing = *((double*)projection + 31);
@@ -211,7 +211,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ed* EquidistantCylindrical_LatLonToXY(EquidistantCylindrical_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* EquidistantCylindrical_LatLonToXY(EquidistantCylindrical_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         double centralMeridian = *((double*)projection + 30);
         double falseNorthing = *((double*)projection + 31);
@@ -232,7 +232,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ee* Albers_XYToLatLon(AlbersEquaAreaConic_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* Albers_XYToLatLon(AlbersEquaAreaConic_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         double centralMeridian = *((double*)projection + 32);
         double falseNorthing = *((double*)projection + 33);
@@ -332,7 +332,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ed* Albers_LatLonToXY(AlbersEquaAreaConic_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* Albers_LatLonToXY(AlbersEquaAreaConic_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         double centralMeridian = *((double*)projection + 32);
         double falseNorthing = *((double*)projection + 33);
@@ -382,7 +382,7 @@ internal partial class Module1
         return x - Math.Floor(x / 6.283185307 + 0.5) * 6.283185307;
     }
 
-    internal static unsafe std.ee* ObliqueStereographic_XYToLatLon(ObliqueStereographic_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* ObliqueStereographic_XYToLatLon(ObliqueStereographic_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         double centralMeridian = *((double*)projection + 30);
         double falseNorthing = *((double*)projection + 31);
@@ -453,7 +453,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ed* ObliqueStereographic_LatLonToXY(ObliqueStereographic_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* ObliqueStereographic_LatLonToXY(ObliqueStereographic_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         double centralMeridian = *((double*)projection + 30);
         double falseNorthing = *((double*)projection + 31);
@@ -504,7 +504,7 @@ internal partial class Module1
         return *hno(projections, datum);
     }
 
-    internal static unsafe int XYCoordinatesEqual(ed* left, ed* right)
+    internal static unsafe int XYCoordinatesEqual(XYCoordinate* left, XYCoordinate* right)
     {
         // Items are equal only when both doubles and both tag fields match exactly. No tolerance
         // is applied.

@@ -47,7 +47,7 @@ internal partial class Module1
     
     internal static unsafe void ProgressDialogDoDataExchange(ProgressDialog* dialog, CDataExchange* pDX)
     {
-        DDX_Text(pDX, 1069, (ATL.qm*)((nint)dialog + 116));
+        DDX_Text(pDX, 1069, (ATL.CStringT*)((nint)dialog + 116));
         DDX_Control(pDX, 1068, (CWnd*)((nint)dialog + 120));
     }
 

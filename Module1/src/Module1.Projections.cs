@@ -6,7 +6,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The output zone is 0 and the band is 48, as in the Lambert and Mercator results.
     /// </summary>
-    internal static unsafe ed* SJTSK_LatLonToXY(SJTSK_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* SJTSK_LatLonToXY(SJTSK_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         double c, d, e, f, h, i, l, m, n, p, q, r, s, t, v;
         double x = *(double*)src_coord * 3.1415926535 / 180d;
@@ -45,7 +45,7 @@ internal unsafe partial class Module1
     /// ReferenceMeridian() is subtracted from the longitude here and added to it in SJTSK_LatLonToXY. Both
     /// directions must see the same value, or a round trip shifts the longitude.
     /// </summary>
-    internal static unsafe std.ee* SJTSK_XYToLatLon(SJTSK_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* SJTSK_XYToLatLon(SJTSK_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         double c, d, e, f, h, i, l, m, n, p, q, r, s, t, v, x, y, ar, aq, bb, by;
         double cs = *(double*)src_coord;
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
     /// new_zone is used as given, so a caller can project into a neighbouring zone; the band still
     /// comes from the latitude.
     /// </summary>
-    internal static unsafe ed* UTM_LatLonToXYInZone(UTM_Projection* projection, ed* result, std.ee* src_coord, int new_zone)
+    internal static unsafe XYCoordinate* UTM_LatLonToXYInZone(UTM_Projection* projection, XYCoordinate* result, std.ee* src_coord, int new_zone)
     {
         double c, d, e, f, h, i, l, m, p, q, r, s, t, v, x, y, ar, @as;
         sbyte bb;
@@ -196,7 +196,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static unsafe ed* UTM_LatLonToXY(UTM_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* UTM_LatLonToXY(UTM_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         double e;
         int d;
@@ -227,7 +227,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static unsafe std.ee* UTM_XYToLatLon(UTM_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* UTM_XYToLatLon(UTM_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         double c, d, e, f, h, i, l, m, n, p;
         double x = *(double*)((IntPtr)projection + 64);
@@ -275,7 +275,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static unsafe std.ee* Lambert_XYToLatLon(LambertConformalConic_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* Lambert_XYToLatLon(LambertConformalConic_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         double c = 0d, d, e, f, h;
         double i = *(double*)src_coord - *(double*)((IntPtr)projection + 272);
@@ -339,7 +339,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static unsafe ed* Lambert_LatLonToXY(LambertConformalConic_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* Lambert_LatLonToXY(LambertConformalConic_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         double c, d;
         double g = *(double*)src_coord * 0.017453292519444445;
@@ -372,14 +372,14 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static unsafe std.ee* LatLon_XYToLatLon(LatLon_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* LatLon_XYToLatLon(LatLon_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         *(double*)result = no_coordinate;
         *(double*)((IntPtr)result + 8) = no_coordinate;
         return result;
     }
 
-    internal static unsafe ed* LatLon_LatLonToXY(LatLon_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* LatLon_LatLonToXY(LatLon_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         *(double*)result = no_coordinate;
         *(double*)((IntPtr)result + 8) = no_coordinate;
@@ -397,7 +397,7 @@ internal unsafe partial class Module1
         return lowBits != 0 && ((*(uint*)((IntPtr)projection + 108 + 8) - lowBits) >> 5) >= 2;
     }
 
-    internal static unsafe std.ee* Mercator_XYToLatLon(Mercator_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* Mercator_XYToLatLon(Mercator_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         double c, d;
         d = *(double*)((IntPtr)projection + 264) * *(double*)((IntPtr)projection + 64);
@@ -416,7 +416,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static unsafe std.ee* Mercator_XYToLatLonSpherical(Mercator_Projection* projection, std.ee* result, ed* src_coord)
+    internal static unsafe std.ee* Mercator_XYToLatLonSpherical(Mercator_Projection* projection, std.ee* result, XYCoordinate* src_coord)
     {
         double c = *(double*)((IntPtr)projection + 264) * *(double*)((IntPtr)projection + 64);
         *(double*)result = (1.57079632675 - Math.Atan(1d / Math.Exp((*(double*)((IntPtr)src_coord + 8) - *(double*)((IntPtr)projection + 248)) / c)) * 2d) * 
@@ -427,7 +427,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static unsafe ed* Mercator_LatLonToXY(Mercator_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* Mercator_LatLonToXY(Mercator_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         double c, d, e;
         double f = *(double*)src_coord * 0.017453292519444445;
@@ -452,7 +452,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static unsafe ed* Mercator_LatLonToXYSpherical(Mercator_Projection* projection, ed* result, std.ee* src_coord)
+    internal static unsafe XYCoordinate* Mercator_LatLonToXYSpherical(Mercator_Projection* projection, XYCoordinate* result, std.ee* src_coord)
     {
         double c, d;
         double e = *(double*)src_coord * 0.017453292519444445;

@@ -131,7 +131,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe aly* CreateImportMap(aly* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+    internal static unsafe IImportMapPtr* CreateImportMap(IImportMapPtr* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
     {
         a->pInterface = null;
         int _hr = kgq(a, clsid, pOuter, dwClsContext);
@@ -144,7 +144,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe DialogStore.IImportMap* GetImportMap(aly* a)
+    internal static unsafe DialogStore.IImportMap* GetImportMap(IImportMapPtr* a)
     {
         // E_POINTER (0x80004003) is raised when no interface is held.
         if (a->pInterface == null)

@@ -657,13 +657,13 @@ internal partial class Module1 {
         // Controls 1032, 1034 and 1043 are bound twice, once as a control member and once as text.
         DDX_Control(pDX, 1034, (CWnd*)((int*)a + 30));
         DDX_Control(pDX, 1032, (CWnd*)((int*)a + 51));
-        DDX_Text(pDX, 1029, (ATL.qm*)((int*)a + 72));
-        DDX_Text(pDX, 1030, (ATL.qm*)((int*)a + 73));
-        DDX_Text(pDX, 1032, (ATL.qm*)((int*)a + 74));
-        DDX_Text(pDX, 1034, (ATL.qm*)((int*)a + 75));
-        DDX_Text(pDX, 1037, (ATL.qm*)((int*)a + 76));
-        DDX_Text(pDX, 1036, (ATL.qm*)((int*)a + 77));
-        DDX_Text(pDX, 1043, (ATL.qm*)((int*)a + 78));
+        DDX_Text(pDX, 1029, (ATL.CStringT*)((int*)a + 72));
+        DDX_Text(pDX, 1030, (ATL.CStringT*)((int*)a + 73));
+        DDX_Text(pDX, 1032, (ATL.CStringT*)((int*)a + 74));
+        DDX_Text(pDX, 1034, (ATL.CStringT*)((int*)a + 75));
+        DDX_Text(pDX, 1037, (ATL.CStringT*)((int*)a + 76));
+        DDX_Text(pDX, 1036, (ATL.CStringT*)((int*)a + 77));
+        DDX_Text(pDX, 1043, (ATL.CStringT*)((int*)a + 78));
         DDX_Control(pDX, 1043, (CWnd*)((int*)a + 79));
     }
 
@@ -710,7 +710,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe arf* CreateInstance(arf* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext) {
+    internal static unsafe INearestTrackSelectionPtr* CreateInstance(INearestTrackSelectionPtr* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext) {
         // E_NOINTERFACE is passed through without raising; any other failure code throws via
         // _com_issue_error.
         *(int*)a = default;
@@ -721,7 +721,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe DialogStore.INearestTrackSelection* GetInterface(arf* a) {
+    internal static unsafe DialogStore.INearestTrackSelection* GetInterface(INearestTrackSelectionPtr* a) {
         // An empty pointer throws E_POINTER rather than being returned.
         if (*(int*)a == 0) {
             _com_issue_error(E_POINTER);
@@ -774,10 +774,10 @@ internal partial class Module1 {
         DDX_Text(pDX, 1021, (double*)((int*)a + 154));
         DDX_Text(pDX, 1022, (double*)((int*)a + 156));
         DDX_Text(pDX, 1019, (double*)((int*)a + 158));
-        DDX_Text(pDX, 1081, (ATL.qm*)((int*)a + 160));
-        DDX_Text(pDX, 1080, (ATL.qm*)((int*)a + 161));
-        DDX_Text(pDX, 1077, (ATL.qm*)((int*)a + 162));
-        DDX_Text(pDX, 1079, (ATL.qm*)((int*)a + 163));
+        DDX_Text(pDX, 1081, (ATL.CStringT*)((int*)a + 160));
+        DDX_Text(pDX, 1080, (ATL.CStringT*)((int*)a + 161));
+        DDX_Text(pDX, 1077, (ATL.CStringT*)((int*)a + 162));
+        DDX_Text(pDX, 1079, (ATL.CStringT*)((int*)a + 163));
     }
 
     internal static unsafe AFX_MSGMAP* PrintSetup2GetMessageMap(PrintSetup2* a) => naq();

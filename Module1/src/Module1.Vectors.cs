@@ -486,7 +486,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static CArchive* ArchiveCopyConstruct(CArchive* a, CArchive* arSrc)
 	{
-		req((ATL.qm*)((nint)a + 20));
+		req((ATL.CStringT*)((nint)a + 20));
 		return a;
 	}
 
@@ -842,7 +842,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static ali* ConstructNullComPtr(ali* a, int @null)
+	internal unsafe static IPOIPtr* ConstructNullComPtr(IPOIPtr* a, int @null)
 	{
 		*(int*)a = 0;
 		// Accepts only a zero argument. Any nonzero value raises, and the pointer stays null.
@@ -853,7 +853,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static DialogStore.IPOI* GetInterface(ali* a)
+	internal unsafe static DialogStore.IPOI* GetInterface(IPOIPtr* a)
 	{
 		// Dereferencing an empty pointer raises instead of returning null.
 		if (*(int*)a == 0)
@@ -863,7 +863,7 @@ internal partial class Module1
 		return (DialogStore.IPOI*)(*(int*)a);
 	}
 
-	internal unsafe static alh* ConstructNullComPtr(alh* a, int @null)
+	internal unsafe static IPOIDatabasePtr* ConstructNullComPtr(IPOIDatabasePtr* a, int @null)
 	{
 		*(int*)a = 0;
 		if (@null != 0)
@@ -876,7 +876,7 @@ internal partial class Module1
 	/// <summary>
 	/// Unlike GetInterface, this returns the stored pointer without a null check.
 	/// </summary>
-	internal unsafe static SpatialLibrarySharp.IPOIDatabase* GetInterfaceUnchecked(alh* a)
+	internal unsafe static SpatialLibrarySharp.IPOIDatabase* GetInterfaceUnchecked(IPOIDatabasePtr* a)
 	{
 		return (SpatialLibrarySharp.IPOIDatabase*)(*(int*)a);
 	}
@@ -888,7 +888,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static alj* CreateInstance(alj* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal unsafe static IImportGPXPtr* CreateInstance(IImportGPXPtr* a, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		int num;
 		*(int*)a = 0;
@@ -902,7 +902,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static DialogStore.IImportGPX* GetInterface(alj* a)
+	internal unsafe static DialogStore.IImportGPX* GetInterface(IImportGPXPtr* a)
 	{
 		if (*(int*)a == 0)
 		{

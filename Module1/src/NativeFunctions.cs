@@ -121,7 +121,7 @@ internal partial class Module1
 	[DllImport("mfc90u.dll", EntryPoint = "?DDX_Control@@YGXPAVCDataExchange@@HAAVCWnd@@@Z", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void DDX_Control(CDataExchange* p0, int p1, CWnd* p2);
 	[DllImport("mfc90u.dll", EntryPoint = "?DDX_Text@@YGXPAVCDataExchange@@HAAV?$CStringT@_WV?$StrTraitMFC_DLL@_WV?$ChTraitsCRT@_W@ATL@@@@@ATL@@@Z", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe void DDX_Text(CDataExchange* p0, int p1, ATL.qm* p2);
+	extern public static unsafe void DDX_Text(CDataExchange* p0, int p1, ATL.CStringT* p2);
 	[DllImport("mfc90u.dll", EntryPoint = "?DDX_Text@@YGXPAVCDataExchange@@HAAN@Z", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void DDX_Text(CDataExchange* p0, int p1, double* p2);
 	[DllImport("mfc90u.dll", EntryPoint = "?DDX_Text@@YGXPAVCDataExchange@@HAAI@Z", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
@@ -146,7 +146,7 @@ internal partial class Module1
 	[DllImport("__Internal", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe double glx(std.cx* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe void gmh(void* p0, ed* p1);
+	extern public static unsafe void gmh(void* p0, XYCoordinate* p1);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void grj(CChildView* p0);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
@@ -228,13 +228,13 @@ internal partial class Module1
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void kcr(ImportFromGPX* p0);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe int kei(alj* p0, _GUID* p1, IUnknown* p2, uint p3);
+	extern public static unsafe int kei(IImportGPXPtr* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static void keq();
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe int* kes(std.hk* p0, uint p1);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe int kgq(aly* p0, _GUID* p1, IUnknown* p2, uint p3);
+	extern public static unsafe int kgq(IImportMapPtr* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe Socket* khg(Socket* p0, uint p1);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
@@ -288,15 +288,15 @@ internal partial class Module1
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe int mcn(aqz* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe int mdv(are* p0, _GUID* p1, IUnknown* p2, uint p3);
+	extern public static unsafe int mdv(IMapsLocationsPtr* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe int mdx(ali* p0, _GUID* p1, IUnknown* p2, uint p3);
+	extern public static unsafe int mdx(IPOIPtr* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe int mdy(alh* p0, _GUID* p1, IUnknown* p2, uint p3);
+	extern public static unsafe int mdy(IPOIDatabasePtr* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe int mei(arg* p0, _GUID* p1, IUnknown* p2, uint p3);
+	extern public static unsafe int mei(IDialogStorePtr* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe int meo(arb* p0, _GUID* p1, IUnknown* p2, uint p3);
+	extern public static unsafe int meo(ICheckIntegrityPtr* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe int meq(arc* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
@@ -344,7 +344,7 @@ internal partial class Module1
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe PointSelection* mzm(PointSelection* p0, CChildView* p1);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe int mzz(arf* p0, _GUID* p1, IUnknown* p2, uint p3);
+	extern public static unsafe int mzz(INearestTrackSelectionPtr* p0, _GUID* p1, IUnknown* p2, uint p3);
 	[DllImport("__Internal", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe AFX_MSGMAP* naq();
 	[DllImport("__Internal", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
@@ -440,7 +440,7 @@ internal partial class Module1
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe int rem(CWnd* p0, int p1);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	extern public static unsafe void req(ATL.qm* p0);
+	extern public static unsafe void req(ATL.CStringT* p0);
 	[DllImport("__Internal", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	extern public static unsafe void rev(CDialog* p0);
 	[DllImport("__Internal", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]

@@ -188,22 +188,22 @@ internal struct tagMSG { }
 internal struct tagNMHDR { }
 internal struct tagRECT { }
 internal struct tagVARIANT { }
-internal struct alh { }
-internal struct ali { }
-internal struct alj { }
-internal unsafe struct aly
+internal struct IPOIDatabasePtr { }
+internal struct IPOIPtr { }
+internal struct IImportGPXPtr { }
+internal unsafe struct IImportMapPtr
 {
 	public DialogStore.IImportMap* pInterface;
 }
 internal struct aow { }
 internal struct aqz { }
-internal struct arb { }
+internal struct ICheckIntegrityPtr { }
 internal struct arc { }
-internal struct are { }
-internal struct arf { }
-internal struct arg { }
+internal struct IMapsLocationsPtr { }
+internal struct INearestTrackSelectionPtr { }
+internal struct IDialogStorePtr { }
 internal struct dq { }
-internal struct ed { }
+internal struct XYCoordinate { }
 internal struct lm { }
 namespace ATL
 {
@@ -211,7 +211,7 @@ namespace ATL
 	internal struct CComVariant { }
 	internal struct CFileTimeSpan { }
 	internal struct CTime { }
-	internal struct qm { }
+	internal struct CStringT { }
 }
 namespace boost
 {
