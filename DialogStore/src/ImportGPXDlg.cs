@@ -256,7 +256,7 @@ namespace DialogStore
                 else if (e.Node.Tag.GetType().Equals(typeof(List<Waypoint>)))
                 {
 
-                    this.active_points = (List<Waypoint>)e.Node.Tag;
+                    this.active_points = e.Node.Tag;
 
                     // An empty list leaves last_point null, so the map stays on the previous
                     // centre.
