@@ -149,15 +149,15 @@ namespace DialogStore
             }
         }
 
-        void AddWaypoints(TreeNode file_node, List<Waypoint> waypoints, bool create_folder)
+        void AddWaypoints(TreeNode parent_node, List<Waypoint> waypoints, bool create_folder)
         {
-            TreeNode way_node_content = file_node;
+            TreeNode way_node_content = parent_node;
 
             // Only file-level waypoints get a "Waypoints" folder. Route and segment points hang
             // directly under their node, so that parent's Tag is the list AfterSelect picks up.
             if (create_folder)
             {
-                way_node_content = file_node.Nodes.Add("Waypoints");
+                way_node_content = parent_node.Nodes.Add("Waypoints");
                 way_node_content.Tag=waypoints;
             }
             
