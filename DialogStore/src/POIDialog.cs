@@ -220,16 +220,16 @@ namespace DialogStore
             // Folders are sorted by name. Sibling folders may share a name.
             structure_list.Sort((a, b) => string.Compare(a.Key, b.Key));
 
-            foreach (System.Collections.Generic.KeyValuePair<string, int> kl in structure_list)
+            foreach (System.Collections.Generic.KeyValuePair<string, int> entry in structure_list)
             {
                 TreeNode node = new TreeNode();
                 node.NodeFont = BoldFont;
-                node.Text = "[" + poi_database.getTreeNodeName(kl.Value) + "]";
-                node.Tag = kl.Value;
+                node.Text = "[" + poi_database.getTreeNodeName(entry.Value) + "]";
+                node.Tag = entry.Value;
                 nodes.Add(node);
 
                 if (!one_level)
-                    loadStructure(kl.Value, node.Nodes, false);
+                    loadStructure(entry.Value, node.Nodes, false);
                 else
                 {
                     // With one_level set, child folders are not loaded yet. A placeholder child
@@ -343,10 +343,10 @@ namespace DialogStore
                 structure_list.Add(dbitem, 0);
             }
 
-            foreach (System.Collections.Generic.KeyValuePair<SpatialLibrarySharp.DatabaseItem, int> kl in structure_list)
+            foreach (System.Collections.Generic.KeyValuePair<SpatialLibrarySharp.DatabaseItem, int> entry in structure_list)
             {
-                TreeNode node = new TreeNode(kl.Key.name);
-                node.Tag = poi_database.getLongID((int)e.Node.Tag, kl.Key.item_id);
+                TreeNode node = new TreeNode(entry.Key.name);
+                node.Tag = poi_database.getLongID((int)e.Node.Tag, entry.Key.item_id);
                 e.Node.Nodes.Add(node);
             }
 
