@@ -82,7 +82,7 @@ namespace DialogStore
 				Label name = new Label();
 				name.AutoSize = true;
 				// Top, not centred: the last row takes the height the rows above leave.
-				name.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
+				name.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
 				name.Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
 				name.Text = setting[0];
 				TextBox value = new TextBox();
