@@ -191,7 +191,8 @@ namespace Tests
 				FormDriver.Click(dlg, "Process images");
 				endedOpen = Progress() != null;
 				visible = dlg.Visible;
-				// Without the mend neither window would close, and the test would hang.
+				// Without ImportMapProgressDlg's own handling of WM_CLOSE neither window would close,
+				// and the test would hang.
 				if (Progress() != null) Progress().Dispose();
 				dlg.Enabled = true;
 				dlg.Close();
