@@ -149,15 +149,15 @@ namespace DialogStore
             }
         }
 
-        void AddWaypoints(TreeNode file_node, List<Waypoint> waypoints, bool create_folder)
+        void AddWaypoints(TreeNode parent_node, List<Waypoint> waypoints, bool create_folder)
         {
-            TreeNode way_node_content = file_node;
+            TreeNode way_node_content = parent_node;
 
             // Only file-level waypoints get a "Waypoints" folder. Route and segment points hang
             // directly under their node, so that parent's Tag is the list AfterSelect picks up.
             if (create_folder)
             {
-                way_node_content = file_node.Nodes.Add("Waypoints");
+                way_node_content = parent_node.Nodes.Add("Waypoints");
                 way_node_content.Tag=waypoints;
             }
             
@@ -256,7 +256,7 @@ namespace DialogStore
                 else if (e.Node.Tag.GetType().Equals(typeof(List<Waypoint>)))
                 {
 
-                    this.active_points = (List<Waypoint>)e.Node.Tag;
+                    this.active_points = e.Node.Tag;
 
                     // An empty list leaves last_point null, so the map stays on the previous
                     // centre.
