@@ -12,7 +12,9 @@ namespace Tests
 	public class ImportMapTests
 	{
 		private readonly List<string> calls = new List<string>();
-		private readonly string image = Path.Combine(Path.GetTempPath(), "importmap-test.jpg");
+		// Not .jpg: Mono's file dialog makes thumbnails of the images in the folder it shows, and
+		// closing it while it does deadlocks.
+		private readonly string image = Path.Combine(Path.GetTempPath(), "importmap-test.raster");
 
 		private IImportMap Map(Action stage)
 		{
@@ -120,7 +122,7 @@ namespace Tests
 		public void AnImageAddedWithNoRowSelectedTakesThePreselectedFormatsAndASizeThatIsNoNumberStopsTheRunBeforeAnyStage()
 		{
 			IImportMap map = Map(() => { });
-			string other = Path.Combine(Path.GetTempPath(), "importmap-test-2.jpg");
+			string other = Path.Combine(Path.GetTempPath(), "importmap-test-2.raster");
 			File.WriteAllText(other, "");
 			string[] first = null, added = null;
 			bool ran = true, enabled = false;
